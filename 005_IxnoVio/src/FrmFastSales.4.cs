@@ -1,0 +1,93 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using BusinessLayer.CashRegister.Helper;
+using BusinessLayer.CashRegister.Model;
+using BusinessLayer.CashRegister.Services;
+using LanveRo;
+using IxnoVio.Helper;
+using Model;
+
+namespace IxnoVio
+{
+    public partial class FrmFastSales : System.Windows.Forms.Form
+    {
+
+        System.ComponentModel.IContainer components;
+
+        public bool PaymentStart(OrderResponse response, EnumEntity paymentEntity, BillingInformation billingInformation = null)
+        {
+            LoadingHelper.CallLoading(true);
+            // A bonus card is sent as a loyalty payment through the bank method; any other entity
+            // is sent as a normal cash-or-credit payment.
+            PaymentRequest paymentRequest = new PaymentRequest
+            {
+                SerialNo = UserInfo.SeriNo,
+                OrderCode = response.OrderCode,
+                TotalAmount = response.TotalAmount,
+                IsPartial = response.IsPartial,
+                PartialType = "AMOUNT",
+                PaymentType = paymentEntity == EnumEntity.BonusCard ? EntityPaymentType.Loyalty.ToDescriptionString() : EntityPaymentType.Normal.ToDescriptionString(),
+                PaymentMethod = paymentEntity == EnumEntity.BonusCard ? EntityPaymentMethod.Bank.ToDescriptionString() : EntityPaymentMethod.CashOrCredit.ToDescriptionString(),
+                BillingInformation = billingInformation
+            };
+
+
+            PaymentResponse result = CashRegisterManager.Instance.PaymentStart(paymentRequest);
+            // A null status means the start call itself failed, so the loading indicator is closed
+            // before the error box appears.
+            if (result.Status == null)
+            {
+                LoadingHelper.CallLoading(false);
+                MyMessageBox.MyMboxError(result.Message);
+                return false;
+            }
+
+            if (result.Status == EntityPaymentResult.Success.ToDescriptionString())
+            {
+                // The transaction is recorded before polling starts.
+                CashRegisterHelper.WriteTransInfo(response.OrderCode, response.TotalAmount, result.TransactionId);
+                Thread.Sleep(200);
+                while (true)
+                {
+                    result = CashRegisterManager.Instance.PaymentResult(response.OrderCode);
+
+                    // Polling continues while the status is null or Success; any other status ends
+                    // the loop, so the loop has no exit on time alone.
+                    if (result.Status != null && result.Status != EntityPaymentResult.Success.ToDescriptionString())
+                    {
+                        // A leftover amount is charged by credit on the same request, with only
+                        // the payment type, method and amount changed.
+                        if (response.RemainderAmount > 0)
+                        {
+                            Thread.Sleep(1000);
+                            paymentRequest.PaymentType = EntityPaymentType.Loyalty.ToDescriptionString();
+                            paymentRequest.PaymentMethod = EntityPaymentMethod.Credit.ToDescriptionString();
+                            paymentRequest.TotalAmount = response.RemainderAmount;
+                            CashRegisterManager.Instance.PaymentStart(paymentRequest);
+                            Thread.Sleep(2000);
+                            CashRegisterManager.Instance.PaymentResult(response.OrderCode);
+                        }
+
+                        break;
+                    }
+
+                    Thread.Sleep(1000);
+                }
+            }
+
+            LoadingHelper.CallLoading(false);
+            return result.Status.Equals(EntityPaymentResult.Error.ToDescriptionString());
+        }
+        
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+    }
+}
