@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Media;
 using System.IO;
-using System.Windows.Threading;
 using SweetAlertSharp;
 using SweetAlertSharp.Enums;
 
@@ -218,12 +217,9 @@ namespace LanveRo
             try
             {
                 SweetAlertResult result = 0;
-                // Invoke on the current thread's dispatcher runs the alert synchronously, and the
-                // lambda captures the result.
-                Dispatcher.CurrentDispatcher.Invoke((Action)(() =>
-                {
-                    result = SweetAlert.Show(header, message, msgButton, msgImage);
-                }));
+                // The alert runs synchronously on the current thread (Mono has no working
+                // Dispatcher.Invoke, and on the calling thread it only ran the delegate).
+                result = SweetAlert.Show(header, message, msgButton, msgImage);
                 // Any result other than Yes or No, including Cancel, becomes OK. A failure while
                 // showing the alert also returns OK, so callers cannot tell these cases apart.
                 switch (result)
