@@ -20,7 +20,7 @@ namespace BusinessLayer
             {
                 return _instance;
             }
-            else if (SmsCompanyName == SmsCompanyName.Netgsm)
+            else if (SmsCompanyName == SmsCompanyName.NetGsm)
             {
                 NetGsmService netGsmService = new NetGsmService();
                 _instance = netGsmService;

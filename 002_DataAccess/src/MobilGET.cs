@@ -6,6 +6,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Xml;
 using Model.Mobil;
+using ECustomerAccount = Model.Mobil.ECustomerAccount;
+using ECurrency = Model.ECurrency;
 
 namespace DataAccess
 {

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Data;
 using DataAccess.Helper;
 using Model.Mobil;
+using ECompanyInfo = Model.Mobil.ECompanyInfo;
+using ECustomerAccount = Model.ECustomerAccount;
 
 namespace DataAccess
 {

@@ -447,7 +447,7 @@ namespace DataAccess.GetBusinessManager
                 // Check entries are filtered by PromiseDate instead of RecordDate. For every other
                 // transaction type the range applies to RecordDate. Both versions sort by
                 // PromiseDate.
-                if (transaction1EntityID == (int)EntityEnum.Cek)
+                if (transaction1EntityID == (int)EnumEntity.Cek)
                     strQuery =
                                @"Select * From ViewCustomerAccount ca
                                LEFT JOIN CommerceDocument cd ON ca.CustomerAccountID = cd.CustomerAccountID

@@ -157,7 +157,7 @@ namespace DataAccess.SetBusinnessManager
                 con.DataCommand.Parameters.Add("@Email", SqlDbType.NVarChar).Value = eCompanyInfo.Email;
                 con.DataCommand.Parameters.Add("@UserName", SqlDbType.NVarChar).Value = eCompanyInfo.UserName;
                 con.DataCommand.Parameters.Add("@Password", SqlDbType.NVarChar).Value = eCompanyInfo.Password;
-                int id = con.GetDataTableID("spAddCompanyInfo");
+                int id = con.GetDataTableID("spAddCompanyInfo", CommandType.StoredProcedure);
 
 
                 if (Extensions.IsEmail(eCompanyInfo.Email) && id > 0)
@@ -185,7 +185,7 @@ namespace DataAccess.SetBusinnessManager
                 con.DataCommand.Parameters.Add("@UserName", SqlDbType.NVarChar).Value = userName;
                 con.DataCommand.Parameters.Add("@Password", SqlDbType.NVarChar).Value = password;
                 con.DataCommand.Parameters.Add("@NameAndSurname", SqlDbType.NVarChar).Value = nameAndSurname;
-                con.GetDataTableID("spAddBranchAndUserAndUserSetting");
+                con.GetDataTableID("spAddBranchAndUserAndUserSetting", CommandType.StoredProcedure);
             }
         }
         public static void SetUser(int companyID, int branchID, string userName, string password, string nameAndSurname)
@@ -197,7 +197,7 @@ namespace DataAccess.SetBusinnessManager
                 con.DataCommand.Parameters.Add("@UserName", SqlDbType.NVarChar).Value = userName;
                 con.DataCommand.Parameters.Add("@Password", SqlDbType.NVarChar).Value = password;
                 con.DataCommand.Parameters.Add("@NameAndSurname", SqlDbType.NVarChar).Value = nameAndSurname;
-                con.GetDataTableID("spAddUser");
+                con.GetDataTableID("spAddUser", CommandType.StoredProcedure);
             }
         }
         public static bool IsCheckUserName(string userName)
@@ -250,7 +250,7 @@ namespace DataAccess.SetBusinnessManager
                 con.DataCommand.Parameters.Add("@IsEInvoice", SqlDbType.Bit).Value = companyInfo.IsEInvoice.HasValue ? (object)companyInfo.IsEInvoice.GetValueOrDefault() : DBNull.Value;
                 con.DataCommand.Parameters.Add("@IsDeleted", SqlDbType.Bit).Value = companyInfo.IsDeleted;
                 con.DataCommand.Parameters.Add("@CompanyID", SqlDbType.Int).Value = companyInfo.CompanyID;
-                return con.GetDataTableID("spAddCompany");
+                return con.GetDataTableID("spAddCompany", CommandType.StoredProcedure);
             }
         }
 
@@ -259,7 +259,7 @@ namespace DataAccess.SetBusinnessManager
             using (HasSQLConnection con = new HasSQLConnection(Security.HasConnStr))
             {
                 con.DataCommand.Parameters.Add("@CompanyID", SqlDbType.Int).Value = companyID;
-                con.GetDataTableID("spDeleteCompanyAdminiStrator");
+                con.GetDataTableID("spDeleteCompanyAdminiStrator", CommandType.StoredProcedure);
             }
         }
         public static void SetUserMailInfo(EMail eMail)
@@ -276,7 +276,7 @@ namespace DataAccess.SetBusinnessManager
                 con.DataCommand.Parameters.Add("@UserID", SqlDbType.Int).Value = eMail.UserID;
                 con.DataCommand.Parameters.Add("@BranchID", SqlDbType.Int).Value = eMail.BranchID;
                 con.DataCommand.Parameters.Add("@CompanyID", SqlDbType.Int).Value = eMail.CompanyID;
-                con.GetDataTableID("spAddUserMailInfo");
+                con.GetDataTableID("spAddUserMailInfo", CommandType.StoredProcedure);
             }
         }
 

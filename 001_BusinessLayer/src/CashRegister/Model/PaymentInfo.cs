@@ -7,7 +7,7 @@ namespace BusinessLayer.CashRegister.Model
     /// </summary>
     public class PaymentInfo
     {
-        public global::Model.EntityPaymentType Type = global::Model.EntityPaymentType.NAKIT;
+        public global::Model.EntityPaymentType Type = global::Model.EntityPaymentType.Nakit;
         public int Index;
         public decimal PaidTotal = 0.00M;
         /// <summary>
