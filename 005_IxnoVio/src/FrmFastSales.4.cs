@@ -13,7 +13,6 @@ namespace IxnoVio
     public partial class FrmFastSales : System.Windows.Forms.Form
     {
 
-        System.ComponentModel.IContainer components;
 
         public bool PaymentStart(OrderResponse response, EnumEntity paymentEntity, BillingInformation billingInformation = null)
         {

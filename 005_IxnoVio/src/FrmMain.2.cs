@@ -300,7 +300,7 @@ namespace IxnoVio
 
             // Sales, return sales and orders share FrmSalesAndBuy. Only the
             // EnumCommerceTransactions value passed in chooses the mode.
-            FrmSalesAndBuy frm = new FrmSalesAndBuy(Model.EnumCommerceTransactions.SalesBill) { MdiParent = this };
+            FrmSalesAndBuy frm = new FrmSalesAndBuy(Model.EnumCommerceTransactions.SalesBill, 0) { MdiParent = this };
             frm.Show();
         }
 
@@ -309,7 +309,7 @@ namespace IxnoVio
             if (!UserAuthorityHelper.CheckAuthWithMessage(UserAuthorityEntity.SatisIade))
                 return;
 
-            FrmSalesAndBuy frm = new FrmSalesAndBuy(Model.EnumCommerceTransactions.ReturnSales) { MdiParent = this };
+            FrmSalesAndBuy frm = new FrmSalesAndBuy(Model.EnumCommerceTransactions.ReturnSales, 0) { MdiParent = this };
             frm.Show();
         }
 
@@ -318,7 +318,7 @@ namespace IxnoVio
             if (!UserAuthorityHelper.CheckAuthWithMessage(UserAuthorityEntity.SiparisEkle))
                 return;
 
-            FrmSalesAndBuy frm = new FrmSalesAndBuy(Model.EnumCommerceTransactions.Order) { MdiParent = this };
+            FrmSalesAndBuy frm = new FrmSalesAndBuy(Model.EnumCommerceTransactions.Order, 0) { MdiParent = this };
             frm.Show();
         }
 

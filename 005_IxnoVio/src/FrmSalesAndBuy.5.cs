@@ -21,31 +21,6 @@ namespace IxnoVio
     public partial class FrmSalesAndBuy : Form
     {
         #region [M.E]
-        TextEdit txtBarcode;
-
-        TextEdit txtAmonut;
-
-        BarButtonItem barButtonItemRunningAccount;
-        BarButtonItem barButtonItemCreditCard;
-        BarButtonItem barButtonItemInstallment;
-        BarButtonItem barButtonItemPos;
-        BarStaticItem barStaticItemProfit;
-
-        public DevExpress.XtraGrid.GridControl gridControlSalesAndBuy;
-        public DevExpress.XtraGrid.Views.Grid.GridView gridViewSalesAndBuy;
-        GridColumn gridColumnDiscountTotal;
-        GridColumn gridColumnSubTotal;
-        GridColumn gridColumnKDVTotal;
-        public CalmeLin txtIskTotal;
-        public CalmeLin txtTotal;
-        public CalmeLin txtSubTotal;
-        public CalmeLin txtKDVTotal;
-
-        UcSelectCustomer pnlCustomer;
-        CalmeLin txtPercentIsk;
-        CalmeLin txtCashIsk;
-
-        LookUpEdit lookUpEditTevkifat;
 
         /// <summary>
         /// Recomputes the footer totals and the profit caption from the grid rows, then readies the

@@ -143,7 +143,6 @@ namespace IxnoVio
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumnMark;
 		private DevExpress.XtraEditors.LookUpEdit lookUpEditTevkifat;
 		private DevExpress.XtraEditors.LabelControl labelControl10;
-		private System.ComponentModel.IContainer components = null;
 
 		public FrmSalesAndBuy(Model.EnumCommerceTransactions commerceTransactions, int commerceID, bool isSalesCopy = false, int customerID = 0)
 		{
