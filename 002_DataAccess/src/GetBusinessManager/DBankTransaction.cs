@@ -63,7 +63,7 @@ namespace DataAccess.GetBusinessManager
                     item.TransactionEntityID = (int)dr["TransactionEntityID"];
                     item.TransactionEntityName = dr["BankTransactionEntityName"].ToString();
                     item.UserID = (int)dr["UserID"];
-                    item.BranchID = (int)dr["UserID"];
+                    item.BranchID = (int)dr["BranchID"];
                     item.CompanyID = (int)dr["CompanyID"];
                     item.UserName = (string)dr["UserName"];
                     item.BranchName = (string)dr["BranchName"];

@@ -341,7 +341,7 @@ namespace DataAccess.GetBusinessManager
                         PurchasePriceTotal = dr["PurchasePriceTotal"].ToDouble(),
                         Price1Total = dr["Price1Total"].ToDouble(),
                         Price2Total = dr["Price2Total"].ToDouble(),
-                        Price3Total = dr["Price2Total"].ToDouble(),
+                        Price3Total = dr["Price3Total"].ToDouble(),
                         ProfitAndLoss = dr["ProfitAndLoss"].ToDouble()
 
                     };
