@@ -9,8 +9,7 @@ using BusinessLayer.UblLibrary;
 using LanveRo;
 using Model;
 using System.Text.RegularExpressions;
-using BusinessLayer.EFatura.Response.Converter;
-using CompanyInformation;
+using static BusinessLayer.CompanyInformation;
 using System.Diagnostics;
 using NLog;
 using System.ServiceModel;
@@ -43,7 +42,7 @@ namespace BusinessLayer
         public EdmTransformationManager()
         {
             _service = new EFaturaEDMPortClient();
-            _service.Endpoint.Address = new System.ServiceModel.EndpointAddress("https://portal2.edmbilisim.com.tr/EFaturaEDM/EFaturaEDM.svc");
+            _service.Endpoint.Address = new System.ServiceModel.EndpointAddress(ServiceSettings.EdmUrl);
 
             _requestHeader = new REQUEST_HEADERType();
             _requestHeader.SESSION_ID = string.Empty;
@@ -203,6 +202,21 @@ namespace BusinessLayer
         public void LogOut()
         {
 
+        }
+
+        /// <summary>
+        /// The invoice's HTML view from the portal, or null when no invoice has that ETTN.
+        /// </summary>
+        public string GetInvoiceHtml(string ettn)
+        {
+            EFaturaEDM.INVOICE[] invoices = _service.GetInvoice(new EFaturaEDM.GetInvoiceRequest
+            {
+                REQUEST_HEADER = _requestHeader,
+                HEADER_ONLY = "N",
+                INVOICE_CONTENT_TYPE = EFaturaEDM.INVOICE_CONTENT_TYPE.HTML,
+                INVOICE_SEARCH_KEY = new EFaturaEDM.GetInvoiceRequestINVOICE_SEARCH_KEY { UUID = ettn }
+            });
+            return invoices.Length > 0 && invoices[0].CONTENT != null ? System.Text.Encoding.UTF8.GetString(invoices[0].CONTENT.Value) : null;
         }
 
         public EFatura.Response.SendInvoiceResponse SendInvoice(ECommerce ecommerce)

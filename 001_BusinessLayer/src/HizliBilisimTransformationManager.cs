@@ -12,7 +12,7 @@ using System.Linq;
 using System.ServiceModel.Channels;
 using System.ServiceModel;
 using static BusinessLayer.HizliServiceEfatura.HizliServiceEnum;
-using CompanyInformation;
+using static BusinessLayer.CompanyInformation;
 
 namespace BusinessLayer
 {
@@ -480,7 +480,7 @@ namespace BusinessLayer
         /// Login and the remaining interface members below throw NotSupportedException. LogOut does
         /// nothing, because every call carries its own credentials.
         /// </summary>
-        public LoginResponse Login()
+        public EFatura.Response.LoginResponse Login()
         {
             throw new NotSupportedException();
         }
@@ -500,7 +500,7 @@ namespace BusinessLayer
             throw new NotSupportedException();
         }
 
-        public SendInvoiceResponse SendInvoice(ECommerce ecommerce)
+        public EFatura.Response.SendInvoiceResponse SendInvoice(ECommerce ecommerce)
         {
             throw new NotSupportedException();
         }

@@ -491,7 +491,7 @@ namespace BusinessLayer
                     // A null resolver stops the loader from fetching external DTDs or entities
                     // that the downloaded XML refers to.
                     xmlDocument.XmlResolver = null;
-                    xmlDocument.Load("https://www.tcmb.gov.tr/kurlar/today.xml");
+                    xmlDocument.Load(ServiceSettings.TcmbUrl);
 
                     USD = Convert.ToDouble(xmlDocument.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexSelling", "USD")).InnerText.Replace('.', ','));
                     EUR = Convert.ToDouble(xmlDocument.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexSelling", "EUR")).InnerText.Replace('.', ',')); ;
@@ -708,7 +708,7 @@ namespace BusinessLayer
 
         public static double GetCustomerPrice(int customerID, int inventoryID)
         {
-            return DataAccess.GetBusinessManager.DCustomer.GetCustomerPrice(customerID, inventoryID);
+            return DataAccess.GetBusinessManager.DCustomer.GetCustomerPrice(inventoryID, customerID);
         }
         public static List<ECustomerPrice> GetCustomerPrice(ECustomerPrice eCustomerPrice)
         {

@@ -7,6 +7,7 @@ using DataAccess.SetBusinnessManager;
 using System.Threading;
 using System.Windows.Forms;
 using LanveRo;
+using ReturnLists = Model.ReturnLists;
 
 namespace BusinessLayer
 {

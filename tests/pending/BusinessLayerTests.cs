@@ -30,7 +30,6 @@ namespace Tests
             Security.ServerUserID = "sa";
             Security.ServerPassword = "IxnoVio";
             Security.KeyHashAlgorithm();
-            ServiceSettings.EdmUrl = "http://127.0.0.1:9/EFaturaEDM.svc";
             CompanyInformation.CreateCompanyInformation();
             CompanyInformation.CompanyInfo.CompanyID = companyID;
             CompanyInformation.CompanyInfo.Customer = true;
@@ -40,6 +39,12 @@ namespace Tests
             CompanyInformation.CompanyInfo.CompanyInfoName = "Test A.Ş.";
             CompanyInformation.CompanyInfo.GibTag = "urn:mail:test@test";
             CompanyInformation.CompanyInfo.UserName = CompanyInformation.CompanyInfo.Password = "test";
+            // Nothing listens on port 9; switching the provider type away and back makes the next
+            // provider read this address.
+            ServiceSettings.EdmUrl = "http://127.0.0.1:9/EFaturaEDM.svc";
+            TransformationManagerHelper.TransformationType = BusinessLayer.EFatura.TransformationType.GIB;
+            Assert.NotNull(TransformationManager.Instance);
+            TransformationManagerHelper.TransformationType = BusinessLayer.EFatura.TransformationType.EdmWsdl;
         }
 
         ECustomer NewCustomer(string taxNumber, string gibTag = "")
@@ -71,7 +76,7 @@ namespace Tests
             var detail = new ECommerceDetail { InventoryName = "Elma", Amount = 2, Coefficient = 1, UnitPrice = 50, KDV = 20, KDVKind = true, UnitID = 1, SubTotal = 100, KDVTotal = 20, Total = 120, CurrencyTypeEntityID = 7, CurrencyValue = 1, IsActive = true, UserID = userID, BranchID = branchID, CompanyID = companyID };
             return new ECommerce
             {
-                CompanyID = companyID, UserID = userID, BranchID = branchID, CustomerID = customer.CustomerID, TransactionEntityID = 30, CurrencyID = 7,
+                CompanyID = companyID, UserID = userID, BranchID = branchID, CustomerID = customer.CustomerID, CommerceCustomer = customer, TransactionEntityID = 30, CurrencyID = 7,
                 TransactionDate = DateTime.Today, TransactionTime = DateTime.Now, SubTotal = 100, KDVTotal = 20, Total = 120, IsETransformation = isETransformation,
                 ListCommerceDetail = new List<ECommerceDetail> { detail },
                 CommerceDocument = new ECommerceDocument { CompanyID = companyID, UserID = userID, BranchID = branchID, DocumentEntityID = (int)EnumEntity.EAr6, Seri = "TST", DocumentNo = documentNo, DocumentDate = DateTime.Today, DocumentTime = "10:00" }
@@ -180,7 +185,7 @@ namespace Tests
             Assert.True(customer.IsAddedServer);
             Assert.True(customer.CustomerID > 0);
             Assert.Equal(customer.CustomerID, customer.ListAddress[0].CustomerID);
-            var names = DCustomerGroup.GetCustomerGroup(new ECustomerGroup { CompanyID = companyID }).AsEnumerable().Select(r => r["Name"].ToString()).ToList();
+            var names = DCustomerGroup.GetCustomerGroup(new ECustomerGroup { CompanyID = companyID }).Rows.Cast<DataRow>().Select(r => r["Name"].ToString()).ToList();
             Assert.Contains("Yeni Grup", names);
             Assert.DoesNotContain("Gönderilmiş", names);
             Assert.Equal(1, DCustomer.GetCustomer(new ECustomer { CompanyID = companyID }).Rows.Count);

@@ -5,8 +5,8 @@ namespace BusinessLayer.EFatura
     /// </summary>
     public enum TransformationType
     {
-        EdmBilisim = 1,
-        HizliBilisim = 2,
-        GibEArsiv = 3,
+        EdmWsdl = 1,
+        HizliWsdl = 2,
+        GIB = 3,
     }
 }

@@ -10,7 +10,7 @@ namespace BusinessLayer.WeldeTra
     /// </summary>
     public class WeldeTraService
     {
-        private static string url = "https://weldetra.com/p";
+        private static string url => ServiceSettings.WeldeTraUrl;
         /// <summary>
         /// Starts one post per item without awaiting; the loop ends before any reply arrives.
         /// </summary>

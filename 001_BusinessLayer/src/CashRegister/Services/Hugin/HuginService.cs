@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using static Model.EnumHelper;
 
 namespace BusinessLayer.CashRegister.Services.Hugin
 {
@@ -127,7 +128,7 @@ namespace BusinessLayer.CashRegister.Services.Hugin
                 if (ret.ErrorCode == 0)
                 {
                     paymentResponse.TransactionId = ret.GetNextParam();
-                    paymentResponse.Status = global::Model.EntityPaymentResult.Succeed.ToDescriptionString();
+                    paymentResponse.Status = global::Model.EntityPaymentResult.Success.ToDescriptionString();
                 }
             }
             catch (Exception ex)

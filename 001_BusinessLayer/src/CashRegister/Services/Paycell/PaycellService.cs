@@ -8,7 +8,7 @@ namespace BusinessLayer.CashRegister.Services.Paycell
         /// <summary>
         /// Every endpoint is appended to this base address, so it must keep its trailing slash.
         /// </summary>
-        private string URL = "https://live.paymentapi.com.tr/v1/";
+        private string URL => ServiceSettings.PaycellUrl;
 
         public LoginResponse Login(LoginRequest loginRequest)
         {

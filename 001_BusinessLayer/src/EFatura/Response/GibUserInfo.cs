@@ -1,0 +1,9 @@
+namespace BusinessLayer.EFatura.Response
+{
+    public class GibUserInfo
+    {
+        public string Alias { get; set; }
+        public string Identifier { get; set; }
+        public string Title { get; set; }
+    }
+}
