@@ -356,7 +356,7 @@ namespace BusinessLayer
                         File.WriteAllBytes(Path.Combine(path, response.ETTN + ".pdf"), response.Content);
                         // Opens the file with its shell-associated program, normally a PDF viewer.
                         // This needs a PDF handler registered on the machine.
-                        Process.Start(path + "\\" + response.ETTN + ".pdf");
+                        Process.Start(Path.Combine(path, response.ETTN + ".pdf"));
                     }
                 }
             }

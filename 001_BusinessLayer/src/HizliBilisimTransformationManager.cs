@@ -125,7 +125,7 @@ namespace BusinessLayer
                 {
                     supplierParty = new BusinessLayer.HizliService.Customer
                     {
-                        IdentificationID = "4620553774",
+                        IdentificationID = CompanyInfo.TaxNumber,
                         PartyName = CompanyInfo.CompanyInfoName,
                         TaxSchemeName = CompanyInfo.TaxOffice,
                         CountryName = "TÜRKİYE",
