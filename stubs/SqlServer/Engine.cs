@@ -135,7 +135,7 @@ partial class Session
                 string text = ps.Count > 0 ? ps[0].Value as string : "";
                 int first = ps.Count > 1 && (ps[1].Name == "" || ps[1].Name.Equals("@params", StringComparison.OrdinalIgnoreCase)) && ps[1].Value is string ? 2 : 1;
                 var rest = ps.Skip(first).ToList();
-                foreach (var p in rest) cur.Vars[p.Name.ToLowerInvariant()] = new Var { Type = p.Type, Value = p.Value };
+                foreach (var p in rest) cur.Vars[p.Name.TrimEnd().ToLowerInvariant()] = new Var { Type = p.Type, Value = p.Value };
                 var script = Server.Parse(text);
                 foreach (var b in script.Batches) if (RunList(b.Statements) == Flow.Return) break;
                 for (int i = 0; i < rest.Count; i++)

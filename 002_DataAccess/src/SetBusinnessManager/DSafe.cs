@@ -36,7 +36,7 @@ namespace DataAccess.SetBusinnessManager
                 // Nulls are sent as DBNull because ADO.NET treats a parameter whose Value is null
                 // as not supplied.
                 cnn.DataCommand.Parameters.Add("@IncomeAndExpenceCardID", SqlDbType.Int).Value = (object)iec.IncomeAndExpenceCardID ?? System.DBNull.Value;
-                cnn.DataCommand.Parameters.Add("@Total", SqlDbType.Int).Value = iec.Total;
+                cnn.DataCommand.Parameters.Add("@Total", SqlDbType.Money).Value = iec.Total;
                 cnn.DataCommand.Parameters.Add("@TransactionEntityID", SqlDbType.Int).Value = iec.TransactionEntityID;
                 cnn.DataCommand.Parameters.Add("@TransactionDate", SqlDbType.Date).Value = (object)iec.TransactionDate ?? System.DBNull.Value;
                 // The time travels as a SQL time value, so it has to convert to a TimeSpan.

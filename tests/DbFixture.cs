@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Threading;
+using DataAccess;
+using DataAccess.GetBusinessManager;
+using Model;
+
+namespace Tests
+{
+    /// <summary>
+    /// A company of its own, signed up through the program's sign-up (MobilSET.setCompany) on the SQL Server
+    /// stand-in, with its admin logged in through DUser and one unit defined.
+    /// </summary>
+    public class DbFixture
+    {
+        public readonly string UserName = "u" + Guid.NewGuid().ToString("N").Substring(0, 12), Password = "Şifre.123";
+        public readonly int CompanyID, BranchID, UserID, UnitID;
+
+        public DbFixture()
+        {
+            Connect();
+            CompanyID = new MobilSET().setCompany(new Model.Mobil.ECompanyInfo { CompanyInfoName = "Deneme Ltd.", Gsm = "5550000000", Email = "", UserName = UserName, Password = Password });
+            var user = DUser.userLogin(new EUser { UserName = UserName, Password = Password });
+            UserID = user.UserID;
+            BranchID = user.BranchID;
+            UnitID = new MobilSET().setInventoryDefiniton(new EUnitDefinition { UnitDefinitionName = "Adet", CompanyID = CompanyID });
+        }
+
+        /// <summary>The program runs in the Turkish culture and connects as MobilSET does.</summary>
+        public static void Connect()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
+            new MobilSET().SetDataBaseConStr(new[] { Environment.GetEnvironmentVariable("ERP_SQLSERVER") ?? "127.0.0.1,14330", "IxnoVio", "sa", "IxnoVio" });
+        }
+
+        public T Own<T>(T e) where T : EntityBase
+        {
+            e.UserID = UserID;
+            e.BranchID = BranchID;
+            e.CompanyID = CompanyID;
+            return e;
+        }
+
+        public ECustomer Customer(string name)
+        {
+            var c = Own(new ECustomer { CustomerName = name, SurName = "Yılmaz", CurrencyID = 7, ListAddress = new List<EAddress> { Own(new EAddress { Address = "Merkez", Gsm = "5551112233", TaxNumber = "1234567890" }) } });
+            c.CustomerID = DataAccess.SetBusinnessManager.DCustomer.SetCustomer(c).CustomerID;
+            return c;
+        }
+
+        /// <summary>A stock card in the fixture's unit, its barcode its name.</summary>
+        public EInventory Inventory(string name, double purchasePrice, double price1, double amount = 0)
+        {
+            var i = Own(new EInventory { Code = name, ProductName = name, CurrencyEntityID = 7, PurchasePrice = purchasePrice, Price1 = price1, KDV = 20, KDVKind = true, IsActive = true, Amount = amount,
+                ListInventoryUnit = new List<EInventoryUnit> { Own(new EInventoryUnit { UnitID = UnitID, Barcode = name, Coofficient = 1 }) } });
+            i.InventoryID = DataAccess.SetBusinnessManager.DInventory.SetInventory(i).InventoryID;
+            return i;
+        }
+
+        /// <summary>A commerce of one line (VAT 20% on top) dated today.</summary>
+        public ECommerce Commerce(EnumCommerceTransactions transaction, EnumEntity payment, int? customerID, EInventory inventory, double amount, double unitPrice)
+        {
+            var line = Own(new ECommerceDetail { InventoryID = inventory.InventoryID, InventoryName = inventory.ProductName, Barcode = inventory.Code, Amount = amount, Coefficient = 1, UnitID = UnitID,
+                UnitPrice = unitPrice, KDV = 20, KDVKind = true, SubTotal = amount * unitPrice, KDVTotal = amount * unitPrice * 0.2, Total = amount * unitPrice * 1.2, CurrencyTypeEntityID = 7, CurrencyValue = 1, IsActive = true });
+            return Own(new ECommerce { CustomerID = customerID, TransactionEntityID = (int)transaction, PaymentEntityID = (int)payment, CurrencyID = 7, EnvironmentEntityID = (int)EnumEntity.RegularArchive,
+                TransactionDate = DateTime.Today, TransactionTime = DateTime.Now, SubTotal = line.SubTotal, KDVTotal = line.KDVTotal, Total = line.Total, IsActive = true,
+                ListCommerceDetail = new List<ECommerceDetail> { line } });
+        }
+
+        /// <summary>An account movement of the customer outside a sale (a cash collection when receivable).</summary>
+        public ECustomerAccount Account(int customerID, double debt, double receivable, DateTime date, EnumEntity transaction2 = EnumEntity.CustomerPaymentCollectionReport)
+        {
+            return Own(new ECustomerAccount { CustomerID = customerID, Debt = debt, Receivable = receivable, RecordDate = date, PaymentDate = date, PromiseDate = date, Currency = 1, CurrencyEntityID = 7,
+                Transaction1EntityID = (int)EnumEntity.Cash, Transaction2EntityID = (int)transaction2, LocationEntityID = (int)EnumEntity.KadikoyKasa, IsActive = true });
+        }
+    }
+}
