@@ -124,6 +124,8 @@ namespace LanveRo
                 SoundPlayer sndPlayer = new SoundPlayer();
                 string sSoundPath = Helper.GetSoundPath() + "HASHata.wav";
                 sndPlayer.SoundLocation = sSoundPath;
+                // Loading first makes a missing file fail here, as on .NET; Mono would load it on a worker thread.
+                sndPlayer.Load();
                 sndPlayer.Play();
             }
             catch (Exception)
@@ -140,6 +142,8 @@ namespace LanveRo
                 SoundPlayer sndPlayer = new SoundPlayer();
                 string sSoundPath = Helper.GetSoundPath() + "HASWarning.wav";
                 sndPlayer.SoundLocation = sSoundPath;
+                // Loading first makes a missing file fail here, as on .NET; Mono would load it on a worker thread.
+                sndPlayer.Load();
                 sndPlayer.Play();
             }
             catch (Exception)
@@ -159,6 +163,8 @@ namespace LanveRo
                 SoundPlayer sndPlayer = new SoundPlayer();
                 string sSoundPath = Helper.GetSoundPath() + "HAS.wav";
                 sndPlayer.SoundLocation = sSoundPath;
+                // Loading first makes a missing file fail here, as on .NET; Mono would load it on a worker thread.
+                sndPlayer.Load();
                 sndPlayer.Play();
             }
             catch (Exception)

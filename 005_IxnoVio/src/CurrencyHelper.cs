@@ -15,7 +15,7 @@ namespace IxnoVio
 {
     public static class CurrencyHelper
     {
-        public static double GetCurrencyValue(int currencyID, EnumCommerceTransactions tableType = EnumCommerceTransactions.CustomerInvoice)
+        public static double GetCurrencyValue(this int currencyID, EnumCommerceTransactions tableType = EnumCommerceTransactions.CustomerInvoice)
         {
             // If the currency is not found, the rate defaults to 1, so conversions pass through
             // unchanged.

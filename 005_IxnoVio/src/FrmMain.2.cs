@@ -1,5 +1,5 @@
 using BusinessLayer;
-using BusinessLayer.CompanyInformation;
+using static BusinessLayer.CompanyInformation;
 using DevExpress.XtraBars.Localization;
 using IxnoVio.Bank;
 using IxnoVio.CheckAndVoucher;

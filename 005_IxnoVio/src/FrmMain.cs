@@ -17,6 +17,7 @@ namespace IxnoVio
     using IxnoVio.Customer;
     using IxnoVio.Helper;
     using IxnoVio.InventoryMoveMents;
+    using LanveRo;
     using Model;
     using Model.Constants;
 

@@ -23,29 +23,29 @@ namespace IxnoVio
             AllReports.XtraReportPrintBill xtraReport = new AllReports.XtraReportPrintBill();
             // Layouts keyed by button caption pass true. Those keyed by report class name
             // (collection, ticket, label) pass false. Keep each name and flag matching what
-            // Helper.GetReportPath expects.
-            xtraReport.LoadLayout(Helper.GetReportPath("Fatura Çıktısı(8 cm)", true));
+            // LanveRo.Helper.GetReportPath expects.
+            xtraReport.LoadLayout(LanveRo.Helper.GetReportPath("Fatura Çıktısı(8 cm)", true));
             xtraReport.ShowDesigner();
         }
 
         private void btnCikti8cm_Click(object sender, EventArgs e)
         {
             AllReports.XtraReportPrintVoucher xtraReport = new AllReports.XtraReportPrintVoucher();
-            xtraReport.LoadLayout(Helper.GetReportPath("Fiş Çıktısı(8 cm)", true));
+            xtraReport.LoadLayout(LanveRo.Helper.GetReportPath("Fiş Çıktısı(8 cm)", true));
             xtraReport.ShowDesigner();
         }
 
         private void btnFatura_Click(object sender, EventArgs e)
         {
             AllReports.XtraReportDefaultBill xtraReport = new AllReports.XtraReportDefaultBill();
-            xtraReport.LoadLayout(Helper.GetReportPath("Fatura", true));
+            xtraReport.LoadLayout(LanveRo.Helper.GetReportPath("Fatura", true));
             xtraReport.ShowDesigner();
         }
 
         private void btnCikti_Click(object sender, EventArgs e)
         {
             AllReports.XtraReportDefaultPrint xtraReport = new AllReports.XtraReportDefaultPrint();
-            xtraReport.LoadLayout(Helper.GetReportPath("Çıktı", true));
+            xtraReport.LoadLayout(LanveRo.Helper.GetReportPath("Çıktı", true));
             xtraReport.ShowDesigner();
         }
 
@@ -53,21 +53,21 @@ namespace IxnoVio
         {
             AllReports.XtraReportCustomerCollection xtraReport = new AllReports.XtraReportCustomerCollection();
             // Keyed by class name with false, unlike the caption-keyed layouts.
-            xtraReport.LoadLayout(Helper.GetReportPath("XtraReportCustomerCollection", false));
+            xtraReport.LoadLayout(LanveRo.Helper.GetReportPath("XtraReportCustomerCollection", false));
             xtraReport.ShowDesigner();
         }
 
         private void btnAdisyon_Click(object sender, EventArgs e)
         {
             AllReports.XtraReportAddition xtraReport = new AllReports.XtraReportAddition();
-            xtraReport.LoadLayout(Helper.GetReportPath("XtraReportAddition", false));
+            xtraReport.LoadLayout(LanveRo.Helper.GetReportPath("XtraReportAddition", false));
             xtraReport.ShowDesigner();
         }
 
         private void btnBarkod_Click(object sender, EventArgs e)
         {
             AllReports.XtraReportPrintLabel xtraReport = new AllReports.XtraReportPrintLabel();
-            xtraReport.LoadLayout(Helper.GetReportPath("XtraReportPrintLabel", false));
+            xtraReport.LoadLayout(LanveRo.Helper.GetReportPath("XtraReportPrintLabel", false));
             xtraReport.ShowDesigner();
         }
 
@@ -75,9 +75,9 @@ namespace IxnoVio
         {
             FastReport.Report report = new FastReport.Report();
             // FastReport statements load from a fixed .frx file under the install folder instead
-            // of going through Helper.GetReportPath. If the file is absent, only a warning is
+            // of going through LanveRo.Helper.GetReportPath. If the file is absent, only a warning is
             // shown and no designer opens.
-            string Path = Application.StartupPath + "\\AllReports\\CustomerExtra.frx";
+            string Path = System.IO.Path.Combine(Application.StartupPath, "AllReports", "CustomerExtra.frx");
             if (System.IO.File.Exists(Path))
             {
                 report.Load(Path);
@@ -90,7 +90,7 @@ namespace IxnoVio
         {
             FastReport.Report report = new FastReport.Report();
             // Uses the same fixed-path lookup as the customer statement.
-            string Path = Application.StartupPath + "\\AllReports\\EmployeeExtra.frx";
+            string Path = System.IO.Path.Combine(Application.StartupPath, "AllReports", "EmployeeExtra.frx");
             if (System.IO.File.Exists(Path))
             {
                 report.Load(Path);
@@ -103,7 +103,7 @@ namespace IxnoVio
         {
             AllReports.XtraReportEInvoice xtraReport = new AllReports.XtraReportEInvoice();
             // Keyed by caption with true, like the first four layouts.
-            xtraReport.LoadLayout(Helper.GetReportPath("E-Dönüşüm", true));
+            xtraReport.LoadLayout(LanveRo.Helper.GetReportPath("E-Dönüşüm", true));
             xtraReport.ShowDesigner();
         }
     }

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BusinessLayer;
 using Model;
+using Model.ReturnLists;
 using LanveRo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
@@ -231,12 +232,12 @@ namespace IxnoVio
                         // FastReturn is not in this test, so it takes the sale-side pairing.
                         if (_commerceTransactions == EnumCommerceTransactions.Return || _commerceTransactions == EnumCommerceTransactions.BuyReturn)
                         {
-                            listCollection.Add(AddCustomerAccount(customerID, _commerceTransactions, txtTotal.Text.ToDouble(), 0, branchID, userID));
+                            listCollection.Add(AddCustomerAccount(customerID, (EnumEntity)_commerceTransactions, txtTotal.Text.ToDouble(), 0, branchID, userID));
                             listCollection.Add(AddCustomerAccount(customerID, EnumEntity.CashCollection, 0, txtTotal.Text.ToDouble(), branchID, userID));
                         }
                         else
                         {
-                            listCollection.Add(AddCustomerAccount(customerID, _commerceTransactions, 0, txtTotal.Text.ToDouble(), branchID, userID));
+                            listCollection.Add(AddCustomerAccount(customerID, (EnumEntity)_commerceTransactions, 0, txtTotal.Text.ToDouble(), branchID, userID));
                             listCollection.Add(AddCustomerAccount(customerID, EnumEntity.CashPaid, txtTotal.Text.ToDouble(), 0, branchID, userID));
                         }
 

@@ -58,7 +58,7 @@ namespace IxnoVio
 
             // The culture comes from the selected customer currency. It is set on every box before
             // the values, so all totals format in that currency.
-            CultureInfo mCultureInfo = LanveRo.CurrencyHelper.GetCultureInfoByCurrencyID(pnlCustomer.SelectedCurrencyID);
+            CultureInfo mCultureInfo = CurrencyHelper.GetCultureInfoByCurrencyID(pnlCustomer.SelectedCurrencyID);
             txtKDVTotal._CultureInfo = mCultureInfo;
             txtSubTotal._CultureInfo = mCultureInfo;
             txtIskTotal._CultureInfo = mCultureInfo;

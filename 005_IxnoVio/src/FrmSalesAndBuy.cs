@@ -533,8 +533,8 @@ namespace IxnoVio
 			if (_CustomerID > 0)
 				pnlCustomer.SelectedCustomerID = _CustomerID;
 			// Branch and user always default to the logged-in user's.
-			pnlBranchAndUser.SelectedBranchID = BusinessLayer.UserInfo.BranchID;
-			pnlBranchAndUser.SelectedUserID = BusinessLayer.UserInfo.UserID;
+			pnlBranchAndUser.SelectedBranchID = UserInfo.BranchID;
+			pnlBranchAndUser.SelectedUserID = UserInfo.UserID;
 			txtBarcode.Focus();
 			// GetBillNo runs before any existing document is loaded, so GetDataInformations can
 			// still overwrite what it set for an edit.

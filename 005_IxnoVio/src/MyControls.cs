@@ -30,7 +30,7 @@ namespace IxnoVio
     {
         static SimpleButton sb;
         static NavBarItem nb;
-        private static string imagePath = Application.StartupPath + "\\images";
+        private static string imagePath = Path.Combine(Application.StartupPath, "images");
         static Color foreColor = Color.Black;
         static Color backColor = ColorTranslator.FromHtml("#e5f9ff");
         static Color selectedForeColor = Color.Black;
@@ -426,7 +426,7 @@ namespace IxnoVio
             if (sb.Text == "Yenile")
                 kind = "update32.png";
 
-            filePath = imagePath + "\\" + kind;
+            filePath = Path.Combine(imagePath, kind);
             sb.Image = sb.Image = Image.FromFile(filePath);
             return sb;
         }
@@ -606,7 +606,7 @@ namespace IxnoVio
                 // The layout file is named after the view's Name, so two views with the same Name
                 // on different screens share one file. A missing or unreadable file is ignored and
                 // the designer layout stays.
-                gv.RestoreLayoutFromXml(Helper.GetGridViewDesignPath() + gv.Name.ToString() + ".xml");
+                gv.RestoreLayoutFromXml(LanveRo.Helper.GetGridViewDesignPath() + gv.Name.ToString() + ".xml");
             }
             catch
             {}
@@ -619,7 +619,7 @@ namespace IxnoVio
                 // The filter is cleared before saving so an active filter is not written into the
                 // stored layout; this also clears it on screen.
                 gv.ActiveFilter.Clear();
-                gv.SaveLayoutToXml(Helper.GetGridViewDesignPath() + gv.Name.ToString() + ".xml");
+                gv.SaveLayoutToXml(LanveRo.Helper.GetGridViewDesignPath() + gv.Name.ToString() + ".xml");
             }
             catch
             {}
@@ -648,7 +648,7 @@ namespace IxnoVio
             radialMenu.AutoExpand = true;
             radialMenu.PaintStyle = DevExpress.XtraBars.Ribbon.PaintStyle.Classic;
             radialMenu.BorderColor = Color.FromArgb(245, 168, 4);
-            radialMenu.Glyph = Image.FromFile(Application.StartupPath + "\\icon.ico");
+            radialMenu.Glyph = Image.FromFile(Path.Combine(Application.StartupPath, "icon.ico"));
             return radialMenu;
         }
 
@@ -796,7 +796,7 @@ namespace IxnoVio
         private static Icon UploadIcon()
         {
             // Returns null when the icon file is missing, which leaves the form's icon unset.
-            string outputFilePath = Application.StartupPath + "\\icon.ico";
+            string outputFilePath = Path.Combine(Application.StartupPath, "icon.ico");
             if (File.Exists(outputFilePath))
             {
                 Icon icon = new Icon(outputFilePath);
@@ -832,11 +832,11 @@ namespace IxnoVio
                         nb.Appearance.Options.UseFont = true;
                         try
                         {
-                            nb.SmallImage = Image.FromFile(imagePath + "\\icon\\" + itemName + ".png");
+                            nb.SmallImage = Image.FromFile(Path.Combine(imagePath, "icon", itemName + ".png"));
                         }
                         catch
                         {
-                            nb.SmallImage = Image.FromFile(imagePath + "\\icon\\NotFound.png");
+                            nb.SmallImage = Image.FromFile(Path.Combine(imagePath, "icon", "NotFound.png"));
                         }
                     }
                 }
@@ -881,7 +881,7 @@ namespace IxnoVio
                         sb.Location = new Point(6, 97);
                     }
 
-                    filePath = imagePath + "\\" + kind;
+                    filePath = Path.Combine(imagePath, kind);
                     // A missing image is fetched in the background into the images folder and is
                     // not shown until the download finishes.
                     if (File.Exists(filePath))

@@ -24,6 +24,11 @@ namespace IxnoVio.Service { }
 namespace IxnoVio.Settings { }
 namespace IxnoVio.SettingsForms { }
 namespace IxnoVio.Stock.StockCard { }
+namespace BusinessLayer.Concrete.ExtraOperating { }
+namespace BusinessLayer.GetFromInternet { }
+namespace BusinessLayer.Helper { }
+namespace BusinessLayer.Model.EArchiveUbl { }
+namespace BusinessLayer.RuleException { }
 namespace RestChart.Kitchan { }
 namespace NotificationWindow { }
 

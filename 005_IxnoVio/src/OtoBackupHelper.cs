@@ -19,24 +19,24 @@ namespace IxnoVio
             string backupFilePath = ConfigHelper.GetDefaultSetting("OtoBackupFilePath").ToString();
             string fileName = "Stok Kart Listesi";
 
-            if (Helper.IsDirectoryExists(backupFilePath))
+            if (LanveRo.Helper.IsDirectoryExists(backupFilePath))
             {
                 return Task.Run(() =>
                 {
                     DataTable dataTable = Repository.GetInventoryDetail(new EInventory { CompanyID = UserInfo.CompanyID });
-                    Helper.ExportExcel(dataTable, GetFileName(fileName));
+                    LanveRo.Helper.ExportExcel(dataTable, GetFileName(fileName));
 
                     System.Threading.Thread.Sleep(1000);
 
                     fileName = "Cari Kart Listesi";
                     dataTable = Repository.GetListCustomer(new ECustomer { UserID = UserInfo.UserID, BranchID = UserInfo.BranchID, CompanyID = UserInfo.CompanyID });
-                    Helper.ExportExcel(dataTable, GetFileName(fileName));
+                    LanveRo.Helper.ExportExcel(dataTable, GetFileName(fileName));
 
                     System.Threading.Thread.Sleep(1000);
 
                     fileName = "Canlı Stok Listesi";
                     var liveStockList = Repository.GetLiveStock(new ELiveStockRequest { CompanyID = UserInfo.CompanyID, BranchID = UserInfo.BranchID });
-                    Helper.ExportExcel(liveStockList.ListEntityToDataTable(), GetFileName(fileName));
+                    LanveRo.Helper.ExportExcel(liveStockList.ListEntityToDataTable(), GetFileName(fileName));
                 });
             }
 

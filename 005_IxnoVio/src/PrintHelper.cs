@@ -16,7 +16,7 @@ namespace IxnoVio
         /// This is static, so it is read once per process on first use of the class and shared by
         /// every e-archive save.
         /// </summary>
-        private static string InvoicePath = Helper.GetEInvoicePath();
+        private static string InvoicePath = LanveRo.Helper.GetEInvoicePath();
 
         public ECommercePrint CommercePrint { get; set; }
 
@@ -74,7 +74,7 @@ namespace IxnoVio
                     {
                         CommercePrint = CommercePrint
                     };
-                    xtraReports.LoadLayout(Helper.GetReportPath(paperType, true));
+                    xtraReports.LoadLayout(LanveRo.Helper.GetReportPath(paperType, true));
                     report = xtraReports;
                 }
                 else if (paperType == "Fatura Çıktısı(8 cm)")
@@ -83,7 +83,7 @@ namespace IxnoVio
                     {
                         CommercePrint = CommercePrint
                     };
-                    xtraReports.LoadLayout(Helper.GetReportPath(paperType, true));
+                    xtraReports.LoadLayout(LanveRo.Helper.GetReportPath(paperType, true));
                     report = xtraReports;
                 }
                 #endregion
@@ -95,7 +95,7 @@ namespace IxnoVio
                         CommercePrint = CommercePrint
                     };
                     report = xtraReports;
-                    xtraReports.LoadLayout(Helper.GetReportPath(paperType, true));
+                    xtraReports.LoadLayout(LanveRo.Helper.GetReportPath(paperType, true));
                 }
                 else if ((paperType.Substring(0, 1).ToUpper() == "Ç"))
                 {
@@ -104,7 +104,7 @@ namespace IxnoVio
                         CommercePrint = CommercePrint
                     };
                     if (paperType != string.Empty)
-                        xtraReports.LoadLayout(Helper.GetReportPath(paperType, true));
+                        xtraReports.LoadLayout(LanveRo.Helper.GetReportPath(paperType, true));
                     report = xtraReports;
                 }
                 #endregion
@@ -143,7 +143,7 @@ namespace IxnoVio
             {
                 CommercePrint = CommercePrint
             };
-            xtraReports.LoadLayout(Helper.GetReportPath("E-Dönüşüm", true));
+            xtraReports.LoadLayout(LanveRo.Helper.GetReportPath("E-Dönüşüm", true));
             xtraReports.Print();
         }
 
@@ -155,7 +155,7 @@ namespace IxnoVio
         public void PrintLabel(EnumPreviewOrPrint enumPreviewOrPrint, string fileName, DataTable dt)
         {
             AllReports.XtraReportPrintLabel xtraReports = new();
-            xtraReports.LoadLayout(Helper.GetLabelPath(fileName));
+            xtraReports.LoadLayout(LanveRo.Helper.GetLabelPath(fileName));
             foreach (DataRow dr in dt.Rows)
             {
                 var label = xtraReports.dataSetReportTables1.InventoryLabel;
@@ -183,18 +183,21 @@ namespace IxnoVio
             {
                 CommercePrint = CommercePrint
             };
-            xtraReports.LoadLayout(Helper.GetReportPath("XtraReportCustomerCollection", false));
+            xtraReports.LoadLayout(LanveRo.Helper.GetReportPath("XtraReportCustomerCollection", false));
             xtraReports.ShowRibbonPreview();
         }
 
         /// <summary>
-        /// Only the preview-or-print choice is read from CommercePrint here, so CommercePrint must
-        /// not be null.
+        /// The transfer slip shows CommercePrint's lines and branches, so CommercePrint must not be
+        /// null.
         /// </summary>
         public void PrintInventoryTransfer()
         {
-            AllReports.XtraReportInventoryTransfer xtraReports = new();
-            xtraReports.LoadLayout(Helper.GetReportPath("XtraReportInventoryTransfer", false));
+            AllReports.XtraReportInventoryTransfer xtraReports = new()
+            {
+                CommercePrint = CommercePrint
+            };
+            xtraReports.LoadLayout(LanveRo.Helper.GetReportPath("XtraReportInventoryTransfer", false));
             xtraReports.ShowPrintMarginsWarning = false;
             if (CommercePrint.EnumPreviewOrPrint == EnumPreviewOrPrint.Preview)
                 xtraReports.ShowRibbonPreview();
@@ -242,7 +245,7 @@ namespace IxnoVio
         {
             EAddress eAddress = eCustomer.ListAddress[0];
             var report = new FastReport.Report();
-            report.Load(System.Windows.Forms.Application.StartupPath + @"\AllReports\CustomerExtra.frx");
+            report.Load(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "AllReports", "CustomerExtra.frx"));
 
             #region FIRMA BİLGİLERİ 
             var dtFirmaInfo = GetFirmaBilgileri();
@@ -413,7 +416,7 @@ namespace IxnoVio
             var sumDebt = dtSalary.Compute("Sum(Debt)", string.Empty).ToDouble();
             // For example, debt 500 and receivable 300 give 200.
             var devredenBakiye = sumDebt - sumReceviable;
-            report.Load(System.Windows.Forms.Application.StartupPath + @"\AllReports\EmployeeExtra.frx");
+            report.Load(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "AllReports", "EmployeeExtra.frx"));
 
             #region FIRMA BİLGİLERİ 
             var dtFirmaInfo = GetFirmaBilgileri();
@@ -546,14 +549,14 @@ namespace IxnoVio
                 fileName = fileName.Replace(@":", string.Empty).Trim();
 
                 // The E-ARŞİV folder is created on first use.
-                if (!Helper.IsDirectoryExists(InvoicePath,"E-ARŞİV")) Helper.CreateDirectory(InvoicePath, @"E-ARŞİV");
+                if (!LanveRo.Helper.IsDirectoryExists(InvoicePath,"E-ARŞİV")) LanveRo.Helper.CreateDirectory(InvoicePath, @"E-ARŞİV");
                 string archivePath = System.IO.Path.Combine(InvoicePath, "E-ARŞİV");
 
                 // A file with the same name is overwritten.
                 System.IO.File.WriteAllBytes(System.IO.Path.Combine(archivePath, fileName), pdf);
                 // Starting a file path opens it in the PDF application that Windows has associated
                 // with the extension.
-                System.Diagnostics.Process.Start(archivePath + "\\" + fileName);
+                System.Diagnostics.Process.Start(System.IO.Path.Combine(archivePath, fileName));
             }
         }
     }

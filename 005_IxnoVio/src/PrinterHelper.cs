@@ -7,6 +7,6 @@ namespace IxnoVio
     public static class PrinterHelper
     {
         /// <summary>The names of the printers installed on this machine.</summary>
-        public static IEnumerable<string> GetPrintList() => PrinterSettings.InstalledPrinters.Cast<string>();
+        public static List<string> GetPrintList() => PrinterSettings.InstalledPrinters.Cast<string>().ToList();
     }
 }
