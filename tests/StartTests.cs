@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BusinessLayer;
+using IxnoVio;
+using LanveRo;
+using Model;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The program's start: a company signs up on the login screen, a wrong password is refused, and signing in fills the session.</summary>
+    public class StartTests
+    {
+        /// <summary>Clicks the button and returns the text of the message box it shows (closing it), or null.</summary>
+        static string ClickAndReadMessage(FrmLogin login, string button)
+        {
+            foreach (string wav in new[] { "HASWarning.wav", "HASHata.wav" })
+                if (!File.Exists(Helper.GetSoundPath() + wav)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, wav), Helper.GetSoundPath() + wav);
+            string shown = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(u => u.Text == MyMessageBox.title);
+                if (box == null) return;
+                timer.Stop();
+                shown = string.Join("|", box.Controls.Cast<Control>().Select(u => u.Text));
+                box.Close();
+            };
+            timer.Start();
+            ((DevExpress.XtraEditors.SimpleButton)login.Controls.Find(button, true)[0]).PerformClick();
+            timer.Stop();
+            return shown;
+        }
+
+        [Fact]
+        public void Login_SignsUpRefusesAWrongPasswordAndLoadsTheSession()
+        {
+            DbFixture.Connect();
+            string user = "start" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            using (var login = new FrmLogin())
+            {
+                login.Show();
+                login.Controls.Find("txtUserName", true)[0].Text = user;
+                login.Controls.Find("txtPassword", true)[0].Text = "Gizli.1";
+                login.Controls.Find("txtCompanyName", true)[0].Text = "Başlangıç Ltd.";
+                Assert.Contains("20 günlük", ClickAndReadMessage(login, "btnRegister"));
+                Assert.Contains("kullanılıyor", ClickAndReadMessage(login, "btnRegister"));
+
+                login.Controls.Find("txtPassword", true)[0].Text = "gizli.1";
+                Assert.NotNull(ClickAndReadMessage(login, "btnLogin"));
+                Assert.NotEqual(DialogResult.OK, login.DialogResult);
+
+                login.Controls.Find("txtPassword", true)[0].Text = "Gizli.1";
+                Assert.Null(ClickAndReadMessage(login, "btnLogin"));
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+            }
+            Assert.Equal(user, UserInfo.UserName);
+            Assert.True(UserInfo.CompanyID > 0 && UserInfo.UserID > 0 && UserInfo.BranchID > 0);
+            Assert.Equal("Başlangıç Ltd.", UserInfo.CompanyName);
+            Assert.InRange(UserInfo.ExpairDay, 19, 20);
+            Assert.Equal(UserInfo.CompanyID, CompanyInformation.CompanyInfo.CompanyID);
+            Assert.Contains(EUserAuthority.ListUserAuthority, u => u.UserID == UserInfo.UserID && u.EntityID == (int)UserAuthorityEntity.SatisFaturasi && u.Value);
+            Assert.NotNull(EDefaultSettings.GetDefaultSettings(UserInfo.BranchID, UserInfo.UserID));
+        }
+    }
+}
