@@ -153,7 +153,7 @@ namespace IxnoVio.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Price1")]
+        [global::System.Configuration.DefaultSettingValueAttribute("2")]
         public string PurchasePrice {
             get {
                 return ((string)(this["PurchasePrice"]));
@@ -165,7 +165,7 @@ namespace IxnoVio.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Price1")]
+        [global::System.Configuration.DefaultSettingValueAttribute("2")]
         public string SalesPrice {
             get {
                 return ((string)(this["SalesPrice"]));
