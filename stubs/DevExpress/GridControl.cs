@@ -114,6 +114,8 @@ namespace DevExpress.XtraGrid
             if (layout) Rebuild(); else { ApplyOptions(); dgv.Invalidate(); footer.Invalidate(); }
         }
 
+        internal void ClearCurrentCell() { try { dgv.CurrentCell = null; } catch (InvalidOperationException) { } }
+
         void Rebuild()
         {
             var v = View;

@@ -512,6 +512,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (src != null && !(src is IList) && !(src is IListSource) && src is IEnumerable e) src = e.Cast<object>().ToList();
             selection.Clear();
             settingValue = true;
+            // Mono's DataGridView moves its current cell to the old row number when the rows change; drop it first.
+            GridControl?.ClearCurrentCell();
             try { bs.DataSource = src; if (bs.SupportsFiltering && filter.Length > 0) bs.Filter = filter; }
             finally { settingValue = false; }
             if (src != null && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns && !(this is Views.Grid.GridView gv && gv.LookupOwner)) PopulateColumns();

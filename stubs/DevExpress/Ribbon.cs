@@ -18,8 +18,10 @@ namespace DevExpress.XtraBars.Ribbon
     [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
     public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
 
-    public class RadialMenu : PopupMenuBase
+    public class RadialMenu : PopupMenuBase, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public RadialMenu() { }
         public RadialMenu(IContainer container) : base(container) { }
         public bool AutoExpand { get; set; }
