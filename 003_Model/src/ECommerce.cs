@@ -158,7 +158,7 @@ namespace Model
 
         public object Clone()
         {
-            return new ECommerce();
+            return MemberwiseClone();
         }
     }
 }

@@ -54,13 +54,12 @@ namespace IxnoVio
 
             List<EBankTransaction> list = Repository.GetListBankTransaction(filter);
             list = list.Where(i => i.CreditCardID > 0).ToList();
+            gridControlCrediCardReport.DataSource = list;
 
             #region ÖZETLER
 
             calculateFooterSummary();
             #endregion
-            
-            gridControlCrediCardReport.DataSource = list;
         }
 
         private void calculateFooterSummary()

@@ -287,7 +287,7 @@ namespace IxnoVio
             // gridColumnExpenceAndIncomeID
             // 
             this.gridColumnExpenceAndIncomeID.Caption = "ExpenceAndIncomeID";
-            this.gridColumnExpenceAndIncomeID.FieldName = "ExpenseAndIncomeID";
+            this.gridColumnExpenceAndIncomeID.FieldName = "ExpenceAndIncomeID";
             this.gridColumnExpenceAndIncomeID.Name = "gridColumnExpenceAndIncomeID";
             // 
             // gridColumnCustomerID

@@ -395,7 +395,7 @@ namespace IxnoVio
                 {
                     return;
                 }
-                FrmPos frmPos = new FrmPos();
+                FrmBankPosAccount frmPos = new FrmBankPosAccount();
                 frmPos.Show();
             }
         }

@@ -109,7 +109,7 @@ namespace IxnoVio
                 MyMessageBox.MyMboxWarning("Lütfen Ürün Ekleyiniz!");
                 return false;
             }
-            if (_commerceTransactions != EnumCommerceTransactions.OpeningAmount)
+            if (_commerceTransactions != EnumCommerceTransactions.OpeningAmount && _commerceTransactions != EnumCommerceTransactions.InventoryTransfer)
             {
                 if (pnlCustomer.SelectedCustomerID == 0)
                 {

@@ -659,7 +659,7 @@ namespace DevExpress.XtraEditors
                 Combo.DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
                 Combo.Enabled = Enabled && !Properties.ReadOnly;
                 if (Combo.DropDownStyle == ComboBoxStyle.DropDown) Combo.Text = text;
-                else Combo.SelectedIndex = Combo.Items.IndexOf(EditValue);
+                else Combo.SelectedIndex = EditValue == null ? -1 : Combo.Items.IndexOf(EditValue);
             }
             finally { updating = false; }
         }

@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BusinessLayer;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using IxnoVio;
+using LanveRo;
+using Model;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The sales/purchase screen driven as a user does, for a company signed up on the SQL Server stand-in.</summary>
+    public class FormsSalesAndBuyTests : IClassFixture<DbFixture>
+    {
+        readonly DbFixture f;
+        readonly List<string> shown = new List<string>();
+        readonly Timer timer = new Timer { Interval = 200 };
+
+        public FormsSalesAndBuyTests(DbFixture fixture)
+        {
+            DbFixture.Connect();
+            f = fixture;
+            UserInfo.UserID = f.UserID;
+            UserInfo.BranchID = f.BranchID;
+            UserInfo.CompanyID = f.CompanyID;
+            UserInfo.SalesPrice = "2";
+            // Every message box the screen shows is read and closed.
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(u => u.Text == MyMessageBox.title);
+                if (box == null) return;
+                shown.Add(string.Join("|", box.Controls.Cast<Control>().Select(u => u.Text)));
+                box.Close();
+            };
+        }
+
+        /// <summary>The caches FrmMain.LoadData fills before any screen opens.</summary>
+        void LoadCaches()
+        {
+            CompanyInformation.CreateCompanyInformation();
+            Repository.LoadCompanyInfo(new EntityBase { CompanyID = f.CompanyID });
+            Repository.LoadEntity();
+            Repository.LoadUser(f.Own(new EUser()));
+            Repository.LoadBanch(f.Own(new EBranch()));
+            Repository.LoadDefaultSettings(f.Own(new EDefaultSettings()));
+            Repository.LoadUserAuthority(f.UserID);
+            Repository.LoadCurrency();
+            Repository.LoadGetInventoryCategory(f.Own(new EInventoryCategory()));
+            Repository.LoadInventoryMark(f.Own(new EMark()));
+            Repository.LoadDefinationUnit(f.Own(new EUnitDefinition()));
+            Repository.LoadInventoryUnit(f.Own(new EInventoryUnit()));
+            Repository.LoadInventory(f.Own(new EInventory()));
+            Repository.LoadAddress(f.Own(new EAddress()));
+            Repository.LoadCustomer(f.Own(new ECustomer()));
+        }
+
+        static T Field<T>(FrmSalesAndBuy form, string name) => (T)typeof(FrmSalesAndBuy).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+
+        static void Enter(Control edit, string text)
+        {
+            edit.Text = text;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        double Stock(int inventoryID, int branchID) =>
+            Repository.GetLiveStock(new ELiveStockRequest { CompanyID = f.CompanyID, BranchID = branchID, InventoryID = inventoryID }).Single().StockState;
+
+        [Fact]
+        public void CashSale_OfTwoLines_LowersTheStockAndLeavesTheCustomerEven()
+        {
+            var customer = f.Customer("Mehmet");
+            var apple = f.Inventory("Elma", 30, 50);
+            var pear = f.Inventory("Armut", 6, 10);
+            double balance = Repository.GetCustomerBalance(customer.CustomerID);
+            LoadCaches();
+            timer.Start();
+            using (var form = new FrmSalesAndBuy(EnumCommerceTransactions.SalesBill, 0))
+            {
+                form.Show();
+                Assert.Equal("Satış", form.Text);
+                Field<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID = customer.CustomerID;
+                // "2*" gives the quantity with the barcode; the stock code takes the amount box.
+                Enter(Field<TextEdit>(form, "txtBarcode"), "2*Elma");
+                Field<TextEdit>(form, "txtAmonut").Text = "3";
+                Enter(Field<TextEdit>(form, "txtCode"), "Armut");
+                var lines = Field<GridView>(form, "gridViewSalesAndBuy");
+                Assert.Equal(new[] { 2d, 3 }, Enumerable.Range(0, lines.RowCount).Select(i => lines.GetRowCellValue(i, "Amount").ToDouble()));
+                // 2 × 50 + 3 × 10, VAT 20% on top.
+                Assert.Equal(156, Field<CalmeLin>(form, "txtTotal").GetNumericText());
+
+                Field<BarButtonItem>(form, "barButtonItemCashTransaction").PerformClick();
+                Assert.Equal(0, lines.RowCount);
+            }
+            timer.Stop();
+            Assert.Contains("İşlem Başarılı", Assert.Single(shown));
+
+            Assert.Equal(-2, Stock(apple.InventoryID, f.BranchID));
+            Assert.Equal(-3, Stock(pear.InventoryID, f.BranchID));
+            // Paid in cash: the sale and its payment are both on the customer's account and cancel out.
+            Assert.Equal(balance, Repository.GetCustomerBalance(customer.CustomerID));
+            var account = Repository.GetCustomerBalance(DateTime.Today, DateTime.Today, '0', customer.CustomerID).Rows[0];
+            Assert.Equal(156, account["Debt"].ToDouble());
+            Assert.Equal(156, account["Receivable"].ToDouble());
+        }
+
+        [Fact]
+        public void Transfer_TakesNoCustomer_AndMovesTheStockToTheOtherBranch()
+        {
+            var plum = f.Inventory("Erik", 5, 8);
+            BussinessManager.SetBranchAndUser(f.CompanyID, "Depo 2", "d" + Guid.NewGuid().ToString("N").Substring(0, 12), "Şifre.123", "Depo Sorumlusu");
+            int depot = Repository.GetBranch(new EBranch { CompanyID = f.CompanyID }).Single(u => u.BranchName == "Depo 2").BranchID;
+            LoadCaches();
+            timer.Start();
+            using (var form = new FrmSalesAndBuy(EnumCommerceTransactions.BranchTheTransfer, 0))
+            {
+                form.Show();
+                Field<LookUpEdit>(form, "lookUpSendBranch").EditValue = f.BranchID;
+                Field<LookUpEdit>(form, "lookUpReceivableBranch").EditValue = depot;
+                Enter(Field<TextEdit>(form, "txtBarcode"), "5*Erik");
+                Field<BarButtonItem>(form, "barButtonItemTransfer").PerformClick();
+            }
+            timer.Stop();
+            Assert.Contains("İşlem Başarılı", Assert.Single(shown));
+            Assert.Equal(-5, Stock(plum.InventoryID, f.BranchID));
+            Assert.Equal(5, Stock(plum.InventoryID, depot));
+        }
+    }
+}
