@@ -38,6 +38,7 @@ namespace Tests
             Repository.LoadGetInventoryCategory(f.Own(new EInventoryCategory()));
             EUserAuthority.ListUserAuthority.Clear();
             Repository.LoadUserAuthority(f.UserID);
+            Repository.LoadDefaultSettings(f.Own(new EDefaultSettings()));
         }
 
         ECustomer Customer(string name)

@@ -42,7 +42,7 @@ namespace IxnoVio
                 return false;
             }
 
-            if (result.Status == EntityPaymentResult.Success.ToDescriptionString())
+            if (result.Status == EntityPaymentResult.WaitForPayment.ToDescriptionString())
             {
                 // The transaction is recorded before polling starts.
                 CashRegisterHelper.WriteTransInfo(response.OrderCode, response.TotalAmount, result.TransactionId);
@@ -51,9 +51,9 @@ namespace IxnoVio
                 {
                     result = CashRegisterManager.Instance.PaymentResult(response.OrderCode);
 
-                    // Polling continues while the status is null or Success; any other status ends
+                    // Polling continues while the status is null or WaitForPayment; any other status ends
                     // the loop, so the loop has no exit on time alone.
-                    if (result.Status != null && result.Status != EntityPaymentResult.Success.ToDescriptionString())
+                    if (result.Status != null && result.Status != EntityPaymentResult.WaitForPayment.ToDescriptionString())
                     {
                         // A leftover amount is charged by credit on the same request, with only
                         // the payment type, method and amount changed.
@@ -76,7 +76,7 @@ namespace IxnoVio
             }
 
             LoadingHelper.CallLoading(false);
-            return result.Status.Equals(EntityPaymentResult.Error.ToDescriptionString());
+            return result.Status.Equals(EntityPaymentResult.Success.ToDescriptionString());
         }
         
         protected override void Dispose(bool disposing)

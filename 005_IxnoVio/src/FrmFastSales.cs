@@ -299,7 +299,7 @@ namespace IxnoVio
             var inventories = (from c in EInventory.GetInventory()
                                where c.IsFastSales == true
                                from c2 in EInventoryCategory.GetInventoryCategory()
-                               where c2.InventoryCategoryName == tabName && c.CategoryID == c2.CategoryID
+                               where c2.InventoryCategoryName.ToUpper() == tabName && c.CategoryID == c2.CategoryID
                                && !(c.IsDeleted.ToBoolean()) && c.IsActive == true
                                orderby c.ProductName
                                select c);

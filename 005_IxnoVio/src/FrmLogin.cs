@@ -31,6 +31,8 @@ namespace IxnoVio
             catch (Exception)
             {
                 MyMessageBox.MyMboxError("Veritabanına bağlanılamadı. Lütfen bağlantı ayarlarını kontrol ediniz.");
+                using (var frm = new FrmDatabaseSettings())
+                    frm.ShowDialog();
                 return;
             }
             if (dt.Rows.Count == 0 || !dt.Rows[0]["EnterStatus"].ToBoolean())

@@ -514,7 +514,7 @@ namespace DevExpress.XtraGrid.Views.Base
             settingValue = true;
             // Mono's DataGridView moves its current cell to the old row number when the rows change; drop it first.
             GridControl?.ClearCurrentCell();
-            try { bs.DataSource = src; if (bs.SupportsFiltering && filter.Length > 0) bs.Filter = filter; }
+            try { bs.DataSource = null; bs.DataSource = src; if (bs.SupportsFiltering && filter.Length > 0) bs.Filter = filter; }
             finally { settingValue = false; }
             if (src != null && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns && !(this is Views.Grid.GridView gv && gv.LookupOwner)) PopulateColumns();
             ApplySort();

@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Specialized;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using BusinessLayer;
+using BusinessLayer.CashRegister.Helper;
+using BusinessLayer.CashRegister.Model;
+using BusinessLayer.CashRegister.Services;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using IxnoVio;
+using LanveRo;
+using Model;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The fast-sales till driven as a cashier does, for a company signed up on the SQL Server stand-in.</summary>
+    public class FormsFastSalesTests : IClassFixture<DbFixture>
+    {
+        readonly DbFixture f;
+        string shown;
+
+        public FormsFastSalesTests(DbFixture fixture)
+        {
+            DbFixture.Connect();
+            f = fixture;
+            UserInfo.UserID = f.UserID;
+            UserInfo.BranchID = f.BranchID;
+            UserInfo.CompanyID = f.CompanyID;
+            UserInfo.SalesPrice = "2"; // decimals of prices and totals, as set on the settings screen
+            UserInfo.CashRegister = false;
+        }
+
+        static T Field<T>(FrmFastSales form, string name) => (T)typeof(FrmFastSales).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        /// <summary>Loads the caches FrmMain.LoadData fills, opens the till as FrmMain does and scans the codes; message boxes are noted and closed.</summary>
+        FrmFastSales Till(params string[] codes)
+        {
+            Repository.LoadEntity();
+            Repository.LoadDefaultSettings(f.Own(new EDefaultSettings()));
+            Repository.LoadUserAuthority(f.UserID);
+            Repository.LoadGetInventoryCategory(f.Own(new EInventoryCategory()));
+            Repository.LoadInventoryMark(f.Own(new EMark()));
+            Repository.LoadDefinationUnit(f.Own(new EUnitDefinition()));
+            Repository.LoadInventoryUnit(f.Own(new EInventoryUnit()));
+            Repository.LoadInventory(f.Own(new EInventory()));
+            // The beep of each scanned line, put where LanveRo plays it from.
+            string sound = LanveRo.Helper.GetSoundPath() + "HAS.wav";
+            if (!File.Exists(sound)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HAS.wav"), sound);
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(u => u.Text == MyMessageBox.title);
+                if (box == null) return;
+                shown += string.Join("|", box.Controls.Cast<Control>().Select(u => u.Text));
+                box.Close();
+            };
+            timer.Start();
+
+            var form = new FrmFastSales();
+            form.Disposed += (s, e) => timer.Dispose();
+            form.Show();
+            var barcode = form.Controls.Find("txtBarcode", true)[0];
+            var keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (string code in codes)
+            {
+                barcode.Text = code;
+                keyDown.Invoke(barcode, new object[] { new KeyEventArgs(Keys.Enter) });
+            }
+            return form;
+        }
+
+        [Fact]
+        public void CashSale_OfTwoScannedProducts_LowersTheStockAndPutsTheTotalInTheSafe()
+        {
+            var apple = f.Inventory("Elma", 30, 50);
+            var pear = f.Inventory("Armut", 6, 10);
+            // Scanned again, Elma adds to its line; "3*" gives the quantity in the same scan.
+            using (var form = Till("Elma", "3*Armut", "Elma"))
+            {
+                var lines = Field<GridView>(form, "gridViewFastSales");
+                Assert.Equal(new[] { 2d, 3 }, Enumerable.Range(0, lines.RowCount).Select(i => lines.GetRowCellValue(i, "Amount").ToDouble()));
+                // 2 × 50 + 3 × 10, VAT 20% on top.
+                Assert.Equal(156, Field<CalmeLin>(form, "txtTotal").GetNumericText());
+
+                Field<BarButtonItem>(form, "barButtonCash").PerformClick();
+                Assert.Equal(0, lines.RowCount);
+            }
+            Assert.Null(shown);
+
+            Assert.Equal(-2, Repository.GetLiveStock(new ELiveStockRequest { CompanyID = f.CompanyID, InventoryID = apple.InventoryID }).Single().StockState);
+            Assert.Equal(-3, Repository.GetLiveStock(new ELiveStockRequest { CompanyID = f.CompanyID, InventoryID = pear.InventoryID }).Single().StockState);
+            Assert.Contains(156d, Repository.GetSafe(f.CompanyID, 0, 0, 7, DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().Select(r => r["Total"].ToDouble()));
+        }
+
+        [Fact]
+        public void TileOfAFastSaleProduct_UnderItsGroupTab_AddsItsLine()
+        {
+            var plum = f.Inventory("Erik", 4, 8);
+            plum.IsFastSales = true;
+            plum.CategoryID = BussinessManager.SetInventoryCategory(f.Own(new EInventoryCategory { InventoryCategoryName = "Meyve", OrderNumber = 1 }));
+            DataAccess.SetBusinnessManager.DInventory.SetInventory(plum);
+            using (var form = Till())
+            {
+                var tab = ((TabControl)form.Controls.Find("tabControl1", true)[0]).TabPages.Cast<TabPage>().Single();
+                Assert.Equal("MEYVE", tab.Text);
+                var tile = tab.Controls[0].Controls[0].Controls.Cast<PictureBox>().Single();
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tile, new object[] { EventArgs.Empty });
+                Assert.Equal("Erik", Field<GridView>(form, "gridViewFastSales").GetRowCellValue(0, "InventoryName"));
+            }
+            Assert.Null(shown);
+        }
+
+        [Fact]
+        public void CashSale_ThroughThePaycellRegister_IsPaidThereAndSaved()
+        {
+            string merchant = "M" + Guid.NewGuid().ToString("N").Substring(0, 8), url = Environment.GetEnvironmentVariable("ERP_SERVICES_URL") ?? "http://127.0.0.1:14380";
+            using (var client = new WebClient())
+                client.UploadValues(url + "/admin/paycell", new NameValueCollection { ["api_key"] = "key" + merchant, ["secret_key"] = "secret", ["merchant_id"] = merchant });
+            ServiceSettings.PaycellUrl = url + "/paycell/v1/";
+            CashRegisterHelper.CaseRegisterType = UserInfo.CashRegisterType = EntityCashRegisterType.Paycell;
+            CashRegisterHelper.IsChangeCashRegsiterType = true;
+            CashRegisterHelper.Token = CashRegisterManager.Instance.Login(new LoginRequest { ApiKey = "key" + merchant, SecretKey = "secret", MerchantId = merchant }).AccessToken;
+            UserInfo.CashRegister = true;
+            UserInfo.SeriNo = "PAV123";
+            var tea = f.Inventory("Çay", 5, 20);
+            try
+            {
+                using (var form = Till("2*Çay"))
+                {
+                    Field<BarButtonItem>(form, "barButtonCash").PerformClick();
+                    Assert.Null(shown);
+                    Assert.Equal(0, Field<GridView>(form, "gridViewFastSales").RowCount);
+                }
+            }
+            finally { UserInfo.CashRegister = false; }
+            Assert.Equal(-2, Repository.GetLiveStock(new ELiveStockRequest { CompanyID = f.CompanyID, InventoryID = tea.InventoryID }).Single().StockState);
+        }
+    }
+}
