@@ -68,7 +68,7 @@ namespace Tests
                 ListCommerceDetail = new List<ECommerceDetail> { line } });
         }
 
-        /// <summary>An account movement of the customer outside a sale (a cash collection when receivable).</summary>
+        /// <summary>An account movement of the customer outside a sale (a cash collection when debt).</summary>
         public ECustomerAccount Account(int customerID, double debt, double receivable, DateTime date, EnumEntity transaction2 = EnumEntity.CustomerPaymentCollectionReport)
         {
             return Own(new ECustomerAccount { CustomerID = customerID, Debt = debt, Receivable = receivable, RecordDate = date, PaymentDate = date, PromiseDate = date, Currency = 1, CurrencyEntityID = 7,

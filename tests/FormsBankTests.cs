@@ -47,7 +47,7 @@ namespace Tests
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(u => u.Modal);
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.Modal && u.Visible);
                 if (box == null) return;
                 var text = box.Controls.OfType<TextBox>().FirstOrDefault();
                 if (text != null) text.Text = input;
@@ -143,7 +143,7 @@ namespace Tests
             }
             var bt = Transaction(bank.BankAccountID);
             Assert.Equal((16, 500d, customer.CustomerID), (bt.TransactionEntityID, bt.MoneyIn, bt.CustomerID.Value));
-            Assert.Equal(-500, Repository.GetCustomerBalance(customer.CustomerID));
+            Assert.Equal(500, Repository.GetCustomerBalance(customer.CustomerID));
 
             using (var form = new FrmCustomerPosCollection(0, bt.BankTransactionID))
             {
@@ -151,7 +151,7 @@ namespace Tests
                 Save(form);
             }
             Assert.Equal(400, Transaction(bank.BankAccountID).Total);
-            Assert.Equal(-400, Repository.GetCustomerBalance(customer.CustomerID));
+            Assert.Equal(400, Repository.GetCustomerBalance(customer.CustomerID));
 
             using (var form = new FrmBankPosCollectionReport())
             {
@@ -175,7 +175,7 @@ namespace Tests
                 Assert.Contains("İşlem Başarılı", Save(form));
             }
             Assert.Equal((18, 300d), (Transaction(a.BankAccountID).TransactionEntityID, Transaction(a.BankAccountID).MoneyIn));
-            Assert.Equal(-300, Repository.GetCustomerBalance(customer.CustomerID));
+            Assert.Equal(300, Repository.GetCustomerBalance(customer.CustomerID));
 
             using (var form = new FrmHavaleEFT(0, EnumEntity.AddBankTransaction.ToInt32()))
             {
@@ -222,7 +222,7 @@ namespace Tests
             }
             var bt = Transaction(bank.BankAccountID);
             Assert.Equal((17, card.CreditCardID, 200d, 0d), (bt.TransactionEntityID, bt.CreditCardID.Value, bt.MoneyOut, bt.MoneyIn));
-            Assert.Equal(200, Repository.GetCustomerBalance(customer.CustomerID));
+            Assert.Equal(-200, Repository.GetCustomerBalance(customer.CustomerID));
         }
 
         [Fact]

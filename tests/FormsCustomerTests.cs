@@ -47,7 +47,7 @@ namespace Tests
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(u => u.Modal);
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.Modal && u.Visible);
                 if (box == null) return;
                 shown += string.Join("|", box.Controls.Cast<Control>().Select(u => u.Text)) + "\n";
                 box.DialogResult = DialogResult.Yes;

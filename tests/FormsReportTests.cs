@@ -39,6 +39,7 @@ namespace Tests
             EUserAuthority.ListUserAuthority.Clear();
             Repository.LoadUserAuthority(f.UserID);
             Repository.LoadDefaultSettings(f.Own(new EDefaultSettings()));
+            PrintingTests.InstallTemplates();
         }
 
         ECustomer Customer(string name)
@@ -68,7 +69,7 @@ namespace Tests
         static void Confirm(Action job)
         {
             var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(u => u.Text == MyMessageBox.title)?.Controls.OfType<Button>().First().PerformClick();
+            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(u => u.Text == MyMessageBox.title && u.Visible)?.Controls.OfType<Button>().First().PerformClick();
             timer.Start();
             try { job(); } finally { timer.Stop(); }
         }
@@ -130,8 +131,8 @@ namespace Tests
         public void AgingReport_PutsAnOldDebtInItsBucket()
         {
             var customer = Customer("Vade");
-            BussinessManager.SetCustomerAccount(f.Account(customer.CustomerID, 100, 0, Today.AddDays(-45)));
-            BussinessManager.SetCustomerAccount(f.Account(customer.CustomerID, 30, 0, Today));
+            BussinessManager.SetCustomerAccount(f.Account(customer.CustomerID, 0, 100, Today.AddDays(-45)));
+            BussinessManager.SetCustomerAccount(f.Account(customer.CustomerID, 0, 30, Today));
             using (var form = new FrmAgingReport())
             {
                 form.Show();

@@ -47,7 +47,7 @@ namespace Tests
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(u => u.Modal);
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.Modal && u.Visible);
                 if (box == null) return;
                 shown += string.Join("|", box.Controls.Cast<Control>().Select(u => u.Text)) + "\n";
                 box.DialogResult = DialogResult.Yes;
@@ -101,7 +101,7 @@ namespace Tests
         {
             CashSale(100, Today);
             CashSale(50, Today.AddDays(-1));
-            BussinessManager.SetCustomerAccount(f.Account(Customer("Ali").CustomerID, 30, 0, Today));
+            BussinessManager.SetCustomerAccount(f.Account(Customer("Ali").CustomerID, 0, 30, Today));
             using (var form = new FrmSafe())
             {
                 form.Show();
@@ -187,7 +187,7 @@ namespace Tests
             var cheque = Cheque("CK-1");
             Assert.Equal(new object[] { "Müşteri Çeki", "Portföyde", 500d, Today.AddDays(10) }, new object[] { cheque.Record, cheque.Status, cheque.Receivable, cheque.PromiseDate });
             Assert.Contains(ECheckAndVoucher.GetCheckAndVoucher(), u => u.CheckAndVoucherID == cheque.CheckAndVoucherID);
-            Assert.Equal(-500, Repository.GetCustomerBalance(customer.CustomerID));
+            Assert.Equal(500, Repository.GetCustomerBalance(customer.CustomerID));
 
             using (var form = new FrmCheckAndVoucherReport())
             {
@@ -231,13 +231,13 @@ namespace Tests
 
             Edit(0, 150);
             int id = Cheque("SN-7").CheckAndVoucherID;
-            Assert.Equal(new[] { -200d, 0 }, Balances());
+            Assert.Equal(new[] { 200d, 0 }, Balances());
             Edit(id, 153);
             Assert.Equal("Karşılıksız", Cheque("SN-7").Status);
             Assert.Equal(new[] { 0d, 0 }, Balances());
             Edit(id, 152);
             Assert.Equal("Alan Yılmaz", Cheque("SN-7").CiroCustomer.Trim());
-            Assert.Equal(new[] { -200d, 200 }, Balances());
+            Assert.Equal(new[] { 200d, -200 }, Balances());
             Edit(id, 152, "btnDelete");
             Assert.Null(Cheque("SN-7"));
             Assert.DoesNotContain(ECheckAndVoucher.GetCheckAndVoucher(), u => u.CheckAndVoucherID == id);

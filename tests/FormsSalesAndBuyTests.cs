@@ -32,7 +32,7 @@ namespace Tests
             // Every message box the screen shows is read and closed.
             timer.Tick += (s, e) =>
             {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(u => u.Text == MyMessageBox.title);
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.Text == MyMessageBox.title && u.Visible);
                 if (box == null) return;
                 shown.Add(string.Join("|", box.Controls.Cast<Control>().Select(u => u.Text)));
                 box.Close();

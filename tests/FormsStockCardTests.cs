@@ -63,7 +63,7 @@ namespace Tests
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(u => u.Text == MyMessageBox.title);
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.Text == MyMessageBox.title && u.Visible);
                 if (box == null) return;
                 shown.Add(box.Controls[1].Text);
                 ((IButtonControl)box.AcceptButton).PerformClick();

@@ -40,7 +40,7 @@ namespace Tests
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(u => u.Text == MyMessageBox.title);
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.Text == MyMessageBox.title && u.Visible);
                 if (box == null) return;
                 timer.Stop();
                 shown = string.Join("|", box.Controls.Cast<Control>().Select(u => u.Text));

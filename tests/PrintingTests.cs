@@ -40,20 +40,17 @@ namespace Tests
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
-            if (installed != null) Directory.Delete(installed, true);
         }
-
-        string installed;
 
         /// <summary>
         /// The statements read their templates from AllReports beside the running program, here the test host; the
-        /// test puts the shipped ones there for the job and takes them away after.
+        /// tests put the shipped ones there, as the program's build does beside the program.
         /// </summary>
-        void InstallTemplates()
+        internal static void InstallTemplates()
         {
             string target = Path.Combine(Application.StartupPath, "AllReports");
             if (Directory.Exists(target)) return;
-            Directory.CreateDirectory(installed = target);
+            Directory.CreateDirectory(target);
             foreach (var frx in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(new Uri(typeof(PrintingTests).Assembly.CodeBase).LocalPath), "AllReports"), "*.frx"))
                 File.Copy(frx, Path.Combine(target, Path.GetFileName(frx)));
         }

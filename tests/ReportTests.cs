@@ -102,13 +102,13 @@ namespace Tests
         {
             var customer = f.Customer("Vadeli");
             foreach (var (days, debt) in new[] { (10, 100d), (45, 200d), (100, 300d) })
-                BussinessManager.SetCustomerAccount(f.Account(customer.CustomerID, debt, 0, Today.AddDays(-days)));
-            BussinessManager.SetCustomerAccount(f.Account(customer.CustomerID, 0, 350, Today));
+                BussinessManager.SetCustomerAccount(f.Account(customer.CustomerID, 0, debt, Today.AddDays(-days)));
+            BussinessManager.SetCustomerAccount(f.Account(customer.CustomerID, 350, 0, Today));
             var credit = f.Customer("Alacaklı");
-            BussinessManager.SetCustomerAccount(f.Account(credit.CustomerID, 0, 40, Today.AddDays(-70)));
+            BussinessManager.SetCustomerAccount(f.Account(credit.CustomerID, 40, 0, Today.AddDays(-70)));
             var settled = f.Customer("Kapalı");
-            BussinessManager.SetCustomerAccount(f.Account(settled.CustomerID, 80, 0, Today.AddDays(-70)));
-            BussinessManager.SetCustomerAccount(f.Account(settled.CustomerID, 0, 80, Today));
+            BussinessManager.SetCustomerAccount(f.Account(settled.CustomerID, 0, 80, Today.AddDays(-70)));
+            BussinessManager.SetCustomerAccount(f.Account(settled.CustomerID, 80, 0, Today));
 
             var aging = Repository.GetAgingReport(f.Own(new ECustomer()));
             var a = aging.Single(x => x.CustomerID == customer.CustomerID);
@@ -152,7 +152,7 @@ namespace Tests
             var yesterday = own.Commerce(EnumCommerceTransactions.Sales, EnumEntity.Cash, null, tea, 1, 50);
             yesterday.TransactionDate = Today.AddDays(-1);
             Save(yesterday);
-            BussinessManager.SetCustomerAccount(own.Account(own.Customer("Nakit").CustomerID, 0, 30, Today));
+            BussinessManager.SetCustomerAccount(own.Account(own.Customer("Nakit").CustomerID, 30, 0, Today));
             Func<bool, double, int> incomeOrExpense = (isExpense, total) => DataAccess.SetBusinnessManager.DSafe.SetIncomeAndExpence(own.Own(new EIncomeAndExpence { Total = total, TransactionEntityID = 19, TransactionDate = Today, TransactionTime = "11:00",
                 IncomeAndExpenceCardID = DataAccess.SetBusinnessManager.DSafe.SetIncomeAndExpenceCard(own.Own(new EIncomeAndExpenceCard { CardName = isExpense ? "Elektrik" : "Kira Geliri", IsExpence = isExpense })) }));
             incomeOrExpense(true, 20);

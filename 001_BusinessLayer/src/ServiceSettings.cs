@@ -19,6 +19,19 @@ namespace BusinessLayer
         public static string WeldeTraUrl = "https://weldetra.com/p";
 
         /// <summary>
+        /// Runs a service call without the UI thread's synchronization context: Mono's WCF client
+        /// posts the reply to that context, which the waiting UI thread never runs, so the call
+        /// would hang until its timeout.
+        /// </summary>
+        public static T Call<T>(System.Func<T> call)
+        {
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try { return call(); }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(context); }
+        }
+
+        /// <summary>
         /// SOAP 1.1 binding for the generated clients; https addresses get transport security.
         /// </summary>
         public static Binding GetBinding(string url)

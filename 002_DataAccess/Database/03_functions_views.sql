@@ -305,7 +305,7 @@ LEFT JOIN Customer cu ON cu.CustomerID = c.CustomerID
 WHERE c.CompanyID = @CompanyID AND c.IsDeleted = 0 AND c.IsActive = 1 AND c.PaymentEntityID = 19 AND c.TransactionEntityID IN (31, 32, 33, 34, 35, 52, 53)
 UNION ALL
 SELECT CAST(ca.RecordDate AS datetime), ISNULL(t2.Name, ISNULL(t1.Name, '')) + ISNULL(' - ' + cu.Name + ISNULL(' ' + cu.SurName, ''), ''), ca.Description,
-  ca.CurrencyEntityID, CAST(ca.Receivable - ca.Debt AS money), ca.Transaction2EntityID, ca.UserID, ca.BranchID, ca.CustomerAccountID, 2
+  ca.CurrencyEntityID, CAST(ca.Debt - ca.Receivable AS money), ca.Transaction2EntityID, ca.UserID, ca.BranchID, ca.CustomerAccountID, 2
 FROM CustomerAccount ca
 LEFT JOIN Entity t1 ON t1.EntityID = ca.Transaction1EntityID
 LEFT JOIN Entity t2 ON t2.EntityID = ca.Transaction2EntityID

@@ -60,7 +60,7 @@ BEGIN
   ORDER BY ca.RecordDate, ca.CustomerAccountID
 END
 GO
--- Open balance by age: receipts pay the oldest debts first, so the balance is made of the newest debts; each debt is aged by the days since its
+-- Open balance (Receivable - Debt) by age: collections pay the oldest receivables first, so the balance is made of the newest; each is aged by the days since its
 -- PromiseDate (RecordDate when none). A credit balance stays in the first bucket.
 CREATE PROCEDURE spAgingReport @CompanyID int = NULL, @BranchID int = NULL, @UserID int = NULL, @CustomerID int = NULL, @CustomerGroupID int = NULL
 AS
@@ -76,9 +76,9 @@ BEGIN
       ELSE x.Balance - x.D0 - x.D1 - x.D2 - x.D3 END AS ExpiryBalance121_150,
     CASE WHEN x.Balance - x.D0 - x.D1 - x.D2 - x.D3 - x.D4 <= 0 THEN 0 ELSE x.Balance - x.D0 - x.D1 - x.D2 - x.D3 - x.D4 END AS ExpiryBalance151_Up
   FROM Customer c
-  INNER JOIN (SELECT CustomerID, SUM(Debt - Receivable) AS Balance, SUM(CASE WHEN Age <= 30 THEN Debt ELSE 0 END) AS D0,
-      SUM(CASE WHEN Age BETWEEN 31 AND 60 THEN Debt ELSE 0 END) AS D1, SUM(CASE WHEN Age BETWEEN 61 AND 90 THEN Debt ELSE 0 END) AS D2,
-      SUM(CASE WHEN Age BETWEEN 91 AND 120 THEN Debt ELSE 0 END) AS D3, SUM(CASE WHEN Age BETWEEN 121 AND 150 THEN Debt ELSE 0 END) AS D4
+  INNER JOIN (SELECT CustomerID, SUM(Receivable - Debt) AS Balance, SUM(CASE WHEN Age <= 30 THEN Receivable ELSE 0 END) AS D0,
+      SUM(CASE WHEN Age BETWEEN 31 AND 60 THEN Receivable ELSE 0 END) AS D1, SUM(CASE WHEN Age BETWEEN 61 AND 90 THEN Receivable ELSE 0 END) AS D2,
+      SUM(CASE WHEN Age BETWEEN 91 AND 120 THEN Receivable ELSE 0 END) AS D3, SUM(CASE WHEN Age BETWEEN 121 AND 150 THEN Receivable ELSE 0 END) AS D4
     FROM (SELECT CustomerID, Debt, Receivable, DATEDIFF(day, ISNULL(PromiseDate, RecordDate), getdate()) AS Age FROM CustomerAccount
       WHERE CompanyID = @CompanyID AND IsDeleted = 0 AND (ISNULL(@BranchID, 0) = 0 OR BranchID = @BranchID)
         AND (ISNULL(@UserID, 0) = 0 OR UserID = @UserID)) a
@@ -436,12 +436,12 @@ BEGIN
     FROM Commerce WHERE CompanyID = @CompanyID AND IsDeleted = 0 AND IsActive = 1 AND (ISNULL(@BranchID, 0) = 0 OR BranchID = @BranchID)
       AND (ISNULL(@UserID, 0) = 0 OR UserID = @UserID) AND TransactionDate >= @StartDate AND TransactionDate <= @FinishDate) c
   CROSS JOIN (SELECT
-      SUM(CASE WHEN Transaction1EntityID = 19 AND ISNULL(Transaction2EntityID, 0) NOT IN (77, 78) THEN Receivable ELSE 0 END) AS CollectionRunningAccount,
-      SUM(CASE WHEN Transaction1EntityID IN (16, 71) THEN Receivable ELSE 0 END) AS CollectionPos,
-      SUM(CASE WHEN Transaction2EntityID = 77 OR LocationEntityID = 63 THEN Receivable ELSE 0 END) AS CollectionInstallment,
-      SUM(CASE WHEN Transaction1EntityID = 19 AND ISNULL(Transaction2EntityID, 0) NOT IN (77, 78) THEN Debt ELSE 0 END) AS PaymentRunningAccount,
-      SUM(CASE WHEN Transaction1EntityID IN (17, 21) THEN Debt ELSE 0 END) AS PaymentCrediCard,
-      SUM(CASE WHEN Transaction2EntityID = 78 THEN Debt ELSE 0 END) AS PaymentInstallment
+      SUM(CASE WHEN Transaction1EntityID = 19 AND ISNULL(Transaction2EntityID, 0) NOT IN (77, 78) THEN Debt ELSE 0 END) AS CollectionRunningAccount,
+      SUM(CASE WHEN Transaction1EntityID IN (16, 71) THEN Debt ELSE 0 END) AS CollectionPos,
+      SUM(CASE WHEN Transaction2EntityID = 77 OR LocationEntityID = 63 THEN Debt ELSE 0 END) AS CollectionInstallment,
+      SUM(CASE WHEN Transaction1EntityID = 19 AND ISNULL(Transaction2EntityID, 0) NOT IN (77, 78) THEN Receivable ELSE 0 END) AS PaymentRunningAccount,
+      SUM(CASE WHEN Transaction1EntityID IN (17, 21) THEN Receivable ELSE 0 END) AS PaymentCrediCard,
+      SUM(CASE WHEN Transaction2EntityID = 78 THEN Receivable ELSE 0 END) AS PaymentInstallment
     FROM CustomerAccount WHERE CompanyID = @CompanyID AND IsDeleted = 0 AND CommerceID IS NULL AND (ISNULL(@BranchID, 0) = 0 OR BranchID = @BranchID)
       AND (ISNULL(@UserID, 0) = 0 OR UserID = @UserID) AND RecordDate >= @StartDate AND RecordDate <= @FinishDate) a
   CROSS JOIN (SELECT SUM(CASE WHEN ISNULL(k.IsExpense, 0) = 0 THEN ABS(x.Total) ELSE 0 END) AS PaymentCompanyIncome,

@@ -53,8 +53,8 @@ namespace IxnoVio
             bankTransaction.InstallmentCount = spinInstallment.EditValue.ToByte();
             bankTransaction.TransactionDate = dateTransactionDate.DateTime;
             bankTransaction.Detail = txtDescription.Text;
-            customerAccount.Receivable = 0;
-            customerAccount.Debt = total;
+            customerAccount.Receivable = total;
+            customerAccount.Debt = 0;
             customerAccount.Transaction2EntityID = EnumEntity.CashPaid.ToInt32();
             customerAccount.LocationEntityID = EnumEntity.OtherCity.ToInt32();
             if (!FrmHavaleEFT.SaveBankTransaction(bankTransaction, customerAccount, pnlCustomer.SelectedCurrencyID))

@@ -51,8 +51,8 @@ namespace IxnoVio
             bankTransaction.InstallmentCount = spinInstallment.EditValue.ToByte();
             bankTransaction.TransactionDate = dateTransactionDate.DateTime;
             bankTransaction.Detail = txtDescription.Text;
-            customerAccount.Receivable = total;
-            customerAccount.Debt = 0;
+            customerAccount.Receivable = 0;
+            customerAccount.Debt = total;
             customerAccount.Transaction2EntityID = EnumEntity.CashCollection.ToInt32();
             customerAccount.LocationEntityID = EnumEntity.database_modul21.ToInt32();
             if (!FrmHavaleEFT.SaveBankTransaction(bankTransaction, customerAccount, pnlCustomer.SelectedCurrencyID))

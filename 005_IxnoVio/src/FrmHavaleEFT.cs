@@ -92,8 +92,8 @@ namespace IxnoVio
             bankTransaction.Total = isOut ? -total : total;
             bankTransaction.TransactionDate = dateTransactionDate.DateTime;
             bankTransaction.Detail = txtDescription.Text;
-            customerAccount.Receivable = isOut ? 0 : total;
-            customerAccount.Debt = isOut ? total : 0;
+            customerAccount.Receivable = isOut ? total : 0;
+            customerAccount.Debt = isOut ? 0 : total;
             customerAccount.Transaction2EntityID = (isOut ? EnumEntity.CashPaid : EnumEntity.CashCollection).ToInt32();
             customerAccount.LocationEntityID = EnumEntity.OtherCity.ToInt32();
             if (!SaveBankTransaction(bankTransaction, customerAccount, pnlCustomer.SelectedCurrencyID))

@@ -283,19 +283,19 @@ namespace BusinessLayer.EFaturaEDM {
                 base(binding, remoteAddress) {
         }
 
-        public GIBUSER[] CheckUser(CheckUserRequest request) => base.Channel.CheckUser(request).USER ?? new GIBUSER[0];
+        public GIBUSER[] CheckUser(CheckUserRequest request) => ServiceSettings.Call(() => Channel.CheckUser(request).USER ?? new GIBUSER[0]);
 
-        public LoginResponse Login(LoginRequest request) => base.Channel.Login(request);
+        public LoginResponse Login(LoginRequest request) => ServiceSettings.Call(() => Channel.Login(request));
 
-        public INVOICE[] GetInvoice(GetInvoiceRequest request) => base.Channel.GetInvoice(request).INVOICE ?? new INVOICE[0];
+        public INVOICE[] GetInvoice(GetInvoiceRequest request) => ServiceSettings.Call(() => Channel.GetInvoice(request).INVOICE ?? new INVOICE[0]);
 
-        public SendInvoiceResponseWithServerSignResponse SendInvoiceResponseWithServerSign(SendInvoiceResponseWithServerSignRequest request) => base.Channel.SendInvoiceResponseWithServerSign(request);
+        public SendInvoiceResponseWithServerSignResponse SendInvoiceResponseWithServerSign(SendInvoiceResponseWithServerSignRequest request) => ServiceSettings.Call(() => Channel.SendInvoiceResponseWithServerSign(request));
 
-        public CancelInvoiceResponse CancelInvoice(CancelInvoiceRequest request) => base.Channel.CancelInvoice(request);
+        public CancelInvoiceResponse CancelInvoice(CancelInvoiceRequest request) => ServiceSettings.Call(() => Channel.CancelInvoice(request));
 
-        public GetUserListResponse GetUserList(GetUserListRequest request) => base.Channel.GetUserList(request);
+        public GetUserListResponse GetUserList(GetUserListRequest request) => ServiceSettings.Call(() => Channel.GetUserList(request));
 
-        public SendInvoiceResponse SendInvoice(SendInvoiceRequest request) => base.Channel.SendInvoice(request);
+        public SendInvoiceResponse SendInvoice(SendInvoiceRequest request) => ServiceSettings.Call(() => Channel.SendInvoice(request));
     }
 }
 #pragma warning restore 1591

@@ -210,19 +210,19 @@ namespace BusinessLayer.HizliService {
                 base(binding, remoteAddress) {
         }
 
-        public GibUserList GetGibUserList(int AppType, string UserType, string Identifier) => base.Channel.GetGibUserList(AppType, UserType, Identifier);
+        public GibUserList GetGibUserList(int AppType, string UserType, string Identifier) => ServiceSettings.Call(() => Channel.GetGibUserList(AppType, UserType, Identifier));
 
-        public OutputInvoiceModel[] SendInvoiceModel(InputInvoiceModel[] InputInvoices) => base.Channel.SendInvoiceModel(InputInvoices);
+        public OutputInvoiceModel[] SendInvoiceModel(InputInvoiceModel[] InputInvoices) => ServiceSettings.Call(() => Channel.SendInvoiceModel(InputInvoices));
 
-        public DocumentContent GetDocumentFile(int AppType, string UUID, string Type, bool IsDraft) => base.Channel.GetDocumentFile(AppType, UUID, Type, IsDraft);
+        public DocumentContent GetDocumentFile(int AppType, string UUID, string Type, bool IsDraft) => ServiceSettings.Call(() => Channel.GetDocumentFile(AppType, UUID, Type, IsDraft));
 
-        public ResultModel SendApplicationResponse(SendApplicationResponse Response) => base.Channel.SendApplicationResponse(Response);
+        public ResultModel SendApplicationResponse(SendApplicationResponse Response) => ServiceSettings.Call(() => Channel.SendApplicationResponse(Response));
 
-        public ResultModel CancelEArsivInvoice(string UUID, string CancelReason) => base.Channel.CancelEArsivInvoice(UUID, CancelReason);
+        public ResultModel CancelEArsivInvoice(string UUID, string CancelReason) => ServiceSettings.Call(() => Channel.CancelEArsivInvoice(UUID, CancelReason));
 
-        public InvoiceIdAndDateModel GetLastInvoiceIdAndDate(int AppType, string Serial) => base.Channel.GetLastInvoiceIdAndDate(AppType, Serial);
+        public InvoiceIdAndDateModel GetLastInvoiceIdAndDate(int AppType, string Serial) => ServiceSettings.Call(() => Channel.GetLastInvoiceIdAndDate(AppType, Serial));
 
-        public DocumentList GetDocumentList(int AppType, string DateType, DateTime StartDate, DateTime EndDate, bool IsNew, bool IsExported, bool IsDraft, string DocumentStatus) => base.Channel.GetDocumentList(AppType, DateType, StartDate, EndDate, IsNew, IsExported, IsDraft, DocumentStatus);
+        public DocumentList GetDocumentList(int AppType, string DateType, DateTime StartDate, DateTime EndDate, bool IsNew, bool IsExported, bool IsDraft, string DocumentStatus) => ServiceSettings.Call(() => Channel.GetDocumentList(AppType, DateType, StartDate, EndDate, IsNew, IsExported, IsDraft, DocumentStatus));
     }
 }
 #pragma warning restore 1591

@@ -63,7 +63,7 @@ namespace BusinessLayer.NetGsm {
 
         public string smsGonder1NV2(string username, string password, string header, string msg, string[] gsm, string encoding, string startdate, string stopdate, string bayikodu, int filter) {
             var inValue = new smsGonder1NV2 { username = username, password = password, header = header, msg = msg, gsm = gsm, encoding = encoding, startdate = startdate, stopdate = stopdate, bayikodu = bayikodu, filter = filter };
-            return base.Channel.smsGonder1NV2(new smsGonder1NV2Request { smsGonder1NV2 = inValue }).smsGonder1NV2Response.@return;
+            return ServiceSettings.Call(() => Channel.smsGonder1NV2(new smsGonder1NV2Request { smsGonder1NV2 = inValue }).smsGonder1NV2Response.@return);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace BusinessLayer.PrideTor {
                 base(binding, remoteAddress) {
         }
 
-        public string[] getDataBaseSetting() => base.Channel.getDataBaseSetting();
+        public string[] getDataBaseSetting() => ServiceSettings.Call(() => Channel.getDataBaseSetting());
     }
 }
 #pragma warning restore 1591

@@ -56,7 +56,7 @@ namespace IxnoVio.Safe
                 return;
             }
             string detail = lookUpFromBranch.Text + " > " + lookUpToBranch.Text + " " + txtDescription.Text;
-            if (AddMovement(fromID, total, 0, detail) <= 0 || AddMovement(toID, 0, total, detail) <= 0)
+            if (AddMovement(fromID, 0, total, detail) <= 0 || AddMovement(toID, total, 0, detail) <= 0)
             {
                 MyMessageBox.MyMboxError();
                 return;
