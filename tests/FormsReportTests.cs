@@ -75,29 +75,8 @@ namespace Tests
         }
 
         /// <summary>Runs a job that opens a report preview; returns the text of its pages and closes it.</summary>
-        static string Previewed(Action job)
-        {
-            string text = null;
-            void Take()
-            {
-                var form = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.GetType().Name == "PreviewForm");
-                if (form == null || text != null) return;
-                var pages = (IEnumerable)form.GetType().GetProperty("Pages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                text = string.Join("\n", pages.Cast<object>().SelectMany(p => ((IEnumerable)p.GetType().GetField("Items").GetValue(p)).Cast<object>()).Select(i => i.GetType().GetField("Text").GetValue(i)));
-                form.Close();
-            }
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) => Take();
-                timer.Start();
-                job();
-                Take();
-            }
-            return text;
-        }
-
         [Fact]
-        public void CustomerExtract_ListsThePrintsAndDeletesTheMovements()
+        public void CustomerExtract_ListsAndDeletesTheMovements()
         {
             var customer = Customer("Ekstre");
             BussinessManager.SetCustomerAccount(f.Account(customer.CustomerID, 100, 0, Today.AddDays(-1)));
@@ -110,17 +89,7 @@ namespace Tests
                 Assert.Equal(new[] { 100d, 60 }, new[] { Cell(view, "Balance"), Cell(view, "Balance", 1) });
                 Assert.Equal(100, view.Columns["Debt"].Summary[0].SummaryValue.ToDouble());
 
-                string templates = Path.Combine(Application.StartupPath, "AllReports");
-                if (!Directory.Exists(templates))
-                {
-                    Directory.CreateDirectory(templates);
-                    foreach (var frx in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(new Uri(typeof(FormsReportTests).Assembly.CodeBase).LocalPath), "AllReports"), "*.frx"))
-                        File.Copy(frx, Path.Combine(templates, Path.GetFileName(frx)));
-                }
-                var text = Previewed(() => Find<SimpleButton>(form, "btnPrint").PerformClick());
-                Assert.Contains("Ekstre Yılmaz", text);
-                Assert.Contains("60,00", text);
-
+                // Its print job (the FastReport statement) is tested in PrintingTests.
                 Confirm(() => Menu(form, "gridControlExtract", "deleteToolStripMenuItem"));
                 Assert.Equal(1, view.RowCount);
                 Assert.Equal(-40, Repository.GetCustomerBalance(customer.CustomerID));

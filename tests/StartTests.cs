@@ -63,6 +63,25 @@ namespace Tests
             Assert.Equal(UserInfo.CompanyID, CompanyInformation.CompanyInfo.CompanyID);
             Assert.Contains(EUserAuthority.ListUserAuthority, u => u.UserID == UserInfo.UserID && u.EntityID == (int)UserAuthorityEntity.SatisFaturasi && u.Value);
             Assert.NotNull(EDefaultSettings.GetDefaultSettings(UserInfo.BranchID, UserInfo.UserID));
+
+            // The main form opens with the home screen as its first tab, as Program.Main runs it.
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(u => u.Modal && u.Visible)?.Close();
+            timer.Start();
+            var main = new FrmMain();
+            MyControls.MainForm = main;
+            try
+            {
+                main.Show();
+                Application.DoEvents();
+                Assert.Contains(main.MdiChildren, u => u is FrmMyMain);
+                Assert.Contains(UserInfo.UserName, main.Text);
+            }
+            finally
+            {
+                timer.Stop();
+                main.Dispose();
+            }
         }
     }
 }
