@@ -81,6 +81,19 @@ namespace Tests
             return shown;
         }
 
+        /// <summary>
+        /// Runs without the UI thread's synchronization context, so the screen's awaited mail send and the e-Archive
+        /// portal's awaited requests finish within the click instead of being posted to a loop the test doesn't run.
+        /// </summary>
+        static void WithoutUiContext(Action act)
+        {
+            var context = SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try { act(); }
+            finally { WindowsFormsSynchronizationContext.AutoInstall = true; SynchronizationContext.SetSynchronizationContext(context); }
+        }
+
         static string Vkn() => random.Next(100000000, 999999999) + random.Next(0, 9).ToString();
 
         static void Focus(GridView view, string documentNo) =>
@@ -186,28 +199,31 @@ namespace Tests
         [Fact]
         public void SendMail_SavesTheUsersAccount_AndMailsTheChosenCustomer()
         {
-            string port = Environment.GetEnvironmentVariable("ERP_SMTP_PORT") ?? "8025", maildir = Environment.GetEnvironmentVariable("ERP_SMTP_DIR"), subject = "Kampanya " + random.Next();
-            var customer = f.Own(new ECustomer { CustomerName = "Mail", SurName = "Alıcı", CurrencyID = 7, ListAddress = new List<EAddress> { f.Own(new EAddress { Address = "Merkez", Email = "alici@musteri.test", TaxNumber = "1234567890" }) } });
-            customer.CustomerID = DataAccess.SetBusinnessManager.DCustomer.SetCustomer(customer).CustomerID;
-            Repository.LoadAddress(new EAddress { CompanyID = f.CompanyID });
-            Repository.LoadCustomer(new ECustomer { CompanyID = f.CompanyID });
-            using (var form = new FrmSendMail())
+            WithoutUiContext(() =>
             {
-                form.Show();
-                Get<TextEdit>(form, "txtMail").Text = "satis@firma.test";
-                Get<TextEdit>(form, "txtMailPassword").Text = "gizli";
-                Get<TextEdit>(form, "txtHost").Text = "127.0.0.1";
-                Get<TextEdit>(form, "txtPort").Text = port;
-                Assert.Contains("İşlem Başarılı", Click(form, "btnSaveMail"));
-                Get<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID = customer.CustomerID;
-                Assert.Equal("alici@musteri.test", Get<MemoEdit>(form, "memoTo").Text);
-                Get<TextEdit>(form, "txtSubject").Text = subject;
-                Assert.Contains("Mail Gönderildi", Click(form, "btnSend"));
-            }
-            var saved = Repository.GetUserMailInfo(f.UserID);
-            Assert.Equal(("satis@firma.test", "127.0.0.1", port), (saved.Mail, saved.Host, saved.Port));
-            if (maildir != null)
-                Assert.Contains("To: alici@musteri.test", Directory.GetFiles(Path.Combine(maildir, "new")).Select(File.ReadAllText).Single(m => m.Contains(subject)));
+                string port = Environment.GetEnvironmentVariable("ERP_SMTP_PORT") ?? "8025", maildir = Environment.GetEnvironmentVariable("ERP_SMTP_DIR"), subject = "Kampanya " + random.Next();
+                var customer = f.Own(new ECustomer { CustomerName = "Mail", SurName = "Alıcı", CurrencyID = 7, ListAddress = new List<EAddress> { f.Own(new EAddress { Address = "Merkez", Email = "alici@musteri.test", TaxNumber = "1234567890" }) } });
+                customer.CustomerID = DataAccess.SetBusinnessManager.DCustomer.SetCustomer(customer).CustomerID;
+                Repository.LoadAddress(new EAddress { CompanyID = f.CompanyID });
+                Repository.LoadCustomer(new ECustomer { CompanyID = f.CompanyID });
+                using (var form = new FrmSendMail())
+                {
+                    form.Show();
+                    Get<TextEdit>(form, "txtMail").Text = "satis@firma.test";
+                    Get<TextEdit>(form, "txtMailPassword").Text = "gizli";
+                    Get<TextEdit>(form, "txtHost").Text = "127.0.0.1";
+                    Get<TextEdit>(form, "txtPort").Text = port;
+                    Assert.Contains("İşlem Başarılı", Click(form, "btnSaveMail"));
+                    Get<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID = customer.CustomerID;
+                    Assert.Equal("alici@musteri.test", Get<MemoEdit>(form, "memoTo").Text);
+                    Get<TextEdit>(form, "txtSubject").Text = subject;
+                    Assert.Contains("Mail Gönderildi", Click(form, "btnSend"));
+                }
+                var saved = Repository.GetUserMailInfo(f.UserID);
+                Assert.Equal(("satis@firma.test", "127.0.0.1", port), (saved.Mail, saved.Host, saved.Port));
+                if (maildir != null)
+                    Assert.Contains("To: alici@musteri.test", Directory.GetFiles(Path.Combine(maildir, "new")).Select(File.ReadAllText).Single(m => m.Contains(subject)));
+            });
         }
 
         [Fact]
@@ -224,21 +240,24 @@ namespace Tests
         [Fact]
         public void EArchive_IsListedShownAsPdfAndCancelled()
         {
-            Setting("gib", "Gib e-Arşiv Portal", Vkn());
-            string documentNo = DocNo("ARS");
-            Assert.True(Login(TransformationType.GIB).SendInvoice(Sale(Vkn(), "", documentNo)).Status);
-            using (var form = new FrmETransformationEArchive())
+            WithoutUiContext(() =>
             {
-                form.Show();
-                Get<SimpleButton>(form, "btnQuery").PerformClick();
-                var view = View(form, "gridControlEArchive");
-                Focus(view, documentNo);
-                Assert.Equal("Onaylanmadı", view.GetFocusedRowCellValue("Statu"));
-                Click(form, "btnPreview", false);
-                Assert.True(File.Exists(Path.Combine(Helper.GetEInvoicePath(), "E-ARŞİV", documentNo + ".pdf")));
-                Assert.Contains("İşlem Başarılı", Click(form, "btnCancel"));
-                Assert.DoesNotContain(documentNo, Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "FaturaNo")));
-            }
+                Setting("gib", "Gib e-Arşiv Portal", Vkn());
+                string documentNo = DocNo("ARS");
+                Assert.True(Login(TransformationType.GIB).SendInvoice(Sale(Vkn(), "", documentNo)).Status);
+                using (var form = new FrmETransformationEArchive())
+                {
+                    form.Show();
+                    Get<SimpleButton>(form, "btnQuery").PerformClick();
+                    var view = View(form, "gridControlEArchive");
+                    Focus(view, documentNo);
+                    Assert.Equal("Onaylanmadı", view.GetFocusedRowCellValue("Statu"));
+                    Click(form, "btnPreview", false);
+                    Assert.True(File.Exists(Path.Combine(Helper.GetEInvoicePath(), "E-ARŞİV", documentNo + ".pdf")));
+                    Assert.Contains("İşlem Başarılı", Click(form, "btnCancel"));
+                    Assert.DoesNotContain(documentNo, Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "FaturaNo")));
+                }
+            });
         }
 
         [Fact]
