@@ -74,9 +74,8 @@ namespace Tests
             try { job(); } finally { timer.Stop(); }
         }
 
-        /// <summary>Runs a job that opens a report preview; returns the text of its pages and closes it.</summary>
         [Fact]
-        public void CustomerExtract_ListsAndDeletesTheMovements()
+        public void CustomerExtract_ListsTheMovementsWithTheirRunningBalance()
         {
             var customer = Customer("Ekstre");
             BussinessManager.SetCustomerAccount(f.Account(customer.CustomerID, 100, 0, Today.AddDays(-1)));
@@ -89,10 +88,8 @@ namespace Tests
                 Assert.Equal(new[] { 100d, 60 }, new[] { Cell(view, "Balance"), Cell(view, "Balance", 1) });
                 Assert.Equal(100, view.Columns["Debt"].Summary[0].SummaryValue.ToDouble());
 
-                // Its print job (the FastReport statement) is tested in PrintingTests.
-                Confirm(() => Menu(form, "gridControlExtract", "deleteToolStripMenuItem"));
-                Assert.Equal(1, view.RowCount);
-                Assert.Equal(-40, Repository.GetCustomerBalance(customer.CustomerID));
+                // Its print job (the FastReport statement) is tested in PrintingTests, deleting a row in
+                // PaymentCollectionReport's test.
             }
         }
 
