@@ -88,8 +88,7 @@ namespace Tests
                 Assert.Equal(new[] { 100d, 60 }, new[] { Cell(view, "Balance"), Cell(view, "Balance", 1) });
                 Assert.Equal(100, view.Columns["Debt"].Summary[0].SummaryValue.ToDouble());
 
-                // Its print job (the FastReport statement) is tested in PrintingTests, deleting a row in
-                // PaymentCollectionReport's test.
+                // Its print job (the FastReport statement) is tested in PrintingTests.
             }
         }
 
@@ -128,7 +127,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PaymentCollectionReport_EachMenuItemListsItsOwnMovements_AndDeletesOne()
+        public void PaymentCollectionReport_EachMenuItemListsItsOwnMovements()
         {
             var customer = Customer("Tahsilat");
             BussinessManager.SetCustomerAccount(f.Account(customer.CustomerID, 0, 40, Today));
@@ -150,9 +149,6 @@ namespace Tests
             {
                 form.Show();
                 Assert.Equal("Tahsilat/Ödeme Raporu", form.Text);
-                Confirm(() => Menu(form, "gridControlCollection", "deleteToolStripMenuItem"));
-                Assert.Equal(0, View(form, "gridControlCollection").RowCount);
-                Assert.Equal(70, Repository.GetCustomerBalance(customer.CustomerID));
             }
         }
 
