@@ -82,7 +82,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs without the UI thread's synchronization context, so the screen's awaited mail send and the e-Archive
+        /// Runs without the UI thread's synchronization context, so the screens' awaited mail send, the e-Archive
         /// portal's awaited requests finish within the click instead of being posted to a loop the test doesn't run.
         /// </summary>
         static void WithoutUiContext(Action act)
@@ -263,39 +263,42 @@ namespace Tests
         [Fact]
         public void Report_SellerPreviewsItsInvoice_ThatCannotBeCancelled_AndTheBuyerAcceptsIt()
         {
+            WithoutUiContext(() =>
             {
-                string buyerVkn = Vkn(), sellerVkn = Vkn(), documentNo = DocNo("EFT");
-                Setting("edm", "Edm Bilişim", buyerVkn);
-                var buyer = CompanyInformation.CompanyInfo;
-                CompanyInformation.CompanyInfo = new ECompanyInfo { CompanyID = f.CompanyID, TaxNumber = sellerVkn, CompanyInfoName = "Firma " + sellerVkn, TaxOffice = "Merkez", Address = "Cumhuriyet Cd. 1",
-                    UserName = Account("edm", sellerVkn), Password = "Sifre." + sellerVkn, GibTag = "urn:mail:pk@" + sellerVkn, EInvoiceSerialNumber = "EFT", EArchiveSerialNumber = "ARS" };
-                var sent = Login(TransformationType.EdmWsdl).SendInvoice(Sale(buyerVkn, "urn:mail:pk@" + buyerVkn, documentNo));
-                Assert.True(sent.Status, sent.ErrorMessage);
-                using (var form = new FrmETransformationReport("OUT"))
                 {
-                    form.Show();
-                    Assert.False(Get<SimpleButton>(form, "btnAccept").Visible);
-                    Get<SimpleButton>(form, "btnQuery").PerformClick();
-                    Focus(View(form, "gridControlInvoice"), documentNo);
-                    Click(form, "btnPreview", false);
-                    Assert.True(File.Exists(Path.Combine(Helper.GetEInvoicePath(), "GİDEN", sent.Uuid + ".pdf")));
-                    Assert.Contains("e-Fatura iptal edilemez", Click(form, "btnCancel"));
-                }
+                    string buyerVkn = Vkn(), sellerVkn = Vkn(), documentNo = DocNo("EFT");
+                    Setting("edm", "Edm Bilişim", buyerVkn);
+                    var buyer = CompanyInformation.CompanyInfo;
+                    CompanyInformation.CompanyInfo = new ECompanyInfo { CompanyID = f.CompanyID, TaxNumber = sellerVkn, CompanyInfoName = "Firma " + sellerVkn, TaxOffice = "Merkez", Address = "Cumhuriyet Cd. 1",
+                        UserName = Account("edm", sellerVkn), Password = "Sifre." + sellerVkn, GibTag = "urn:mail:pk@" + sellerVkn, EInvoiceSerialNumber = "EFT", EArchiveSerialNumber = "ARS" };
+                    var sent = Login(TransformationType.EdmWsdl).SendInvoice(Sale(buyerVkn, "urn:mail:pk@" + buyerVkn, documentNo));
+                    Assert.True(sent.Status, sent.ErrorMessage);
+                    using (var form = new FrmETransformationReport("OUT"))
+                    {
+                        form.Show();
+                        Assert.False(Get<SimpleButton>(form, "btnAccept").Visible);
+                        Get<SimpleButton>(form, "btnQuery").PerformClick();
+                        Focus(View(form, "gridControlInvoice"), documentNo);
+                        Click(form, "btnPreview", false);
+                        Assert.True(File.Exists(Path.Combine(Helper.GetEInvoicePath(), "GİDEN", sent.Uuid + ".pdf")));
+                        Assert.Contains("e-Fatura iptal edilemez", Click(form, "btnCancel"));
+                    }
 
-                CompanyInformation.CompanyInfo = buyer;
-                Login(TransformationType.EdmWsdl);
-                using (var form = new FrmETransformationReport("IN"))
-                {
-                    form.Show();
-                    Get<SimpleButton>(form, "btnQuery").PerformClick();
-                    var view = View(form, "gridControlInvoice");
-                    Focus(view, documentNo);
-                    Assert.Equal("Yanıt Bekleniyor", view.GetFocusedRowCellValue("Statu"));
-                    Assert.Contains("İşlem Başarılı", Click(form, "btnAccept"));
-                    Focus(view, documentNo);
-                    Assert.Equal("Kabul Edildi", view.GetFocusedRowCellValue("Statu"));
+                    CompanyInformation.CompanyInfo = buyer;
+                    Login(TransformationType.EdmWsdl);
+                    using (var form = new FrmETransformationReport("IN"))
+                    {
+                        form.Show();
+                        Get<SimpleButton>(form, "btnQuery").PerformClick();
+                        var view = View(form, "gridControlInvoice");
+                        Focus(view, documentNo);
+                        Assert.Equal("Yanıt Bekleniyor", view.GetFocusedRowCellValue("Statu"));
+                        Assert.Contains("İşlem Başarılı", Click(form, "btnAccept"));
+                        Focus(view, documentNo);
+                        Assert.Equal("Kabul Edildi", view.GetFocusedRowCellValue("Statu"));
+                    }
                 }
-            }
+            });
         }
     }
 }
