@@ -212,6 +212,10 @@ namespace Tests
             Sale(EnumCommerceTransactions.Sales, customer.CustomerID, pen, 4, 15);
             Sale(EnumCommerceTransactions.Return, customer.CustomerID, pen, 1, 15);
             int order = Sale(EnumCommerceTransactions.Order, null, pen, 2, 15);
+            // The program has every inventory cached (at login, or when one is added); the edit screen reads it there.
+            Repository.LoadDefinationUnit(f.Own(new EUnitDefinition()));
+            Repository.LoadInventoryUnit(f.Own(new EInventoryUnit()));
+            Repository.LoadInventory(f.Own(new EInventory()));
             using (var form = new FrmCommerceReport(EnumCommerceTransactions.SalesBill))
             {
                 form.Show();
@@ -238,6 +242,7 @@ namespace Tests
 
                 Menu(form, "gridControlCommerce", "editToolStripMenuItem");
                 var edit = Application.OpenForms.OfType<FrmSalesAndBuy>().Single();
+                Assert.Equal(2, Cell(View(edit, "gridControlSalesAndBuy"), "Amount"));
                 edit.Close();
             }
         }
