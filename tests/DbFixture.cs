@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Threading;
 using DataAccess;
 using DataAccess.GetBusinessManager;
@@ -16,6 +17,16 @@ namespace Tests
     {
         public readonly string UserName = "u" + Guid.NewGuid().ToString("N").Substring(0, 12), Password = "Şifre.123";
         public readonly int CompanyID, BranchID, UserID, UnitID;
+
+        /// <summary>
+        /// The program's sounds (placeholders), put in the sound folder where the program's first run moves them
+        /// from beside the program (MyMessageBox); the test host runs from elsewhere.
+        /// </summary>
+        static DbFixture()
+        {
+            foreach (string wav in new[] { "HAS.wav", "HASWarning.wav", "HASHata.wav" })
+                if (!File.Exists(LanveRo.Helper.GetSoundPath() + wav)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, wav), LanveRo.Helper.GetSoundPath() + wav);
+        }
 
         public DbFixture()
         {

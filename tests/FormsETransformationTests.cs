@@ -252,8 +252,8 @@ namespace Tests
                     var view = View(form, "gridControlEArchive");
                     Focus(view, documentNo);
                     Assert.Equal("Onaylanmadı", view.GetFocusedRowCellValue("Statu"));
-                    Click(form, "btnPreview", false);
-                    Assert.True(File.Exists(Path.Combine(Helper.GetEInvoicePath(), "E-ARŞİV", documentNo + ".pdf")));
+                    string shown = Click(form, "btnPreview", false);
+                    Assert.True(File.Exists(Path.Combine(Helper.GetEInvoicePath(), "E-ARŞİV", documentNo + ".pdf")), shown);
                     Assert.Contains("İşlem Başarılı", Click(form, "btnCancel"));
                     Assert.DoesNotContain(documentNo, Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "FaturaNo")));
                 }

@@ -47,11 +47,11 @@ namespace Tests
             Repository.LoadGetInventoryCategory(f.Own(new EInventoryCategory()));
             Repository.LoadInventoryMark(f.Own(new EMark()));
             Repository.LoadDefinationUnit(f.Own(new EUnitDefinition()));
+            // Only this company's stock cards, as after its login (earlier tests' companies have cards of the same codes).
+            EInventoryUnit.GetInventoryUnit().Clear();
+            EInventory.GetInventory().Clear();
             Repository.LoadInventoryUnit(f.Own(new EInventoryUnit()));
             Repository.LoadInventory(f.Own(new EInventory()));
-            // The beep of each scanned line, put where LanveRo plays it from.
-            string sound = LanveRo.Helper.GetSoundPath() + "HAS.wav";
-            if (!File.Exists(sound)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HAS.wav"), sound);
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {

@@ -53,6 +53,9 @@ namespace Tests
             Repository.LoadGetInventoryCategory(f.Own(new EInventoryCategory()));
             Repository.LoadInventoryMark(f.Own(new EMark()));
             Repository.LoadDefinationUnit(f.Own(new EUnitDefinition()));
+            // Only this company's stock cards, as after its login (earlier tests' companies have cards of the same codes).
+            EInventoryUnit.GetInventoryUnit().Clear();
+            EInventory.GetInventory().Clear();
             Repository.LoadInventoryUnit(f.Own(new EInventoryUnit()));
             Repository.LoadInventory(f.Own(new EInventory()));
             Repository.LoadAddress(f.Own(new EAddress()));

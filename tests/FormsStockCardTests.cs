@@ -31,8 +31,6 @@ namespace Tests
             UserInfo.UserID = f.UserID;
             UserInfo.BranchID = f.BranchID;
             UserInfo.CompanyID = f.CompanyID;
-            foreach (string wav in new[] { "HASWarning.wav", "HASHata.wav" })
-                if (!File.Exists(Helper.GetSoundPath() + wav)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, wav), Helper.GetSoundPath() + wav);
             // The save button's image is read from beside the running program, here the test host.
             string images = Path.Combine(Application.StartupPath, "images");
             if (!File.Exists(Path.Combine(images, "save32.png")))

@@ -33,9 +33,6 @@ namespace Tests
             Repository.LoadUserAuthority(f.UserID);
             Assert.True(UserAuthorityHelper.CheckAuthWithMessage(UserAuthorityEntity.SatisFaturasi));
 
-            // The warning sound is the program's placeholder, put where LanveRo plays it from.
-            string sound = LanveRo.Helper.GetSoundPath() + "HASWarning.wav";
-            if (!File.Exists(sound)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HASWarning.wav"), sound);
             string shown = null;
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>

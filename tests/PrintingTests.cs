@@ -23,14 +23,12 @@ namespace Tests
     public class PrintingTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "printing-" + Guid.NewGuid().ToString("N"));
-        readonly string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
 
         public PrintingTests()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
-            // The spool and the layout folders (LanveRo.Helper, under the application data folder) are the test's own.
+            // The print spool is the test's own.
             Environment.SetEnvironmentVariable("DEVEXPRESS_STANDIN_SPOOL", Path.Combine(dir, "spool"));
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", dir);
             BusinessLayer.CompanyInformation.CompanyInfo = new ECompanyInfo { CompanyInfoName = "Deneme Gıda Ltd.", TaxOffice = "Kadıköy", TaxNumber = "1112223334", Address = "Moda Cad. 5", Gsm = "2165550000" };
             UserInfo.BranchID = 1;
             UserInfo.UserID = 1;
@@ -38,7 +36,6 @@ namespace Tests
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
         }
 
@@ -149,8 +146,10 @@ namespace Tests
         [Fact]
         public void Invoice_SavedLayoutReplacesTheBuiltInOne()
         {
-            File.WriteAllText(Helper.GetReportPath("Fatura", true), "<XtraReportsLayout><Item Name=\"lblTitle\" Text=\"PROFORMA\" /></XtraReportsLayout>");
-            var text = PrintSale("Fatura");
+            string layout = Helper.GetReportPath("Fatura", true);
+            File.WriteAllText(layout, "<XtraReportsLayout><Item Name=\"lblTitle\" Text=\"PROFORMA\" /></XtraReportsLayout>");
+            string text;
+            try { text = PrintSale("Fatura"); } finally { File.Delete(layout); }
             Assert.Contains("PROFORMA", text);
             Assert.DoesNotContain("FATURA", text);
         }

@@ -16,8 +16,6 @@ namespace Tests
         /// <summary>Clicks the button and returns the text of the message box it shows (closing it), or null.</summary>
         static string ClickAndReadMessage(FrmLogin login, string button)
         {
-            foreach (string wav in new[] { "HASWarning.wav", "HASHata.wav" })
-                if (!File.Exists(Helper.GetSoundPath() + wav)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, wav), Helper.GetSoundPath() + wav);
             string shown = null;
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
