@@ -129,6 +129,11 @@ namespace Tests
             UserInfo.CashRegister = true;
             UserInfo.SeriNo = "PAV123";
             var tea = f.Inventory("Çay", 5, 20);
+            // The payment's loading window runs on a thread of its own that CallLoading(false) closes across threads and
+            // aborts; under Mono an abort that lands while the window closes breaks the X connection for the screens of
+            // later tests. A thread that is already started stands in for it here, so no window opens.
+            LoadingHelper.ChangeLoadingStateTask = new System.Threading.Thread(() => System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite)) { IsBackground = true };
+            LoadingHelper.ChangeLoadingStateTask.Start();
             try
             {
                 using (var form = Till("2*Çay"))
