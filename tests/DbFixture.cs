@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using System.Threading;
 using DataAccess;
 using DataAccess.GetBusinessManager;
@@ -36,6 +38,25 @@ namespace Tests
             UserID = user.UserID;
             BranchID = user.BranchID;
             UnitID = new MobilSET().setInventoryDefiniton(new EUnitDefinition { UnitDefinitionName = "Adet", CompanyID = CompanyID });
+        }
+
+        /// <summary>Runs the job, answering Yes to each modal window (OK, with the input typed in, to an input box); gives the texts shown.</summary>
+        public static string Answer(Action job, string input = null)
+        {
+            string shown = "";
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.Modal && u.Visible);
+                if (box == null) return;
+                var text = box.Controls.OfType<TextBox>().FirstOrDefault();
+                if (text != null) text.Text = input;
+                shown += string.Join("|", box.Controls.Cast<Control>().Select(u => u.Text)) + "\n";
+                box.DialogResult = text != null ? DialogResult.OK : DialogResult.Yes;
+            };
+            timer.Start();
+            try { job(); } finally { timer.Stop(); }
+            return shown;
         }
 
         /// <summary>The program runs in the Turkish culture and connects as MobilSET does.</summary>

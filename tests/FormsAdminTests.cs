@@ -41,21 +41,7 @@ namespace Tests
         static object Cell(object row, string field) => ((DataRowView)row)[field];
 
         /// <summary>Clicks the button, answering Yes/OK to each modal window; gives the texts shown.</summary>
-        static string Click(Form form, string button)
-        {
-            string shown = "";
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var box = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.Modal && u.Visible);
-                if (box == null) return;
-                shown += string.Join("|", box.Controls.Cast<Control>().Select(u => u.Text)) + "\n";
-                box.DialogResult = DialogResult.Yes;
-            };
-            timer.Start();
-            try { Find<SimpleButton>(form, button).PerformClick(); } finally { timer.Stop(); }
-            return shown;
-        }
+        static string Click(Form form, string button) => DbFixture.Answer(() => Find<SimpleButton>(form, button).PerformClick());
 
         static string Login(string user, string pass) => Repository.LoginControl(user, pass).Rows[0]["Message"].ToString();
 

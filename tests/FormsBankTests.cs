@@ -40,25 +40,6 @@ namespace Tests
 
         static T Get<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
-        /// <summary>Runs the action, answering Yes to each message box and typing input into each input box; gives the messages shown.</summary>
-        static string Answer(Action act, string input = null)
-        {
-            string shown = "";
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var box = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.Modal && u.Visible);
-                if (box == null) return;
-                var text = box.Controls.OfType<TextBox>().FirstOrDefault();
-                if (text != null) text.Text = input;
-                shown += string.Join("|", box.Controls.Cast<Control>().Select(u => u.Text)) + "\n";
-                box.DialogResult = text != null ? DialogResult.OK : DialogResult.Yes;
-            };
-            timer.Start();
-            try { act(); } finally { timer.Stop(); }
-            return shown;
-        }
-
         /// <summary>SetOtoProcess sends the cached rows to the server, as it does while the program runs.</summary>
         void Send(Func<bool> done)
         {
@@ -72,7 +53,7 @@ namespace Tests
         static string Save(Form form, string button = "btnSave")
         {
             form.Show();
-            return Answer(() => Get<SimpleButton>(form, button).PerformClick());
+            return DbFixture.Answer(() => Get<SimpleButton>(form, button).PerformClick());
         }
 
         EBankAccount BankAccount(string name)
@@ -121,7 +102,7 @@ namespace Tests
             {
                 form.Show();
                 var lookUpPos = Get<LookUpEdit>(form, "lookUpPos");
-                Answer(() => lookUpPos.PerformClick(lookUpPos.Properties.Buttons[1]), "Bonus");
+                DbFixture.Answer(() => lookUpPos.PerformClick(lookUpPos.Properties.Buttons[1]), "Bonus");
                 var pos = EBankPos.GetBankPos().Single(u => u.BankPosName == "Bonus" && u.CompanyID == f.CompanyID);
                 Send(() => pos.IsAddedServer);
                 lookUpPos.EditValue = pos.PosID;

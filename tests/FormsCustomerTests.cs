@@ -40,27 +40,10 @@ namespace Tests
 
         static T Get<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
-        /// <summary>Runs the action, answering Yes (or OK) to each message box; gives the messages shown.</summary>
-        static string Answer(Action act)
-        {
-            string shown = "";
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var box = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.Modal && u.Visible);
-                if (box == null) return;
-                shown += string.Join("|", box.Controls.Cast<Control>().Select(u => u.Text)) + "\n";
-                box.DialogResult = DialogResult.Yes;
-            };
-            timer.Start();
-            try { act(); } finally { timer.Stop(); }
-            return shown;
-        }
-
         static string Click(Form form, string button = "btnSave")
         {
             form.Show();
-            return Answer(() => Get<SimpleButton>(form, button).PerformClick());
+            return DbFixture.Answer(() => Get<SimpleButton>(form, button).PerformClick());
         }
 
         /// <summary>Focuses the grid row whose field has the value.</summary>

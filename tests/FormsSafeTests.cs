@@ -1,8 +1,6 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BusinessLayer;
 using DevExpress.XtraEditors;
@@ -40,45 +38,6 @@ namespace Tests
         static GridView View(Form form, string grid) => (GridView)Find<GridControl>(form, grid).MainView;
         static void Click(Form form, string button) => Find<SimpleButton>(form, button).PerformClick();
 
-        /// <summary>Runs the job answering Yes/OK to each message box; gives the texts shown.</summary>
-        static string Answer(Action job)
-        {
-            string shown = "";
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var box = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.Modal && u.Visible);
-                if (box == null) return;
-                shown += string.Join("|", box.Controls.Cast<Control>().Select(u => u.Text)) + "\n";
-                box.DialogResult = DialogResult.Yes;
-            };
-            timer.Start();
-            try { job(); } finally { timer.Stop(); }
-            return shown;
-        }
-
-        /// <summary>Runs a job that opens a report preview; returns the text of its pages and closes it.</summary>
-        static string Previewed(Action job)
-        {
-            string text = null;
-            void Take()
-            {
-                var form = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.GetType().Name == "PreviewForm");
-                if (form == null || text != null) return;
-                var pages = (IEnumerable)form.GetType().GetProperty("Pages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                text = string.Join("\n", pages.Cast<object>().SelectMany(p => ((IEnumerable)p.GetType().GetField("Items").GetValue(p)).Cast<object>()).Select(i => i.GetType().GetField("Text").GetValue(i)));
-                form.Close();
-            }
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) => Take();
-                timer.Start();
-                job();
-                Take();
-            }
-            return text;
-        }
-
         void CashSale(double price, DateTime date)
         {
             var sale = f.Commerce(EnumCommerceTransactions.Sales, EnumEntity.Cash, null, f.Inventory("Çay" + Guid.NewGuid().ToString("N").Substring(0, 6), 10, price), 1, price);
@@ -113,7 +72,7 @@ namespace Tests
                 Assert.Contains("Devreden: 60,00 ₺", total);
                 Assert.Contains("Kasa: 150,00 ₺", total);
 
-                var slip = Previewed(() => Find<SimpleButton>(form, "btnPrint").PerformClick());
+                var slip = PrintingTests.Previewed(() => Find<SimpleButton>(form, "btnPrint").PerformClick());
                 Assert.Contains("KASA ÖZETİ", slip);
                 Assert.Contains(Today.ToShortDateString(), slip);
                 Assert.Contains("120,00", slip);
@@ -143,7 +102,7 @@ namespace Tests
                 var view = View(form, "gridControlTotals");
                 Assert.Equal("Nakit Satışlar", view.GetRowCellValue(0, "Name"));
                 Assert.Equal(180, view.GetRowCellValue(0, "Total").ToDouble());
-                var slip = Previewed(() => Click(form, "btnPrint"));
+                var slip = PrintingTests.Previewed(() => Click(form, "btnPrint"));
                 Assert.Contains(Today.AddDays(-1).ToShortDateString() + " - " + Today.ToShortDateString(), slip);
                 Assert.Contains("180,00", slip);
             }
@@ -160,9 +119,9 @@ namespace Tests
             {
                 form.Show();
                 Find<CalmeLin>(form, "txtTotal").SetNumericText(75);
-                Assert.Contains("İki Farklı Şube ve Tutar Giriniz", Answer(() => Click(form, "btnSave")));
+                Assert.Contains("İki Farklı Şube ve Tutar Giriniz", DbFixture.Answer(() => Click(form, "btnSave")));
                 Find<LookUpEdit>(form, "lookUpToBranch").EditValue = other;
-                Assert.Contains("İşlem Başarılı", Answer(() => Click(form, "btnSave")));
+                Assert.Contains("İşlem Başarılı", DbFixture.Answer(() => Click(form, "btnSave")));
             }
             Assert.Equal(-75, SafeTotal(f.BranchID));
             Assert.Equal(75, SafeTotal(other));
@@ -182,7 +141,7 @@ namespace Tests
                 Find<TextEdit>(form, "txtDocumentNumber").Text = "CK-1";
                 Find<CalmeLin>(form, "txtTotal").SetNumericText(500);
                 Find<DateEdit>(form, "datePromiseDate").DateTime = Today.AddDays(10);
-                Assert.Contains("İşlem Başarılı", Answer(() => Click(form, "btnSave")));
+                Assert.Contains("İşlem Başarılı", DbFixture.Answer(() => Click(form, "btnSave")));
             }
             var cheque = Cheque("CK-1");
             Assert.Equal(new object[] { "Müşteri Çeki", "Portföyde", 500d, Today.AddDays(10) }, new object[] { cheque.Record, cheque.Status, cheque.Receivable, cheque.PromiseDate });
@@ -224,7 +183,7 @@ namespace Tests
                     }
                     Find<LookUpEdit>(form, "lookUpStatus").EditValue = status;
                     Find<SearchLookUpEdit>(form, "searchLookUpCiroCustomer").EditValue = supplier.CustomerID;
-                    Assert.Contains("İşlem Başarılı", Answer(() => Click(form, button)));
+                    Assert.Contains("İşlem Başarılı", DbFixture.Answer(() => Click(form, button)));
                 }
             }
             double[] Balances() => new[] { Repository.GetCustomerBalance(customer.CustomerID), Repository.GetCustomerBalance(supplier.CustomerID) };

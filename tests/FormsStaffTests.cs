@@ -39,29 +39,10 @@ namespace Tests
 
         static T Get<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
-        /// <summary>Runs the action, answering Yes/OK to each message box and typing input into an input box; gives the messages shown.</summary>
-        static string Answer(Action act, string input = null)
-        {
-            string shown = "";
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var box = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.Modal && u.Visible);
-                if (box == null) return;
-                var text = box.Controls.OfType<TextBox>().FirstOrDefault();
-                if (text != null) text.Text = input;
-                shown += string.Join("|", box.Controls.Cast<Control>().Select(u => u.Text)) + "\n";
-                box.DialogResult = text != null ? DialogResult.OK : DialogResult.Yes;
-            };
-            timer.Start();
-            try { act(); } finally { timer.Stop(); }
-            return shown;
-        }
-
         static string Click(Form form, string button = "btnSave", string input = null)
         {
             form.Show();
-            return Answer(() => Get<SimpleButton>(form, button).PerformClick(), input);
+            return DbFixture.Answer(() => Get<SimpleButton>(form, button).PerformClick(), input);
         }
 
         /// <summary>SetOtoProcess sends the cached rows to the server, as it does while the program runs.</summary>
@@ -219,22 +200,10 @@ namespace Tests
             BussinessManager.SetEmployeeSalary(new EEmployeeSalary { EmployeeID = employee.EmployeeID, Receivable = 30000, TransactionTypeEntityID = 100, Detail = "Mart hakedişi",
                 Month = 3, Year = DateTime.Today.Year, UserID = f.UserID, BranchID = f.BranchID, CompanyID = f.CompanyID });
             PrintingTests.InstallTemplates();
-            string text = null;
             var form = new FrmEmployeeExtra(employee.EmployeeID);
             form.Show();
             Assert.Equal(1, ((GridView)Get<GridControl>(form, "gridControlExtra").MainView).RowCount);
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var preview = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.GetType().Name == "PreviewForm");
-                if (preview == null || text != null) return;
-                var pages = (IEnumerable)preview.GetType().GetProperty("Pages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(preview);
-                text = string.Join("\n", pages.Cast<object>().SelectMany(p => ((IEnumerable)p.GetType().GetField("Items").GetValue(p)).Cast<object>()).Select(i => i.GetType().GetField("Text").GetValue(i)));
-                preview.Close();
-            };
-            timer.Start();
-            Get<SimpleButton>(form, "btnPrint").PerformClick();
-            timer.Stop();
+            string text = PrintingTests.Previewed(() => Get<SimpleButton>(form, "btnPrint").PerformClick());
             Assert.Contains("Mehmet Kaya", text);
             Assert.Contains("Hakediş", text);
             Assert.Contains("30.000,00", text);

@@ -94,7 +94,7 @@ namespace Tests
         }
 
         /// <summary>Runs a job that opens a report preview (modal or not); returns the text of its pages and closes it.</summary>
-        static string Previewed(Action job)
+        internal static string Previewed(Action job)
         {
             string text = null;
             void Take()
