@@ -21,13 +21,18 @@ namespace Tests
         public readonly int CompanyID, BranchID, UserID, UnitID;
 
         /// <summary>
-        /// The program's sounds (placeholders), put in the sound folder where the program's first run moves them
-        /// from beside the program (MyMessageBox); the test host runs from elsewhere.
+        /// The program's placeholder art where it looks for it: the sounds in the sound folder, where the program's
+        /// first run moves them from beside the program (MyMessageBox), and the save button's image beside the
+        /// running program, here the test host.
         /// </summary>
         static DbFixture()
         {
             foreach (string wav in new[] { "HAS.wav", "HASWarning.wav", "HASHata.wav" })
                 if (!File.Exists(LanveRo.Helper.GetSoundPath() + wav)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, wav), LanveRo.Helper.GetSoundPath() + wav);
+            string images = Path.Combine(Application.StartupPath, "images");
+            Directory.CreateDirectory(images);
+            if (!File.Exists(Path.Combine(images, "save32.png")))
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", "save32.png"), Path.Combine(images, "save32.png"));
         }
 
         public DbFixture()

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BusinessLayer;
@@ -25,10 +24,6 @@ namespace Tests
             UserInfo.UserID = f.UserID;
             UserInfo.BranchID = f.BranchID;
             UserInfo.CompanyID = f.CompanyID;
-            string images = Path.Combine(Application.StartupPath, "images");
-            Directory.CreateDirectory(images);
-            if (!File.Exists(Path.Combine(images, "save32.png")))
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", "save32.png"), Path.Combine(images, "save32.png"));
         }
 
         static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -27,11 +26,6 @@ namespace Tests
             UserInfo.UserID = f.UserID;
             UserInfo.BranchID = f.BranchID;
             UserInfo.CompanyID = f.CompanyID;
-            // The save button's image is read from beside the running program, here the test host.
-            string images = Path.Combine(Application.StartupPath, "images");
-            Directory.CreateDirectory(images);
-            if (!File.Exists(Path.Combine(images, "save32.png")))
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", "save32.png"), Path.Combine(images, "save32.png"));
             Repository.LoadCurrency();
             Repository.LoadBank();
             Repository.LoadUser(new EUser { CompanyID = f.CompanyID });

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -29,10 +28,6 @@ namespace Tests
             UserInfo.UserID = f.UserID;
             UserInfo.BranchID = f.BranchID;
             UserInfo.CompanyID = f.CompanyID;
-            string images = Path.Combine(Application.StartupPath, "images");
-            Directory.CreateDirectory(images);
-            if (!File.Exists(Path.Combine(images, "save32.png")))
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", "save32.png"), Path.Combine(images, "save32.png"));
             Repository.LoadEntity();
             CompanyInformation.CompanyInfo = new ECompanyInfo { CompanyID = f.CompanyID, CompanyInfoName = "Deneme Ltd.", Employee = true };
         }

@@ -31,13 +31,6 @@ namespace Tests
             UserInfo.UserID = f.UserID;
             UserInfo.BranchID = f.BranchID;
             UserInfo.CompanyID = f.CompanyID;
-            // The save button's image is read from beside the running program, here the test host.
-            string images = Path.Combine(Application.StartupPath, "images");
-            if (!File.Exists(Path.Combine(images, "save32.png")))
-            {
-                Directory.CreateDirectory(images);
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", "save32.png"), Path.Combine(images, "save32.png"));
-            }
             EUserAuthority.ListUserAuthority.Clear();
             Repository.LoadUserAuthority(f.UserID);
             EUnitDefinition.DeleteUnitDefinition();
