@@ -193,8 +193,8 @@ namespace DataAccess.SetBusinnessManager
                 conn.RunCommand(
                     "UPDATE Commerce SET ETransformationEntityID=@ETransformationEntityID,IsETransformation=@IsETransformation WHERE CommerceID=@CommerceID");
 
-                //Yazarkasa işlemiş ise tablodaki irsaliye numarası güncellenir
-                if (commerce.ETransformationEntityID == 157)
+                //Yazarkasa işlemiş ya da e-fatura gönderilmiş ise tablodaki belge numarası güncellenir
+                if (commerce.ETransformationEntityID == 157 || commerce.ETransformationEntityID == (int)EnumEntity.WaitingERPApproval)
                 {
                     //Yazarkasa ile satış kaydediliyor.Yeni alınan numaraları tabloya kaydet
                     conn.DataCommand.Parameters.Clear();
