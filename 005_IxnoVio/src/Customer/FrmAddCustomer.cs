@@ -30,7 +30,7 @@ namespace IxnoVio.Customer
             customer = customerID > 0 ? ECustomer.GetCustomer(customerID) : null;
             if (customer == null)
             {
-                customer = new ECustomer { UserID = UserInfo.UserID, BranchID = UserInfo.BranchID, CompanyID = UserInfo.CompanyID, ListAddress = new List<EAddress>() };
+                customer = new ECustomer { UserID = UserInfo.UserID, BranchID = UserInfo.BranchID, CompanyID = UserInfo.CompanyID, GibTag = "", ListAddress = new List<EAddress>() };
                 return;
             }
             this.Text = "Cari Kartı Düzenle";

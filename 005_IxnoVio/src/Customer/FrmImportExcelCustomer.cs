@@ -183,6 +183,7 @@ namespace IxnoVio.Customer
                     UserID = UserInfo.UserID,
                     BranchID = UserInfo.BranchID,
                     CompanyID = UserInfo.CompanyID,
+                    GibTag = "",
                     ListAddress = new List<EAddress> { new EAddress
                     {
                         Tel = Value(row, "Tel"),
