@@ -1,3 +1,4 @@
+using BusinessLayer.EFatura.Enum;
 using BusinessLayer.EFatura.Response;
 using BusinessLayer.EFaturaEDM;
 using BusinessLayer.HizliService;
@@ -18,8 +19,9 @@ namespace BusinessLayer
 {
     /// <summary>
     /// Adapter for the Hizli web service. Each call opens its own client and sends the account name
-    /// and password as HTTP headers inside an OperationContextScope. Interface members this
-    /// provider does not use throw NotSupportedException.
+    /// and password as HTTP headers inside an OperationContextScope. The interface members hand
+    /// on to the class's own methods; Login, GetUserList and GetInvoiceHtml, which this provider
+    /// does not use, throw NotSupportedException.
     /// </summary>
     public  class HizliBilisimTransformationManager : ITransformationManagerBase
     {
@@ -472,13 +474,19 @@ namespace BusinessLayer
                 if (documentIds != null)
                     documentIds.Message = ex.Message;
             }
-            return null;
+            return documentIds?.documents?.Select(d => new INVOICE
+            {
+                ID = d.DocumentId,
+                UUID = d.UUID,
+                HEADER = new INVOICEHEADER { SENDER = d.SourceIdentifier, SUPPLIER = d.SourceTitle, RECEIVER = d.TargetIdentifier, CUSTOMER = d.TargetTitle, CDATE = d.IssueDate,
+                    PAYABLE_AMOUNT = new AMOUNT { Value = d.PayableAmount }, STATUS = d.DocumentStatus, INVOICE_TYPE = d.ProfileId }
+            }).ToArray();
         }
 
 
         /// <summary>
-        /// Login and the remaining interface members below throw NotSupportedException. LogOut does
-        /// nothing, because every call carries its own credentials.
+        /// Login, GetUserList and GetInvoiceHtml throw NotSupportedException. LogOut does nothing,
+        /// because every call carries its own credentials.
         /// </summary>
         public EFatura.Response.LoginResponse Login()
         {
@@ -497,37 +505,63 @@ namespace BusinessLayer
 
         public GibUserInfo CheckUserByIdentifier(string taxNumber)
         {
-            throw new NotSupportedException();
+            var user = GetGibUserList(taxNumber);
+            return user == null ? null : new GibUserInfo { Alias = user.ALIAS, Identifier = user.IDENTIFIER, Title = user.TITLE };
         }
 
+        /// <summary>
+        /// On success CreateInovice's message is "&lt;profile&gt;~&lt;uuid&gt;"; on failure it is the
+        /// provider's reason.
+        /// </summary>
         public EFatura.Response.SendInvoiceResponse SendInvoice(ECommerce ecommerce)
         {
-            throw new NotSupportedException();
+            var result = CreateInovice(ecommerce, InvoiceTypeCode.SATIS);
+            return new EFatura.Response.SendInvoiceResponse { Status = result.IsSucceeded, ErrorMessage = result.IsSucceeded ? null : result.Message,
+                DocumentNo = ecommerce.CommerceDocument.DocumentNo, Uuid = result.IsSucceeded ? result.Message.Split('~')[1] : null };
         }
 
+        /// <summary>
+        /// The service lists one application type at a time: 2 the received e-invoices, 1 and 3
+        /// the sent e-invoices and e-archive invoices.
+        /// </summary>
         public List<InvoiceResponse> GetInvoice(InvoiceRequest request)
         {
-            throw new NotSupportedException();
+            bool received = request.Duration == InvoiceDuraction.IN;
+            return (received ? new[] { 2 } : new[] { 1, 3 })
+                .SelectMany(appType => GetInvoiceList(appType, request.StartDate, request.EndDate) ?? new INVOICE[0])
+                .Where(c => string.IsNullOrEmpty(request.DocumentNo) || c.ID == request.DocumentNo.Trim())
+                .Select(c => new InvoiceResponse
+                {
+                    FaturaNo = c.ID,
+                    ETTN = c.UUID,
+                    FaturaTarihi = c.HEADER.CDATE.ToLongDateString(),
+                    GibFaturaTuru = c.HEADER.INVOICE_TYPE,
+                    Tutar = c.HEADER.PAYABLE_AMOUNT.Value,
+                    Musteri = received ? c.HEADER.SUPPLIER : c.HEADER.CUSTOMER,
+                    MusteriVKN = received ? c.HEADER.SENDER : c.HEADER.RECEIVER,
+                    Statu = TransformationManagerHelper.GetPortalStatusTR(c.HEADER.STATUS)
+                }).ToList();
         }
 
         public void PreviewInvoice(InvoiceRequest request)
         {
-            throw new NotSupportedException();
+            foreach (var invoice in GetInvoice(request))
+                PreviewInvoice(request.Duration == InvoiceDuraction.IN ? 2 : invoice.GibFaturaTuru == "EARSIVFATURA" ? 3 : 1, invoice.ETTN);
         }
 
         public bool AcceptInvoice(InvoiceRequest request)
         {
-            throw new NotSupportedException();
+            return AcceptInvoice(new ApplicationReponseDocumentInfo { UUID = request.Uuid });
         }
 
         public bool RejectInvoice(InvoiceRequest request)
         {
-            throw new NotSupportedException();
+            return RejectInvoice(new ApplicationReponseDocumentInfo { UUID = request.Uuid });
         }
 
         public bool CancelEArsivInvoice(InvoiceRequest request)
         {
-            throw new NotSupportedException();
+            return CancelEArsivInvoice(request.Uuid);
         }
 
         public string GetInvoiceHtml(string ettn)

@@ -45,9 +45,13 @@ static class Hizli
                     var last = Store.Visible(user, "OUT").Where(i => i.EArchive == (req.Val("AppType") == "3") && i.Id.StartsWith(req.Val("Serial") ?? "")).MaxBy(i => i.Id);
                     return Reply(op, new XElement(a + "InvoiceId", last?.Id), new XElement(a + "IssueDate", last?.IssueDate.ToString("yyyy-MM-dd")));
                 case "GetDocumentList":
+                    // AppType 1 is the sent e-invoices, 2 the received ones, 3 the e-archive invoices.
                     DateTime start = DateTime.Parse(req.Val("StartDate")), end = DateTime.Parse(req.Val("EndDate"));
-                    int n = Store.Visible(user, "OUT").Count(i => i.EArchive == (req.Val("AppType") == "3") && (req.Val("DateType") == "IssueDate" ? i.IssueDate : i.Created) is var d && d >= start.Date && d < end.Date.AddDays(1));
-                    return Reply(op, new XElement(a + "Message", $"{n} belge bulundu."));
+                    string appType = req.Val("AppType");
+                    var list = Store.Visible(user, appType == "2" ? "IN" : "OUT").Where(i => (appType == "2" || i.EArchive == (appType == "3")) && (req.Val("DateType") == "IssueDate" ? i.IssueDate : i.Created) is var d && d >= start.Date && d < end.Date.AddDays(1)).ToList();
+                    return Reply(op, new XElement(a + "Message", $"{list.Count} belge bulundu."), new XElement(a + "documents", list.Select(i => new XElement(a + "DocumentModel",
+                        new XElement(a + "DocumentId", i.Id), new XElement(a + "DocumentStatus", i.Status), new XElement(a + "IssueDate", i.IssueDate), new XElement(a + "PayableAmount", i.Payable), new XElement(a + "ProfileId", i.Profile),
+                        new XElement(a + "SourceIdentifier", i.SenderVkn), new XElement(a + "SourceTitle", i.SenderName), new XElement(a + "TargetIdentifier", i.ReceiverVkn), new XElement(a + "TargetTitle", i.ReceiverName), new XElement(a + "UUID", i.Uuid)))));
             }
             return Soap.Fault("Desteklenmeyen işlem: " + op);
         }

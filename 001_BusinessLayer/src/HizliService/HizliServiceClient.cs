@@ -163,11 +163,27 @@ namespace BusinessLayer.HizliService {
 
     [DataContract(Namespace=HizliNs.Data)]
     public partial class ApplicationReponseDocumentInfo {
+        [DataMember] public string UUID { get; set; }
     }
 
     [DataContract(Namespace=HizliNs.Data)]
     public partial class DocumentList {
         [DataMember] public string Message { get; set; }
+        [DataMember] public DocumentModel[] documents { get; set; }
+    }
+
+    [DataContract(Namespace=HizliNs.Data)]
+    public partial class DocumentModel {
+        [DataMember] public string DocumentId { get; set; }
+        [DataMember] public string DocumentStatus { get; set; }
+        [DataMember] public DateTime IssueDate { get; set; }
+        [DataMember] public decimal PayableAmount { get; set; }
+        [DataMember] public string ProfileId { get; set; }
+        [DataMember] public string SourceIdentifier { get; set; }
+        [DataMember] public string SourceTitle { get; set; }
+        [DataMember] public string TargetIdentifier { get; set; }
+        [DataMember] public string TargetTitle { get; set; }
+        [DataMember] public string UUID { get; set; }
     }
 
     [DataContract(Namespace=HizliNs.Data)]
