@@ -184,6 +184,8 @@ namespace BusinessLayer
                     ETTN = (string)r["ettn"],
                     FaturaTarihi = (string)r["belgeTarihi"],
                     GibFaturaTuru = (string)r["belgeTuru"],
+                    // The portal's list has no amount; the invoice's own fields hold it.
+                    Tutar = (decimal)Run("EARSIV_PORTAL_FATURA_GETIR", "RG_BASITFATURA", new { ettn = (string)r["ettn"] })["odenecekTutar"],
                     Musteri = (string)r["aliciUnvanAdSoyad"],
                     MusteriVKN = (string)r["aliciVknTckn"],
                     Statu = (string)r["onayDurumu"],

@@ -1,5 +1,5 @@
 // Stands in for GİB's e-Arşiv portal at /gib: /earsiv-services/assos-login (login, anologin, logout) and
-// /earsiv-services/dispatch with the commands the GİB provider sends (create, list, show, delete a draft,
+// /earsiv-services/dispatch with the commands the GİB provider sends (create, list, get, show, delete a draft,
 // cancel request). Invoices are drafts ("Onaylanmadı") until signed; they live in the shared Store.
 using System.Globalization;
 using System.Text;
@@ -95,6 +95,8 @@ static class Gib
                     belgeNumarasi = i.Id, aliciVknTckn = i.ReceiverVkn, aliciUnvanAdSoyad = i.ReceiverName, belgeTarihi = i.IssueDate.ToString("dd-MM-yyyy"),
                     belgeTuru = "FATURA", onayDurumu = State(i), ettn = i.Uuid, talepDurum = i.Status == "CANCEL_REQUESTED" ? "İptal talebi var" : ""
                 }).ToList();
+            case "EARSIV_PORTAL_FATURA_GETIR":
+                return JsonNode.Parse(Find(user, jp).Xml);
             case "EARSIV_PORTAL_FATURA_GOSTER":
                 return Store.Html(Find(user, jp));
             case "EARSIV_PORTAL_FATURA_SIL":

@@ -79,6 +79,7 @@ namespace IxnoVio.E_Transformation
             this.gridViewEArchive.Columns.AddVisible("Musteri", "Alıcı");
             this.gridViewEArchive.Columns.AddVisible("MusteriVKN", "VKN/TCKN");
             this.gridViewEArchive.Columns.AddVisible("GibFaturaTuru", "Belge Türü");
+            this.gridViewEArchive.Columns.AddVisible("Tutar", "Tutar");
             this.gridViewEArchive.Columns.AddVisible("Statu", "Durum");
             this.gridViewEArchive.Columns.AddVisible("ETTN", "ETTN");
             this.gridViewEArchive.GridControl = this.gridControlEArchive;
