@@ -13,6 +13,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using IxnoVio;
+using IxnoVio.Customer;
 using IxnoVio.E_Transformation;
 using LanveRo;
 using Model;
@@ -37,6 +38,7 @@ namespace Tests
             UserInfo.CompanyID = f.CompanyID;
             ServiceSettings.EdmUrl = url + "/edm";
             ServiceSettings.GibEArsivUrl = url + "/gib";
+            ServiceSettings.HizliUrl = url + "/hizli";
             ServiceSettings.NetGsmUrl = url + "/netgsm";
             CompanyInformation.CreateCompanyInformation();
             Repository.LoadCompanyInfo(new ECompanyInfo { CompanyID = f.CompanyID });
@@ -150,6 +152,37 @@ namespace Tests
 
         static string DocNo(string serial) => serial + DateTime.Today.Year + random.Next(1, 999999999).ToString("D9");
 
+        /// <summary>The company as a seller with its VKN (as on FİRMA BİLGİLERİ) and its own account on the portal.</summary>
+        void Seller(string portal, string vkn) => CompanyInformation.CompanyInfo = new ECompanyInfo { CompanyID = f.CompanyID, TaxNumber = vkn, CompanyInfoName = "Firma " + vkn, TaxOffice = "Merkez",
+            Address = "Cumhuriyet Cd. 1", UserName = Account(portal, vkn), Password = "Sifre." + vkn, GibTag = "urn:mail:pk@" + vkn, EInvoiceSerialNumber = "EFT", EArchiveSerialNumber = "ARS" };
+
+        /// <summary>A customer made on CARİ KARTI EKLE, as the cache then holds it.</summary>
+        static ECustomer NewCard(string taxNumber)
+        {
+            using (var form = new FrmAddCustomer(0))
+            {
+                form.Show();
+                Get<TextEdit>(form, "txtName").Text = "Kart " + taxNumber;
+                Get<TextEdit>(form, "txtTaxNumber").Text = taxNumber;
+                Get<TextEdit>(form, "txtEmail").Text = "kart@musteri.test";
+                Assert.Contains("İşlem Başarılı", Click(form, "btnSave"));
+            }
+            return ECustomer.GetCustomer().Last(c => c.CustomerName == "Kart " + taxNumber);
+        }
+
+        /// <summary>A sale to the customer saved with e-invoice on, as the sales screen saves it; gives its number.</summary>
+        string Send(ECustomer customer)
+        {
+            var sale = Sale(customer.ListAddress[0].TaxNumber, "", DocNo("ARS"));
+            sale.CommerceDocument.Seri = sale.CommerceDocument.DocumentNo = "";
+            sale.CustomerID = customer.CustomerID;
+            sale.CommerceCustomer = customer;
+            sale.IsETransformation = true;
+            var pack = BussinessManager.SetCommerce(sale);
+            Assert.True(string.IsNullOrEmpty(pack.ErrorMessage), pack.ErrorMessage);
+            return pack.DocumentNo;
+        }
+
         [Fact]
         public void SmsInfo_IsSavedOnceForTheCompany_AndATrialSmsGoesThroughTheProvider()
         {
@@ -252,6 +285,7 @@ namespace Tests
                     var view = View(form, "gridControlEArchive");
                     Focus(view, documentNo);
                     Assert.Equal("Onaylanmadı", view.GetFocusedRowCellValue("Statu"));
+                    Assert.Equal(120m, view.GetFocusedRowCellValue("Tutar"));
                     string shown = Click(form, "btnPreview", false);
                     Assert.True(File.Exists(Path.Combine(Helper.GetEInvoicePath(), "E-ARŞİV", documentNo + ".pdf")), shown);
                     Assert.Contains("İşlem Başarılı", Click(form, "btnCancel"));
@@ -269,8 +303,7 @@ namespace Tests
                     string buyerVkn = Vkn(), sellerVkn = Vkn(), documentNo = DocNo("EFT");
                     Setting("edm", "Edm Bilişim", buyerVkn);
                     var buyer = CompanyInformation.CompanyInfo;
-                    CompanyInformation.CompanyInfo = new ECompanyInfo { CompanyID = f.CompanyID, TaxNumber = sellerVkn, CompanyInfoName = "Firma " + sellerVkn, TaxOffice = "Merkez", Address = "Cumhuriyet Cd. 1",
-                        UserName = Account("edm", sellerVkn), Password = "Sifre." + sellerVkn, GibTag = "urn:mail:pk@" + sellerVkn, EInvoiceSerialNumber = "EFT", EArchiveSerialNumber = "ARS" };
+                    Seller("edm", sellerVkn);
                     var sent = Login(TransformationType.EdmWsdl).SendInvoice(Sale(buyerVkn, "urn:mail:pk@" + buyerVkn, documentNo));
                     Assert.True(sent.Status, sent.ErrorMessage);
                     using (var form = new FrmETransformationReport("OUT"))
@@ -299,6 +332,39 @@ namespace Tests
                     }
                 }
             });
+        }
+
+        [Fact]
+        public void EArchive_ToACustomerJustMadeOnTheCard_IsSent()
+        {
+            string vkn = Vkn(), buyer = Vkn();
+            Seller("edm", vkn);
+            Login(TransformationType.EdmWsdl);
+            string documentNo = Send(NewCard(buyer));
+            var sent = JArray.Parse(Admin("/admin/invoices")).Single(i => (string)i["id"] == documentNo && (string)i["senderVkn"] == vkn);
+            Assert.Equal(("EARSIVFATURA", buyer), ((string)sent["profile"], (string)sent["receiverVkn"]));
+        }
+
+        [Fact]
+        public void Hizli_SaleIsSent_AndListedWithItsAmount()
+        {
+            string vkn = Vkn(), buyer = Vkn();
+            Seller("hizli", vkn);
+            HizliBilisimTransformationManager.username = CompanyInformation.CompanyInfo.UserName;
+            HizliBilisimTransformationManager.password = CompanyInformation.CompanyInfo.Password;
+            HizliBilisimTransformationManager.sourceurn = CompanyInformation.CompanyInfo.GibTag;
+            TransformationManagerHelper.TransformationType = TransformationType.HizliWsdl;
+            Admin("/admin/register", "vkn", buyer, "alias", "urn:mail:pk@" + buyer, "title", "Alıcı " + buyer);
+            string documentNo = Send(NewCard(buyer));
+            using (var form = new FrmETransformationReport("OUT"))
+            {
+                form.Show();
+                Get<SimpleButton>(form, "btnQuery").PerformClick();
+                var view = View(form, "gridControlInvoice");
+                Focus(view, documentNo);
+                Assert.Equal("TEMELFATURA", view.GetFocusedRowCellValue("GibFaturaTuru"));
+                Assert.Equal(120m, view.GetFocusedRowCellValue("Tutar"));
+            }
         }
     }
 }

@@ -161,6 +161,8 @@ namespace Tests
             Assert.Equal("urn:mail:pk@" + buyer, (string)sent["receiverAlias"]);
             Assert.Equal(120m, (decimal)sent["payable"]);
             Assert.Equal("WAIT_APPLICATION_RESPONSE", (string)sent["status"]);
+            // The next one follows the number stored with the first.
+            Assert.Equal("EFT" + year + "000000002", BussinessManager.SetCommerce(NewCommerce(SavedCustomer(buyer), "", true)).DocumentNo);
 
             var eArchive = BussinessManager.SetCommerce(NewCommerce(SavedCustomer(Vkn()), "", true));
             Assert.True(string.IsNullOrEmpty(eArchive.ErrorMessage), eArchive.ErrorMessage);
@@ -323,41 +325,38 @@ namespace Tests
         }
 
         [Fact]
-        public void Hizli_SendsPreviewsAndCancelsInvoices()
+        public void Hizli_PreviewsAndCancelsItsInvoice_AndAcceptsOneReceived()
         {
-            Company("hizli");
-            HizliBilisimTransformationManager.username = CompanyInformation.CompanyInfo.UserName;
-            HizliBilisimTransformationManager.password = CompanyInformation.CompanyInfo.Password;
-            HizliBilisimTransformationManager.sourceurn = CompanyInformation.CompanyInfo.GibTag;
-            var hizli = new HizliBilisimTransformationManager();
-            string buyer = Receiver();
-            Assert.Equal("urn:mail:pk@" + buyer, hizli.GetGibUserList(buyer).ALIAS);
-
-            var eInvoiceCustomer = NewCustomer(buyer, "urn:mail:pk@" + buyer, random.Next(1000000, 2000000));
-            ECustomer.SetCustomer(eInvoiceCustomer);
-            var result = hizli.CreateInovice(NewCommerce(eInvoiceCustomer, DocNo("EFT")), InvoiceTypeCode.SATIS);
-            Assert.True(result.IsSucceeded, result.Message);
-            Assert.StartsWith("1~", result.Message);
-
-            var eArchiveCustomer = NewCustomer(Vkn(), "", random.Next(2000000, 3000000));
-            ECustomer.SetCustomer(eArchiveCustomer);
-            result = hizli.CreateInovice(NewCommerce(eArchiveCustomer, DocNo("ARS")), InvoiceTypeCode.SATIS);
-            Assert.True(result.IsSucceeded, result.Message);
-            string uuid = result.Message.Split('~')[1];
-            try { hizli.PreviewInvoice(3, uuid); }
+            string vkn = Company("hizli");
+            var own = CompanyInformation.CompanyInfo;
+            HizliBilisimTransformationManager.username = own.UserName;
+            HizliBilisimTransformationManager.password = own.Password;
+            HizliBilisimTransformationManager.sourceurn = own.GibTag;
+            var hizli = Provider(TransformationType.HizliWsdl);
+            string documentNo = BussinessManager.SetCommerce(NewCommerce(SavedCustomer(Vkn()), "", true)).DocumentNo;
+            var listed = hizli.GetInvoice(Today(InvoiceDuraction.OUT, documentNo)).Single();
+            Assert.Equal(("EARSIVFATURA", "Başarılı"), (listed.GibFaturaTuru, listed.Statu));
+            try { hizli.PreviewInvoice(Today(InvoiceDuraction.OUT, documentNo)); }
             catch (System.ComponentModel.Win32Exception) { } // no program here opens the PDF
-            Assert.StartsWith("%PDF-", File.ReadAllText(Helper.GetEInvoicePath() + uuid + ".PDF"));
-            Assert.True(hizli.CancelEArsivInvoice(uuid));
-            Assert.False(hizli.CancelEArsivInvoice(uuid));
-            Assert.NotNull(hizli.GetLastInvoiceIdAndDate(ProfileId.EARSIVFATURA, "ARS"));
-            // The proxy's document info carries no UUID, so the portal cannot tell which invoice is answered.
-            Assert.False(hizli.AcceptInvoice(new BusinessLayer.HizliService.ApplicationReponseDocumentInfo()));
+            Assert.StartsWith("%PDF-", File.ReadAllText(Helper.GetEInvoicePath() + listed.ETTN + ".PDF"));
+            Assert.True(hizli.CancelEArsivInvoice(new InvoiceRequest { DocumentNo = documentNo, Uuid = listed.ETTN }));
+            Assert.Equal("İptal Edildi", hizli.GetInvoice(Today(InvoiceDuraction.OUT, documentNo)).Single().Statu);
+            Assert.False(hizli.CancelEArsivInvoice(new InvoiceRequest { DocumentNo = documentNo, Uuid = listed.ETTN }));
+            Assert.NotNull(((HizliBilisimTransformationManager)hizli).GetLastInvoiceIdAndDate(ProfileId.EARSIVFATURA, "ARS"));
+            Assert.Contains("e-Fatura kullanıcısı değildir", BussinessManager.SetCommerce(NewCommerce(SavedCustomer(Vkn(), "urn:mail:eski@test"), "", true)).ErrorMessage);
 
-            var stranger = NewCustomer(Vkn(), "urn:mail:eski@test", random.Next(3000000, 4000000));
-            ECustomer.SetCustomer(stranger);
-            result = hizli.CreateInovice(NewCommerce(stranger, DocNo("EFT")), InvoiceTypeCode.SATIS);
-            Assert.False(result.IsSucceeded);
-            Assert.Contains("e-Fatura kullanıcısı değildir", result.Message);
+            // A commercial invoice of an EDM seller comes in and is answered once.
+            Company("edm");
+            Assert.True(Provider(TransformationType.EdmWsdl).Login().Status);
+            string received = DocNo("EFT");
+            Assert.True(TransformationManager.Instance.SendInvoice(NewCommerce(NewCustomer(vkn, own.GibTag), received)).Status);
+            CompanyInformation.CompanyInfo = own;
+            hizli = Provider(TransformationType.HizliWsdl);
+            var incoming = hizli.GetInvoice(Today(InvoiceDuraction.IN, received)).Single();
+            Assert.Equal("Yanıt Bekleniyor", incoming.Statu);
+            Assert.True(hizli.AcceptInvoice(new InvoiceRequest { DocumentNo = received, Uuid = incoming.ETTN }));
+            Assert.Equal("Kabul Edildi", hizli.GetInvoice(Today(InvoiceDuraction.IN, received)).Single().Statu);
+            Assert.False(hizli.RejectInvoice(new InvoiceRequest { DocumentNo = received, Uuid = incoming.ETTN }));
         }
 
         static void SmsAccount(string user, string password, string header) => Admin("/admin/netgsm", "user", user, "password", password, "header", header);
