@@ -128,6 +128,36 @@ namespace Tests
             Assert.Contains(name, Repository.GetSafe(f.CompanyID, other, 0, 7, Today, Today).Rows[0]["Detail"].ToString());
         }
 
+        /// <summary>Income 800 and expense 300 in cash, an expense of 150 paid from the bank (no cash), 1000 cash put into the bank, 250 sent to another branch.</summary>
+        [Fact]
+        public void TotalsAndDaySlip_PutEachCashMovementOnItsOwnLine_AsTheDailySafeCountsIt()
+        {
+            Func<bool, double, int, int> entry = (isExpense, total, payment) => DataAccess.SetBusinnessManager.DSafe.SetIncomeAndExpence(f.Own(new EIncomeAndExpence { Total = total, TransactionEntityID = payment,
+                TransactionDate = Today, TransactionTime = "11:00", IncomeAndExpenceCardID = DataAccess.SetBusinnessManager.DSafe.SetIncomeAndExpenceCard(f.Own(new EIncomeAndExpenceCard { CardName = "Kart", IsExpence = isExpense })) }));
+            Action<double, int?> bank = (total, expenseID) => DataAccess.SetBusinnessManager.DBankTransaction.SetBankTransaction(f.Own(new EBankTransaction { TransactionEntityID = 20, Total = total,
+                ExpenceAndIncomeID = expenseID, Currency = 1, CurrencyEntityID = 7, TransactionDate = Today, TransactionTime = "12:00" }));
+            entry(false, 800, 19);
+            entry(true, 300, 19);
+            bank(-150, entry(true, 150, (int)EnumEntity.BankPaid));
+            bank(1000, null);
+            BussinessManager.SetCustomerAccount(f.Account(0, 0, 250, Today, EnumEntity.CustomerFormTransferAccountToCustomer));
+            using (var form = new FrmSafeTotals())
+            {
+                form.Show();
+                Click(form, "btnQuery");
+                var view = View(form, "gridControlTotals");
+                Assert.Equal(new[] { "Firma Geliri 800", "Firma Gideri 300", "Giden Para Transferi 1000", "Giden Şube Para Transferi 250" },
+                    Enumerable.Range(0, view.RowCount).Where(i => view.GetRowCellValue(i, "Total").ToDouble() != 0).Select(i => view.GetRowCellValue(i, "Name") + " " + view.GetRowCellValue(i, "Total")));
+            }
+            using (var form = new FrmSafe())
+            {
+                form.Show();
+                Assert.Contains("Kasa: -750,00", Find<Label>(form, "lblTotal").Text);
+                var slip = PrintingTests.Previewed(() => Click(form, "btnPrint"));
+                Assert.Contains("-750,00\nNakit Kasa\nKasa Çıkışları Toplamı\n1550,00\n800,00\nKasa Girişleri Toplamı", slip);
+            }
+        }
+
         ECheckAndVoucher Cheque(string number) => Repository.GetListCheckAndVoucher(f.Own(new ECheckAndVoucher())).SingleOrDefault(u => u.DocumentNumber == number);
 
         [Fact]

@@ -168,7 +168,7 @@ namespace Tests
             Assert.Equal(new[] { 160d, 180 }, new[] { "Debt", "Receivable" }.Select(c => report.Rows.Cast<DataRow>().Sum(r => r[c].ToDouble())));
 
             DataRow totals = Repository.GetSafeTotals(0, 0, own.CompanyID, Today, Today).Rows[0];
-            Assert.Equal(new[] { 120d, 240, 60, 30, 10, 20, 100 }, new[] { "SaleTotalCash", "SaleTotalRunningAccount", "BuyingTotalCash", "CollectionRunningAccount", "PaymentCompanyIncome", "PaymentCompanyExpense", "DepositMoney" }
+            Assert.Equal(new[] { 120d, 240, 60, 30, 10, 20, 100 }, new[] { "SaleTotalCash", "SaleTotalRunningAccount", "BuyingTotalCash", "CollectionRunningAccount", "PaymentCompanyIncome", "PaymentCompanyExpense", "WithdrawMoney" }
                 .Select(c => totals[c].ToDouble()));
         }
     }

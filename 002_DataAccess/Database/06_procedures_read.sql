@@ -404,8 +404,9 @@ BEGIN
 END
 GO
 -- Day-end totals of the safe slip (XtraReportDaySafe): sales and purchases by payment type, account collections and payments outside a sale,
--- income and expense cards, bank deposits/withdrawals (20) and transfers (18, positive in, negative out). No table records money moved
--- between branches or tells EFT from havale, so those totals stay 0 (havale carries 18).
+-- income and expense cards not paid through a bank, cash moved between branches (Devir 79), bank transfers (18, positive in, negative out)
+-- and, as fonkSafeMovement counts them, cash taken from the bank (20, negative) in and cash put into it out. No table tells EFT from havale,
+-- so EFT stays 0 (havale carries 18).
 CREATE PROCEDURE spSafeTotals @UserID int = NULL, @BranchID int = NULL, @CompanyID int = NULL, @StartDate date = NULL, @FinishDate date = NULL
 AS
 BEGIN
@@ -414,14 +415,14 @@ BEGIN
     ISNULL(c.SaleTotalGiveBack, 0) AS SaleTotalGiveBack, ISNULL(c.SaleTotalRunningAccount, 0) AS SaleTotalRunningAccount,
     ISNULL(c.SaleTotalInstallment, 0) AS SaleTotalInstallment, ISNULL(a.CollectionInstallment, 0) AS CollectionInstallment,
     ISNULL(a.CollectionRunningAccount, 0) AS CollectionRunningAccount, ISNULL(a.CollectionPos, 0) AS CollectionPos,
-    ISNULL(ie.PaymentCompanyIncome, 0) AS PaymentCompanyIncome, CAST(0 AS money) AS IncomingTrasferBranchMoney,
+    ISNULL(ie.PaymentCompanyIncome, 0) AS PaymentCompanyIncome, ISNULL(a.IncomingTrasferBranchMoney, 0) AS IncomingTrasferBranchMoney,
     ISNULL(bt.DepositMoney, 0) AS DepositMoney, CAST(0 AS money) AS GelenEFT, ISNULL(bt.GelenHavale, 0) AS GelenHavale,
     ISNULL(c.BuyingTotalCash, 0) AS BuyingTotalCash, ISNULL(c.BuyingTotalCreditCard, 0) AS BuyingTotalCreditCard,
     ISNULL(c.BuyingTotalGiveBack, 0) AS BuyingTotalGiveBack, ISNULL(c.BuyingTotalInstallment, 0) AS BuyingTotalInstallment,
     ISNULL(c.BuyingTotalRunningAccount, 0) AS BuyingTotalRunningAccount, ISNULL(a.PaymentRunningAccount, 0) AS PaymentRunningAccount,
     ISNULL(a.PaymentCrediCard, 0) AS PaymentCrediCard, ISNULL(a.PaymentInstallment, 0) AS PaymentInstallment,
     ISNULL(ie.PaymentCompanyExpense, 0) AS PaymentCompanyExpense, ISNULL(bt.WithdrawMoney, 0) AS WithdrawMoney, CAST(0 AS money) AS GidenEFT,
-    ISNULL(bt.GidenHavale, 0) AS GidenHavale, CAST(0 AS money) AS OutgoingTrasferBranchMoney
+    ISNULL(bt.GidenHavale, 0) AS GidenHavale, ISNULL(a.OutgoingTrasferBranchMoney, 0) AS OutgoingTrasferBranchMoney
   FROM (SELECT
       SUM(CASE WHEN TransactionEntityID IN (31, 34, 52) AND PaymentEntityID = 19 THEN ABS(Total) ELSE 0 END) AS SaleTotalCash,
       SUM(CASE WHEN TransactionEntityID IN (31, 34, 52) AND PaymentEntityID IN (2, 10, 16) THEN ABS(Total) ELSE 0 END) AS SaleTotalCreditCard,
@@ -436,24 +437,27 @@ BEGIN
     FROM Commerce WHERE CompanyID = @CompanyID AND IsDeleted = 0 AND IsActive = 1 AND (ISNULL(@BranchID, 0) = 0 OR BranchID = @BranchID)
       AND (ISNULL(@UserID, 0) = 0 OR UserID = @UserID) AND TransactionDate >= @StartDate AND TransactionDate <= @FinishDate) c
   CROSS JOIN (SELECT
-      SUM(CASE WHEN Transaction1EntityID = 19 AND ISNULL(Transaction2EntityID, 0) NOT IN (77, 78) THEN Debt ELSE 0 END) AS CollectionRunningAccount,
+      SUM(CASE WHEN Transaction1EntityID = 19 AND ISNULL(Transaction2EntityID, 0) NOT IN (77, 78, 79) THEN Debt ELSE 0 END) AS CollectionRunningAccount,
       SUM(CASE WHEN Transaction1EntityID IN (16, 71) THEN Debt ELSE 0 END) AS CollectionPos,
       SUM(CASE WHEN Transaction2EntityID = 77 OR LocationEntityID = 63 THEN Debt ELSE 0 END) AS CollectionInstallment,
-      SUM(CASE WHEN Transaction1EntityID = 19 AND ISNULL(Transaction2EntityID, 0) NOT IN (77, 78) THEN Receivable ELSE 0 END) AS PaymentRunningAccount,
+      SUM(CASE WHEN Transaction1EntityID = 19 AND ISNULL(Transaction2EntityID, 0) NOT IN (77, 78, 79) THEN Receivable ELSE 0 END) AS PaymentRunningAccount,
       SUM(CASE WHEN Transaction1EntityID IN (17, 21) THEN Receivable ELSE 0 END) AS PaymentCrediCard,
-      SUM(CASE WHEN Transaction2EntityID = 78 THEN Receivable ELSE 0 END) AS PaymentInstallment
+      SUM(CASE WHEN Transaction2EntityID = 78 THEN Receivable ELSE 0 END) AS PaymentInstallment,
+      SUM(CASE WHEN Transaction1EntityID = 19 AND Transaction2EntityID = 79 THEN Debt ELSE 0 END) AS IncomingTrasferBranchMoney,
+      SUM(CASE WHEN Transaction1EntityID = 19 AND Transaction2EntityID = 79 THEN Receivable ELSE 0 END) AS OutgoingTrasferBranchMoney
     FROM CustomerAccount WHERE CompanyID = @CompanyID AND IsDeleted = 0 AND CommerceID IS NULL AND (ISNULL(@BranchID, 0) = 0 OR BranchID = @BranchID)
       AND (ISNULL(@UserID, 0) = 0 OR UserID = @UserID) AND RecordDate >= @StartDate AND RecordDate <= @FinishDate) a
   CROSS JOIN (SELECT SUM(CASE WHEN ISNULL(k.IsExpense, 0) = 0 THEN ABS(x.Total) ELSE 0 END) AS PaymentCompanyIncome,
       SUM(CASE WHEN k.IsExpense = 1 THEN ABS(x.Total) ELSE 0 END) AS PaymentCompanyExpense
     FROM IncomeAndExpence x LEFT JOIN IncomeAndExpenceCard k ON k.IncomeAndExpenceCardID = x.IncomeAndExpenceCardID
     WHERE x.CompanyID = @CompanyID AND x.IsDeleted = 0 AND (ISNULL(@BranchID, 0) = 0 OR x.BranchID = @BranchID)
-      AND (ISNULL(@UserID, 0) = 0 OR x.UserID = @UserID) AND x.TransactionDate >= @StartDate AND x.TransactionDate <= @FinishDate) ie
-  CROSS JOIN (SELECT SUM(CASE WHEN TransactionEntityID = 20 AND Total > 0 THEN Total ELSE 0 END) AS DepositMoney,
-      SUM(CASE WHEN TransactionEntityID = 20 AND Total < 0 THEN -Total ELSE 0 END) AS WithdrawMoney,
+      AND (ISNULL(@UserID, 0) = 0 OR x.UserID = @UserID) AND x.TransactionDate >= @StartDate AND x.TransactionDate <= @FinishDate
+      AND NOT EXISTS (SELECT 1 FROM BankTransaction y WHERE y.ExpenceAndIncomeID = x.IncomeAndExpenceID AND y.IsDeleted = 0)) ie
+  CROSS JOIN (SELECT SUM(CASE WHEN TransactionEntityID = 20 AND Total < 0 THEN -Total ELSE 0 END) AS DepositMoney,
+      SUM(CASE WHEN TransactionEntityID = 20 AND Total > 0 THEN Total ELSE 0 END) AS WithdrawMoney,
       SUM(CASE WHEN TransactionEntityID = 18 AND Total > 0 THEN Total ELSE 0 END) AS GelenHavale,
       SUM(CASE WHEN TransactionEntityID = 18 AND Total < 0 THEN -Total ELSE 0 END) AS GidenHavale
-    FROM BankTransaction WHERE CompanyID = @CompanyID AND IsDeleted = 0 AND (ISNULL(@BranchID, 0) = 0 OR BranchID = @BranchID)
+    FROM BankTransaction WHERE CompanyID = @CompanyID AND IsDeleted = 0 AND ExpenceAndIncomeID IS NULL AND (ISNULL(@BranchID, 0) = 0 OR BranchID = @BranchID)
       AND (ISNULL(@UserID, 0) = 0 OR UserID = @UserID) AND TransactionDate >= @StartDate AND TransactionDate <= @FinishDate) bt
 END
 GO
