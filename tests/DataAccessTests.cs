@@ -38,6 +38,17 @@ namespace Tests
             Assert.Equal(-1, new MobilSET().setCompany(new Model.Mobil.ECompanyInfo { UserName = f.UserName, Password = "x" }));
         }
 
+        /// <summary>FrmMain gives the vendor's screens to company 260 and to the user "admin", neither of which a sign-up may get.</summary>
+        [Fact]
+        public void SignUp_RefusesTheUserNameAdmin_AndNeverNumbersACompany260()
+        {
+            Assert.Equal(-1, new MobilSET().setCompany(new Model.Mobil.ECompanyInfo { UserName = "admin", Password = "x" }));
+            var ids = new List<int>();
+            do ids.Add(new MobilSET().setCompany(new Model.Mobil.ECompanyInfo { UserName = "n" + Guid.NewGuid().ToString("N"), Password = "x" }));
+            while (ids.Last() < 260);
+            Assert.DoesNotContain(260, ids);
+        }
+
         [Fact]
         public void Login_IsRefusedForAWrongPasswordABlockAnExpiredLicenceAndOutsideWorkingHours()
         {

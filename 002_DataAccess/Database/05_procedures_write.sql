@@ -1072,7 +1072,8 @@ BEGIN
 END
 GO
 -- Sign-up: a demo company whose licence runs 20 days, its first branch, the admin user with every authority, and the user's default settings.
--- Returns 0 when no user name is given and -1 when the user name is taken.
+-- Returns 0 when no user name is given and -1 when the user name is taken. The vendor's own company (260) and user ("admin"), whom FrmMain
+-- gives the vendor's screens, are not in this database: "admin" counts as taken and a company numbered 260 is made again as the next one.
 CREATE PROCEDURE spAddCompanyInfo @CompanyName nvarchar(200) = NULL, @Gsm nvarchar(50) = NULL, @Email nvarchar(100) = NULL,
   @UserName nvarchar(100) = NULL, @Password nvarchar(100) = NULL
 AS
@@ -1081,15 +1082,19 @@ BEGIN
   DECLARE @CompanyID int = 0, @BranchID int, @UserID int
   IF ISNULL(LTRIM(@UserName), '') = ''
     SET @CompanyID = 0
-  ELSE IF EXISTS (SELECT 1 FROM [User] WHERE Name = @UserName AND ISNULL(IsDeleted, 0) = 0)
+  ELSE IF @UserName = N'admin' OR EXISTS (SELECT 1 FROM [User] WHERE Name = @UserName AND ISNULL(IsDeleted, 0) = 0)
     SET @CompanyID = -1
   ELSE
   BEGIN
-    INSERT INTO CompanyInfo (Name, Gsm, Email, Inventory, Sale, OrderOffer, Safe, Customer, Bank, Employee, ScaleModule, CheckAndVoucher,
-      AdditionModule, RutModule, Offline, IsMobil, IsEInvoice, Sms, IsDemo, IsBlocked, IsDeleted, ExpairDate)
-    VALUES (ISNULL(@CompanyName, @UserName), @Gsm, @Email, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, 0, 0, 1, 0, 0,
-      DATEADD(day, 20, CAST(CAST(getdate() AS date) AS datetime)))
-    SET @CompanyID = SCOPE_IDENTITY()
+    WHILE @CompanyID IN (0, 260)
+    BEGIN
+      DELETE FROM CompanyInfo WHERE CompanyID = @CompanyID
+      INSERT INTO CompanyInfo (Name, Gsm, Email, Inventory, Sale, OrderOffer, Safe, Customer, Bank, Employee, ScaleModule, CheckAndVoucher,
+        AdditionModule, RutModule, Offline, IsMobil, IsEInvoice, Sms, IsDemo, IsBlocked, IsDeleted, ExpairDate)
+      VALUES (ISNULL(@CompanyName, @UserName), @Gsm, @Email, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, 0, 0, 1, 0, 0,
+        DATEADD(day, 20, CAST(CAST(getdate() AS date) AS datetime)))
+      SET @CompanyID = SCOPE_IDENTITY()
+    END
     INSERT INTO Branch (Name, CompanyID) VALUES (N'Merkez', @CompanyID)
     SET @BranchID = SCOPE_IDENTITY()
     INSERT INTO [User] (Name, Password, NameAndSurname, BranchID, CompanyID) VALUES (@UserName, @Password, ISNULL(@CompanyName, @UserName), @BranchID, @CompanyID)
