@@ -23,7 +23,7 @@ namespace Tests
         /// <summary>
         /// The program's placeholder art where it looks for it: the sounds in the sound folder, where the program's
         /// first run moves them from beside the program (MyMessageBox), and the save button's image beside the
-        /// running program, here the test host.
+        /// running program, here the test host, with the radial menus' icon.
         /// </summary>
         static DbFixture()
         {
@@ -33,6 +33,8 @@ namespace Tests
             Directory.CreateDirectory(images);
             if (!File.Exists(Path.Combine(images, "save32.png")))
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", "save32.png"), Path.Combine(images, "save32.png"));
+            if (!File.Exists(Path.Combine(Application.StartupPath, "icon.ico")))
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "icon.ico"), Path.Combine(Application.StartupPath, "icon.ico"));
         }
 
         public DbFixture()

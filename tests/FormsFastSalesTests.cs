@@ -99,6 +99,36 @@ namespace Tests
         }
 
         [Fact]
+        public void CashAndPrint_PrintsTheReceiptOnThePaperTypeDesignedAndChosen()
+        {
+            f.Inventory("Kaşar", 40, 80);
+            CompanyInformation.CompanyInfo = new ECompanyInfo { CompanyInfoName = "Deneme Ltd." };
+            string text;
+            try
+            {
+                // FATURA TASARIMI: the 8 cm receipt without its total line.
+                PrintingTests.DesignWithout("btnCikti8cm", "lblTotal");
+                using (var form = Till("Kaşar"))
+                {
+                    // The till's settings (GENEL AYARLAR): that paper type, one copy.
+                    Field<BarButtonItem>(form, "barButtonItemSetting").PerformClick();
+                    var settings = Application.OpenForms.OfType<FrmSettings>().Single();
+                    ((ComboBox)settings.Controls.Find("cmbPageKind", true)[0]).SelectedItem = "Fiş Çıktısı(8 cm)";
+                    ((DevExpress.XtraEditors.SpinEdit)settings.Controls.Find("spinEditDocumentCount", true)[0]).EditValue = 1;
+                    ((Button)settings.Controls.Find("btnSave", true)[0]).PerformClick();
+                    Assert.Equal("İşlem Başarılı", shown.Split('|')[1]);
+                    shown = null;
+                    text = PrintingTests.Spooled(Field<BarButtonItem>(form, "barButtonCashPrint").PerformClick);
+                }
+            }
+            finally { File.Delete(Helper.GetReportPath("Fiş Çıktısı(8 cm)", true)); }
+            Assert.Null(shown);
+            Assert.Contains("Kaşar", text);
+            Assert.Contains("KDV: ", text);
+            Assert.DoesNotContain("TOPLAM", text);
+        }
+
+        [Fact]
         public void TileOfAFastSaleProduct_UnderItsGroupTab_AddsItsLine()
         {
             var plum = f.Inventory("Erik", 4, 8);

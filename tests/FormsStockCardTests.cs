@@ -302,6 +302,63 @@ namespace Tests
             Assert.Equal(1, FrmInventoryList.scalesMark);
         }
 
+        static void ClickBar(FrmInventoryList list, string item) => ((DevExpress.XtraBars.BarButtonItem)typeof(FrmInventoryList).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).PerformClick();
+
+        [Fact]
+        public void StockList_PrintsTheLabelDesignedOnBillDesign()
+        {
+            f.Inventory("Lor", 20, 35);
+            string text;
+            try
+            {
+                // FATURA TASARIMI › Barkod: the label without its price.
+                PrintingTests.DesignWithout("btnBarkod", "lblPrice");
+                using (var list = new FrmInventoryList())
+                using (var choose = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    list.Show();
+                    var view = View(list, "gridControlInventory");
+                    view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetRowCellValue(i, "ProductName") == "Lor"));
+                    // The label choice's first entry, the standard label, is taken.
+                    choose.Tick += (s, e) => { foreach (var c in Application.OpenForms.OfType<FrmSelectPrintLabel>().ToList()) C<SimpleButton>(c, "btnSelect").PerformClick(); };
+                    choose.Start();
+                    text = PrintingTests.Spooled(() => ClickBar(list, "barButtonItemPrintLabel"));
+                }
+            }
+            finally { File.Delete(Helper.GetLabelPath("Standart Etiket")); }
+            Assert.Contains("Lor", text);
+            Assert.DoesNotContain(" TL", text);
+        }
+
+        [Fact]
+        public void StockList_XmlOfTheCardsLoadsWithXmlDocument()
+        {
+            f.Inventory("Ayran", 5, 10);
+            EInventory.DeleteInventory();
+            Repository.LoadInventory(new EInventory { CompanyID = f.CompanyID });
+            RemoteFileTransaction.ServerFTPAdress = "ftp://127.0.0.1:" + (Environment.GetEnvironmentVariable("ERP_FTP_PORT") ?? "2121") + "/";
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            using (var list = new FrmInventoryList())
+            using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                list.Show();
+                // The file name is typed into the save dialog; the messages after it are confirmed.
+                answer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().LastOrDefault(u => u.Modal && u.Visible);
+                    var name = box?.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle != ComboBoxStyle.DropDownList);
+                    if (name != null) { name.Text = path; box.AcceptButton.PerformClick(); }
+                    else if (box != null) box.DialogResult = DialogResult.OK;
+                };
+                answer.Start();
+                ClickBar(list, "barButtonItemCreateXML");
+            }
+            var xml = new System.Xml.XmlDocument();
+            xml.Load(path);
+            Assert.Equal(EInventory.GetInventory().Count, xml.SelectNodes("/ArrayOfEInventory/EInventory").Count);
+            Assert.Equal("Ayran", xml.SelectSingleNode("//EInventory[Code='Ayran']/ProductName").InnerText);
+        }
+
         [Fact]
         public void SelectPrintLabel_ListsTheSavedLayoutsAndGivesTheChosenOne()
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.Globalization;
@@ -27,8 +28,6 @@ namespace Tests
         public PrintingTests()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
-            // The print spool is the test's own.
-            Environment.SetEnvironmentVariable("DEVEXPRESS_STANDIN_SPOOL", Path.Combine(dir, "spool"));
             BusinessLayer.CompanyInformation.CompanyInfo = new ECompanyInfo { CompanyInfoName = "Deneme Gıda Ltd.", TaxOffice = "Kadıköy", TaxNumber = "1112223334", Address = "Moda Cad. 5", Gsm = "2165550000" };
             UserInfo.BranchID = 1;
             UserInfo.UserID = 1;
@@ -77,10 +76,35 @@ namespace Tests
             return Spooled(() => new PrintHelper(print).Print());
         }
 
-        string Spooled(Action job)
+        /// <summary>Runs a print job with a spool of its own; gives the text printed.</summary>
+        internal static string Spooled(Action job)
         {
+            string spool = Path.Combine(Path.GetTempPath(), "spool-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("DEVEXPRESS_STANDIN_SPOOL", spool);
             job();
-            return string.Concat(Directory.GetFiles(Path.Combine(dir, "spool"), "*.pdf").OrderBy(f => f).Select(PdfText));
+            if (!Directory.Exists(spool)) return "";
+            string text = string.Concat(Directory.GetFiles(spool, "*.pdf").OrderBy(f => f).Select(PdfText));
+            Directory.Delete(spool, true);
+            return text;
+        }
+
+        /// <summary>AYARLAR › FATURA TASARIMI: the button's layout is opened in the designer, the control hidden in its property grid and the layout saved.</summary>
+        internal static void DesignWithout(string button, string control)
+        {
+            IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Prepend(x));
+            IEnumerable<TreeNode> Nodes(TreeNodeCollection c) => c.Cast<TreeNode>().SelectMany(n => Nodes(n.Nodes).Prepend(n));
+            using (var form = new FrmReportProccess())
+            {
+                form.Show();
+                ((Button)form.Controls.Find(button, true)[0]).PerformClick();
+                var designer = Application.OpenForms.Cast<Form>().Last(u => u.GetType().Name == "ReportDesignerForm");
+                var tree = All(designer).OfType<TreeView>().First();
+                tree.SelectedNode = Nodes(tree.Nodes).First(n => n.Text == control);
+                var grid = All(designer).OfType<PropertyGrid>().First();
+                TypeDescriptor.GetProperties(grid.SelectedObject)["Visible"].SetValue(grid.SelectedObject, false);
+                DbFixture.Answer(designer.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().First(i => i.Text == "Kaydet").PerformClick);
+                designer.Close();
+            }
         }
 
         static string PdfText(string pdf)

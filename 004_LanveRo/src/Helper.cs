@@ -62,11 +62,17 @@ namespace LanveRo
 
         public static string XmlSerialize(object value)
         {
-            using (StringWriter writer = new StringWriter())
+            using (StringWriter writer = new Utf8StringWriter())
             {
                 new XmlSerializer(value.GetType()).Serialize(writer, value);
                 return writer.ToString();
             }
+        }
+
+        /// <summary>The XML declares UTF-8, the encoding its callers write the text in.</summary>
+        private class Utf8StringWriter : StringWriter
+        {
+            public override Encoding Encoding => Encoding.UTF8;
         }
 
         public static string SerializeObject(object value) => value == null ? "" : XmlSerialize(value);

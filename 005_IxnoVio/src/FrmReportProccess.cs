@@ -22,7 +22,7 @@ namespace IxnoVio
         {
             AllReports.XtraReportPrintBill xtraReport = new AllReports.XtraReportPrintBill();
             // Layouts keyed by button caption pass true. Those keyed by report class name
-            // (collection, ticket, label) pass false. Keep each name and flag matching what
+            // (collection, ticket) pass false. Keep each name and flag matching what
             // LanveRo.Helper.GetReportPath expects.
             xtraReport.LoadLayout(LanveRo.Helper.GetReportPath("Fatura Çıktısı(8 cm)", true));
             xtraReport.ShowDesigner();
@@ -67,7 +67,8 @@ namespace IxnoVio
         private void btnBarkod_Click(object sender, EventArgs e)
         {
             AllReports.XtraReportPrintLabel xtraReport = new AllReports.XtraReportPrintLabel();
-            xtraReport.LoadLayout(LanveRo.Helper.GetReportPath("XtraReportPrintLabel", false));
+            // The label is designed as the standard label that the stock list's label choice offers first.
+            xtraReport.LoadLayout(LanveRo.Helper.GetLabelPath("Standart Etiket"));
             xtraReport.ShowDesigner();
         }
 

@@ -215,13 +215,13 @@ namespace IxnoVio
         private void GetPageKinds()
         {
             cmbPageKind.Items.Clear();
-            string startupPath = Application.StartupPath + @"\AllReports\Faturalar\";
+            string startupPath = Path.GetDirectoryName(LanveRo.Helper.GetReportPath("", true));
             if (Directory.Exists(startupPath))
             {
                 string[] fileNames = Directory.GetFiles(startupPath); //dosyalarin tamamini al
                 foreach (string fileName in fileNames)
                 {
-                    int pos = fileName.LastIndexOf('\\');
+                    int pos = fileName.LastIndexOfAny(new[] { '\\', '/' });
                     string newFileName = fileName.Substring(pos + 1);
                     // This assumes every file has a five-character ".repx" extension. For example,
                     // "Fatura.repx" (length 11) becomes Remove(6), giving "Fatura". A name shorter
