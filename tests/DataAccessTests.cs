@@ -341,5 +341,16 @@ namespace Tests
             DCompanySmsTitle.SetCompanySmsTitle(new ECompanySmsTitle { TitleID = titleID, Title = "Tahsilat", Message = "Teşekkürler", CompanyID = f.CompanyID });
             Assert.Equal("Teşekkürler", Assert.Single(Get.DCompanySmsTitle.GetCompanySmsTitle(new ECompanySmsTitle { CompanyID = f.CompanyID })).Message);
         }
+
+        [Fact]
+        public void MobilServiceExample_WritesWithMobilSETWhatMobilGETReadsBack()
+        {
+            string server = Environment.GetEnvironmentVariable("ERP_SQLSERVER") ?? "127.0.0.1,14330";
+            var customer = f.Own(new ECustomer { CustomerCode = "M-1", CustomerName = "Mobil", SurName = "Müşteri", CurrencyID = 7, ListAddress = new List<EAddress> { f.Own(new EAddress { Address = "Moda Cad. 5" }) } });
+            int id = int.Parse(MobilService.Program.Run("setCustomer", Newtonsoft.Json.JsonConvert.SerializeObject(customer), server));
+            var read = Newtonsoft.Json.Linq.JArray.Parse(MobilService.Program.Run("getCustomer", "{\"CompanyID\":" + f.CompanyID + "}", server)).Single(c => (int)c["CustomerID"] == id);
+            Assert.Equal("Mobil", (string)read["CustomerName"]);
+            Assert.Equal("Moda Cad. 5", (string)read["ListAddress"][0]["Address"]);
+        }
     }
 }
