@@ -217,6 +217,8 @@ namespace Tests
             Assert.Equal(100, Get.DCustomerAccount.GetCustomerAccount(first).Debt);
             Assert.Equal(50, Get.DCustomerAccount.GetCustomerAccount(second).Debt);
             Assert.Single(Get.DCustomerAccount.GetUnpaidCustomerInstallment(payment).Rows);
+            // The collection lowers the customer's stored balance from -200.
+            Assert.Equal(-50, Get.DCustomer.GetCustomerBalance(customer.CustomerID));
         }
 
         [Fact]

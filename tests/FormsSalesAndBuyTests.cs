@@ -131,6 +131,26 @@ namespace Tests
             Assert.Contains("İşlem Başarılı", Assert.Single(shown));
             Assert.Equal(-5, Stock(plum.InventoryID, f.BranchID));
             Assert.Equal(5, Stock(plum.InventoryID, depot));
+            // STOK › TRASFER RAPORU lists it (its currency box starts at TL).
+            using (var report = new FrmCommerceReport(EnumCommerceTransactions.BranchTheTransfer, ""))
+            {
+                report.Show();
+                var view = (GridView)((DevExpress.XtraGrid.GridControl)report.Controls.Find("gridControlCommerce", true)[0]).MainView;
+                Assert.Contains("GİDEN TRANSFER", Assert.Single(Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Açıklama").ToString())));
+            }
+        }
+
+        [Fact]
+        public void PurchaseReturn_PricesItsLineAtThePurchasePrice()
+        {
+            f.Inventory("Kiraz", 30, 50);
+            LoadCaches();
+            using (var form = new FrmSalesAndBuy(EnumCommerceTransactions.ReturnBuy, 0))
+            {
+                form.Show();
+                Enter(Field<TextEdit>(form, "txtBarcode"), "Kiraz");
+                Assert.Equal(30, Field<GridView>(form, "gridViewSalesAndBuy").GetRowCellValue(0, "UnitPrice").ToDouble());
+            }
         }
     }
 }

@@ -458,6 +458,7 @@ namespace IxnoVio
                     // Transfers are always recorded with the Cash payment type and no customer or
                     // account movements.
                     commerce.PaymentEntityID = EnumEntity.Cash.ToInt32();
+                    commerce.CurrencyID = EnumEntity.DV_TL.ToInt32();
                     commerce.GeneralDiscount = txtIskTotal.GetNumericText();
                     commerce.SubTotal = txtSubTotal.GetNumericText();
                     commerce.Total = txtTotal.GetNumericText();

@@ -354,7 +354,7 @@ namespace IxnoVio
             newRow["KDVTotal"] = 0;
             newRow["Total"] = 0;
             priceType = "";
-            if (_commerceTransactions == EnumCommerceTransactions.Buy || _commerceTransactions == EnumCommerceTransactions.Buy)
+            if (_commerceTransactions == EnumCommerceTransactions.Buy || _commerceTransactions == EnumCommerceTransactions.ReturnBuy)
                 newRow["UnitPrice"] = tempInventory.PurchasePrice.ToDouble();
             else
             {

@@ -252,6 +252,16 @@ namespace DataAccess.SetBusinnessManager
                     // transaction and refreshes the customer balance.
                     SetCustomerAccount(customerAccount);
                 }
+                // Whatever the CommerceID, the customer's stored balance is recomputed after the
+                // payment, as SetCustomerAccount does.
+                if (success)
+                {
+                    var CustomerID = customerAccount.CustomerID.ToInt32();
+                    DCustomer.UpdateCustomerBalance(customerAccount.CompanyID, CustomerID);
+                    var eCust = ECustomer.GetCustomer(CustomerID);
+                    if (eCust != null)
+                        eCust.Balance = GetBusinessManager.DCustomer.GetCustomerBalance(CustomerID);
+                }
                 return success;
             }
         }
