@@ -48,6 +48,10 @@ namespace Tests
             view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => Equals(view.GetRowCellValue(i, field)?.ToString(), value.ToString()));
         }
 
+        /// <summary>Clicks the item of the radio group as a user does.</summary>
+        static void Choose(Form form, string group, string item) =>
+            Get<RadioGroup>(form, group).Controls[0].Controls.OfType<RadioButton>().Single(b => b.Text == item).PerformClick();
+
         ECustomer Customer(string name)
         {
             var customer = f.Customer(name);
@@ -199,6 +203,54 @@ namespace Tests
             }
             Assert.Equal(0, Repository.GetCustomerBalance(customer.CustomerID));
             Assert.Equal(0, ECustomer.GetCustomer(customer.CustomerID).Balance);
+        }
+
+        /// <summary>"Ödeme" chosen on the cash screen books a payment: the cash leaves the safe and the firm owes the customer less.</summary>
+        [Fact]
+        public void CashPayment_ChosenByClick_TakesTheCashOutOfTheSafe()
+        {
+            var customer = Customer("Ödenen");
+            double Safe() => Repository.GetSafe(f.CompanyID, f.BranchID, 0, 7, DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().Sum(r => r["Total"].ToDouble());
+            double safe = Safe();
+            using (var form = new FrmCustomerCollection(new CustomerAccountDto { CommerceTransactions = EnumCommerceTransactions.SalesBill, IsCommerce = false }))
+            {
+                form.Show();
+                Get<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID = customer.CustomerID;
+                Choose(form, "radioGroupTransactionType", "Ödeme");
+                Get<CalmeLin>(form, "txtTotal").Text = "150";
+                Assert.Contains("İşlem Başarılı", Click(form));
+            }
+            Assert.Equal(safe - 150, Safe());
+            Assert.Equal(-150, Repository.GetCustomerBalance(customer.CustomerID));
+        }
+
+        /// <summary>A plan the firm owes (TAKSİT TANIMLA, "Firma Borç") paid on TAKSİT LİSTESİ with "Taksit Öde" lowers the stored balance.</summary>
+        [Fact]
+        public void InstallmentPayment_OfAPlanTheFirmOwes_LowersTheBalance()
+        {
+            var customer = Customer("Taksitli");
+            Repository.LoadDefaultSettings(f.Own(new EDefaultSettings())); // as FrmMain.LoadData after login
+            using (var form = new FrmAddInstallment(0, false, 0d, EnumCommerceTransactions.SalesBill))
+            {
+                form.Show();
+                Get<UcSelectCustomer>(form, "pnlCari").SelectedCustomerID = customer.CustomerID;
+                Choose(form, "radioGroupTransactionType", "Firma Borç");
+                Get<SpinEdit>(form, "spinEditInstallmentNumber").EditValue = 3;
+                Get<CalmeLin>(form, "txtTotal").Text = "1200";
+                Assert.Contains("İşlem Başarılı", Click(form));
+            }
+            Assert.Equal(1200, ECustomer.GetCustomer(customer.CustomerID).Balance);
+            using (var form = new FrmInstallmentList(0))
+            {
+                form.Show();
+                Get<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID = customer.CustomerID;
+                Get<SimpleButton>(form, "btnQuery").PerformClick();
+                Choose(form, "radioGroupTransactionType", "Taksit Öde");
+                Get<CalmeLin>(form, "txtTotal").Text = "400";
+                Assert.Contains("İşlem Başarılı", Click(form));
+            }
+            Assert.Equal(800, Repository.GetCustomerBalance(customer.CustomerID));
+            Assert.Equal(800, ECustomer.GetCustomer(customer.CustomerID).Balance);
         }
 
         [Fact]

@@ -731,6 +731,7 @@ namespace DevExpress.XtraEditors
         readonly Panel panel = new Panel { Dock = DockStyle.Fill };
         readonly List<RadioButton> buttons = new List<RadioButton>();
         int selectedIndex = -1;
+        int? chosen;
         public RadioGroup() { Controls.Add(panel); Inner = panel; PropertiesChanged(); Size = new Size(100, 96); }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemRadioGroup();
         public new RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)fProperties;
@@ -738,11 +739,22 @@ namespace DevExpress.XtraEditors
         public int SelectedIndex
         {
             get => selectedIndex;
-            set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
+            set
+            {
+                // Items may share a value (the designers give every item null): the index set or clicked is kept.
+                chosen = value >= 0 && value < Properties.Items.Count ? value : -1;
+                try
+                {
+                    EditValue = chosen >= 0 ? Properties.Items[value].Value : null;
+                    if (selectedIndex != chosen) UpdateDisplay();
+                }
+                finally { chosen = null; }
+            }
         }
         protected override void UpdateDisplay()
         {
-            int i = Properties.Items.GetItemIndexByValue(EditValue);
+            var items = Properties.Items;
+            int i = chosen ?? (selectedIndex >= 0 && selectedIndex < items.Count && RepositoryItem.SameValue(items[selectedIndex].Value, EditValue) ? selectedIndex : items.GetItemIndexByValue(EditValue));
             bool changed = i != selectedIndex;
             selectedIndex = i;
             for (int k = 0; k < buttons.Count; k++) buttons[k].Checked = k == i;
