@@ -172,6 +172,24 @@ namespace Tests
         }
 
         [Fact]
+        public void CompanyModules_Saved_KeepTheOfflineMobileAndEInvoiceSettings()
+        {
+            using (var con = new HasSQLConnection(Security.HasConnStr))
+            {
+                con.DataCommand.Parameters.Add("@id", SqlDbType.Int).Value = f.CompanyID;
+                con.RunCommand("UPDATE CompanyInfo SET Offline=1, IsMobil=1, EInvoiceProviderCompany='Edm', EInvoiceSerialNumber='EFT' WHERE CompanyID=@id");
+            }
+            using (var form = new IxnoVio.CompanyInfo.FrmCompanyModuleActive(f.CompanyID))
+            {
+                form.Show();
+                Find<CheckEdit>(form, "chbBank").Checked = false;
+                Click(form, "btnSave");
+            }
+            DataRow row = DataAccess.GetBusinessManager.DCompanyInfo.GetDataCompanyInfo(f.CompanyID).Rows[0];
+            Assert.Equal("False|True|True|Edm|EFT", string.Join("|", row["Bank"], row["Offline"], row["IsMobil"], row["EInvoiceProviderCompany"], row["EInvoiceSerialNumber"]));
+        }
+
+        [Fact]
         public void Logs_ListTheCompanysOwnUsersOnly()
         {
             var other = new DbFixture();

@@ -131,6 +131,8 @@ namespace BusinessLayer
             CompanyInformation.CompanyInfo.ScaleModule = dtCompanyInfo.Rows[0]["ScaleModule"].ToBoolean();
             CompanyInformation.CompanyInfo.AdditionModule = dtCompanyInfo.Rows[0]["AdditionModule"].ToBoolean();
             CompanyInformation.CompanyInfo.RutModule = dtCompanyInfo.Rows[0]["RutModule"].ToBoolean();
+            CompanyInformation.CompanyInfo.Offline = dtCompanyInfo.Rows[0]["Offline"].ToBoolean();
+            CompanyInformation.CompanyInfo.IsMobil = dtCompanyInfo.Rows[0]["IsMobil"].ToBoolean();
             CompanyInformation.CompanyInfo.Sms = dtCompanyInfo.Rows[0]["Sms"].ToBoolean();
             CompanyInformation.CompanyInfo.IsEInvoice = dtCompanyInfo.Rows[0]["IsEInvoice"].ToBoolean();
             CompanyInformation.CompanyInfo.EInvoiceProviderCompany = dtCompanyInfo.Rows[0]["EInvoiceProviderCompany"].ToString();
@@ -144,8 +146,8 @@ namespace BusinessLayer
         }
 
         /// <summary>
-        /// Returns a new object and leaves the global CompanyInfo untouched. It reads fewer columns
-        /// than LoadCompanyInfo: e-invoice serials, provider, Sms and ExpairDate are not set.
+        /// Returns a new object and leaves the global CompanyInfo untouched. It reads every column
+        /// the company update writes back; Sms and ExpairDate are not set.
         /// </summary>
         public static ECompanyInfo GetCompanyInfo(int companyId)
         {
@@ -179,7 +181,12 @@ namespace BusinessLayer
             eCompanyInfo.ScaleModule = dtCompanyInfo.Rows[0]["ScaleModule"].ToBoolean();
             eCompanyInfo.AdditionModule = dtCompanyInfo.Rows[0]["AdditionModule"].ToBoolean();
             eCompanyInfo.RutModule = dtCompanyInfo.Rows[0]["RutModule"].ToBoolean();
+            eCompanyInfo.Offline = dtCompanyInfo.Rows[0]["Offline"].ToBoolean();
+            eCompanyInfo.IsMobil = dtCompanyInfo.Rows[0]["IsMobil"].ToBoolean();
             eCompanyInfo.IsEInvoice = dtCompanyInfo.Rows[0]["IsEInvoice"].ToBoolean();
+            eCompanyInfo.EInvoiceProviderCompany = dtCompanyInfo.Rows[0]["EInvoiceProviderCompany"].ToString();
+            eCompanyInfo.EArchiveSerialNumber = dtCompanyInfo.Rows[0]["EArchiveSerialNumber"].ToString();
+            eCompanyInfo.EInvoiceSerialNumber = dtCompanyInfo.Rows[0]["EInvoiceSerialNumber"].ToString();
             eCompanyInfo.IsBlocked = dtCompanyInfo.Rows[0]["IsBlocked"].ToBoolean();
             eCompanyInfo.IsDemo = dtCompanyInfo.Rows[0]["IsDemo"].ToBoolean();
             eCompanyInfo.IsDeleted = dtCompanyInfo.Rows[0]["IsDeleted"].ToBoolean();
