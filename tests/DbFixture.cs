@@ -23,10 +23,11 @@ namespace Tests
         /// <summary>
         /// The program's placeholder art where it looks for it: the sounds in the sound folder, where the program's
         /// first run moves them from beside the program (MyMessageBox), and the save button's image beside the
-        /// running program, here the test host.
+        /// running program, here the test host; and the local store of offline sales as Program.Main makes it.
         /// </summary>
         static DbFixture()
         {
+            new IxnoVio.SQLiteDbHelper().Init();
             foreach (string wav in new[] { "HAS.wav", "HASWarning.wav", "HASHata.wav" })
                 if (!File.Exists(LanveRo.Helper.GetSoundPath() + wav)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, wav), LanveRo.Helper.GetSoundPath() + wav);
             string images = Path.Combine(Application.StartupPath, "images");

@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Net.NetworkInformation;
+using System.Net.Sockets;
 using System.Security;
 using System.Text;
 using System.Xml.Serialization;
@@ -41,7 +41,23 @@ namespace LanveRo
         public static bool IsDirectoryExists(string path, string folder) => IsDirectoryExists(path) && Directory.Exists(Path.Combine(path, folder));
         public static void CreateDirectory(string path, string folder) => Directory.CreateDirectory(Path.Combine(path, folder));
 
-        public static bool IsInternet() => NetworkInterface.GetIsNetworkAvailable();
+        /// <summary>
+        /// The connection the program needs is its server's: true when the SQL Server that
+        /// Security.ServerName names ("host" or "host,port") takes a connection within two seconds.
+        /// </summary>
+        public static bool IsInternet()
+        {
+            string[] server = (Security.ServerName ?? "").Split(',');
+            try
+            {
+                using (TcpClient client = new TcpClient())
+                    return client.ConnectAsync(server[0], server.Length > 1 ? int.Parse(server[1]) : 1433).Wait(2000) && client.Connected;
+            }
+            catch
+            {
+                return false;
+            }
+        }
 
         public static byte[] ByteArrayFromFile(string filePath) => File.ReadAllBytes(filePath);
 

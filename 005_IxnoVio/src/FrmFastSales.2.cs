@@ -606,7 +606,10 @@ namespace IxnoVio
                 {
                         if (!StartCashRgister(eCommerce)) return;
                 }
-                ECommercePack eCommercePack = BussinessManager.SetCommerce(eCommerce);
+                // Out of the server's reach the sale is kept in the local store; FrmMain's uploader
+                // sends it on. A store that fails to keep it gives 0, the failed save below.
+                ECommercePack eCommercePack = LanveRo.Helper.IsInternet() ? BussinessManager.SetCommerce(eCommerce)
+                    : new ECommercePack { CommerceID = new SQLiteDbHelper().AddCommerce(eCommerce) ? -1 : 0 };
                 // A CommerceID of 0 means the save failed. The form is left filled so the cashier
                 // can retry. Printing and clearing happen only after a successful save.
                 if (eCommercePack.CommerceID == 0)

@@ -75,7 +75,7 @@ namespace IxnoVio
         /// Startup order: register the bonus skins before applying the saved one. An empty "Thema"
         /// setting falls back to "VS2010". Next come the title, CompanyControl, filling the theme
         /// combo and hooking its change event after the fill. Then the company message, currencies,
-        /// licence date and the home child form.
+        /// licence date, the home child form and the uploader of sales kept offline.
         /// </summary>
         private void FrmMain_Load(object sender, EventArgs e)
         {
@@ -116,6 +116,7 @@ namespace IxnoVio
             frmMain.Show(); 
 
             statusStrip1.Visible = true;
+            StartSqliteCommerce();
         }
 
         /// <summary>
@@ -391,11 +392,12 @@ namespace IxnoVio
 
         /// <summary>
         /// Stores the thread in threadSqlite so that closing the form can abort it, and so
-        /// EngineProcess can abort itself.
+        /// EngineProcess can abort itself. A background thread, so a close that skips the abort
+        /// does not keep the program running.
         /// </summary>
         private void StartSqliteCommerce()
         {
-            threadSqlite = new Thread(EngineProcess);
+            threadSqlite = new Thread(EngineProcess) { IsBackground = true };
             threadSqlite.Start();
         }
 
