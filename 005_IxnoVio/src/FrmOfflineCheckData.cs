@@ -188,6 +188,10 @@ namespace IxnoVio
                         SurName = cSureName,
                         CustomerName = cName,
                         RutName = cRutName,
+                        Limit = limit,
+                        PromiseDay = promiseDay,
+                        RememberDay = rememberDay,
+                        IsBlocked = isBlock,
                        
                         ListAddress = address
                     };
@@ -420,9 +424,12 @@ namespace IxnoVio
                     if (fResponse > 0)
                     {
                         // The bank transaction travelled inside the account, so its local row is
-                        // deleted only after the account is accepted.
+                        // deleted only after the account is accepted, as is the account's own row,
+                        // so a second send does not book it again.
                         if (customerAccount.BankTransaction != null)
                             manager.RunCommand(string.Format("delete from BankTransaction where BankTransactionID={0}", customerAccount.BankTransaction.BankTransactionID));
+                        manager.DataCommand.Parameters.AddWithValue("@CustomerAccountID", customerAccount.CustomerAccountID);
+                        manager.RunCommand("delete from CustomerAccount where CustomerAccountID=@CustomerAccountID");
                     }
                     else
                         aktarilmayan = aktarilmayan + 1;
