@@ -75,6 +75,8 @@ namespace Tests
             for (int i = 0; i < 100 && kept(); i++) Thread.Sleep(500);
             Assert.False(kept());
             Assert.Equal(12, Server("SELECT Total FROM Commerce WHERE CompanyID=@id").Rows.Cast<DataRow>().Single()["Total"].ToDouble());
+            // Booked as an online fast sale is: the amount leaves the stock.
+            Assert.Equal(-1, Server("SELECT Amount FROM CommerceDetail WHERE CompanyID=@id").Rows.Cast<DataRow>().Single()["Amount"].ToDouble());
             till.Dispose();
             main.Dispose();
         }

@@ -391,7 +391,7 @@ namespace IxnoVio
                 {
                     Model.ECommerceDetail det = new Model.ECommerceDetail()
                     {
-                        Amount = Math.Abs(item["Amount"].ToDouble()),
+                        Amount = item["Amount"].ToDouble(),
                         Barcode = item["Barcode"].ToString(),
                         BranchID = item["BranchID"].ToInt32(),
                         Coefficient = item["Coefficient"].ToDouble(),
