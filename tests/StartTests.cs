@@ -81,5 +81,35 @@ namespace Tests
                 main.Dispose();
             }
         }
+
+        /// <summary>
+        /// Program.Main runs in a domain of its own, as mono runs IxnoVio.exe (its config, its user.config folder), and its
+        /// login is closed; a setting then saved there is in the user.config Mono writes, beside a default never set.
+        /// </summary>
+        [Fact]
+        public void Settings_SavedByTheProgramAreInItsUserConfig()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory, data = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string xdg = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+            try
+            {
+                var program = AppDomain.CreateDomain("IxnoVio", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "IxnoVio.exe.config") });
+                program.DoCallBack(CloseTheLogin);
+                program.ExecuteAssembly(Path.Combine(bin, "IxnoVio.exe"));
+                program.DoCallBack(() => ConfigHelper.SetDefaultSetting(Consts.USER_NAME, "zeynep"));
+                string config = File.ReadAllText(Directory.GetFiles(data, "user.config", SearchOption.AllDirectories).Single());
+                Assert.Contains("<value>zeynep</value>", config);
+                Assert.Contains("<value>127.0.0.1,14330</value>", config);
+                AppDomain.Unload(program);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", xdg);
+                Directory.Delete(data, true);
+            }
+        }
+
+        static void CloseTheLogin() => Application.Idle += (s, e) => Application.OpenForms.OfType<FrmLogin>().FirstOrDefault()?.Close();
     }
 }

@@ -50,6 +50,10 @@ namespace IxnoVio
             try
             {
                 Properties.Settings.Default[settingName] = value;
+                // Mono's provider writes every user setting into user.config, one still at its default as an
+                // empty value (read back as "" at the next start); given its own value again, it is written as it is.
+                foreach (System.Configuration.SettingsPropertyValue setting in Properties.Settings.Default.PropertyValues)
+                    setting.PropertyValue = setting.PropertyValue;
                 // Save persists every pending change to Settings.Default, not just this one.
                 Properties.Settings.Default.Save();
             }
