@@ -94,6 +94,7 @@ namespace Tests
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
             try
             {
+                // Left loaded: unloading a domain that ran forms crashes Mono's drawing in the tests after it.
                 var program = AppDomain.CreateDomain("IxnoVio", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "IxnoVio.exe.config") });
                 program.DoCallBack(CloseTheLogin);
                 program.ExecuteAssembly(Path.Combine(bin, "IxnoVio.exe"));
@@ -101,7 +102,6 @@ namespace Tests
                 string config = File.ReadAllText(Directory.GetFiles(data, "user.config", SearchOption.AllDirectories).Single());
                 Assert.Contains("<value>zeynep</value>", config);
                 Assert.Contains("<value>127.0.0.1,14330</value>", config);
-                AppDomain.Unload(program);
             }
             finally
             {
