@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using BusinessLayer;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using IxnoVio;
 using LanveRo;
@@ -43,7 +44,7 @@ namespace Tests
                 .Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(0, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
         }
 
-        static int Row(GridView view, string field, object value) => Enumerable.Range(0, view.RowCount).Single(i => Equals(view.GetRowCellValue(i, field), value));
+        static int Row(ColumnView view, string field, object value) => Enumerable.Range(0, view.RowCount).Single(i => Equals(view.GetRowCellValue(i, field), value));
 
         /// <summary>Clicks the button, confirming every message box it shows; returns the boxes' texts.</summary>
         static string Answer(Form form, string button)
@@ -176,6 +177,43 @@ namespace Tests
             Assert.Equal(36, bill["Total"].ToDouble());
             Assert.Equal((int)EnumCommerceTransactions.Addition, bill["TransactionEntityID"].ToInt32());
             Directory.Delete(spool, true);
+        }
+
+        [Fact]
+        public void Tables_ShowTheChosenFloorsTables_AndAClickOnOneOpensItsOrders()
+        {
+            int floorID = Set.DFloor.SetFloor(f.Own(new EFloor { Name = "Bahçe" }));
+            int otherID = Set.DFloor.SetFloor(f.Own(new EFloor { Name = "Üst Kat" }));
+            Set.DTable.SetTable(f.Own(new ETable { FloorID = floorID, Name = "Masa 1", IsOpen = true }));
+            Set.DTable.SetTable(f.Own(new ETable { FloorID = floorID, Name = "Masa 2", IsOpen = false }));
+            Set.DTable.SetTable(f.Own(new ETable { FloorID = otherID, Name = "Masa 3", IsOpen = true }));
+            Repository.LoadFloor(f.Own(new EFloor()));
+            Repository.LoadTable(f.Own(new ETable()));
+            using (var form = new FrmTables())
+            {
+                form.Show();
+                ClickRow(form, "gridControlAdditionCategory", Row(View(form, "gridControlAdditionCategory"), "FloorID", floorID));
+                Application.DoEvents();
+                var tables = (ColumnView)Find<GridControl>(form, "gridControlTables").MainView;
+                Assert.Equal(new object[] { "Masa 1", "Masa 2" }, Enumerable.Range(0, tables.RowCount).Select(i => tables.GetRowCellValue(i, "TableName")).OrderBy(u => u));
+
+                tables.FocusedRowHandle = Row(tables, "TableName", "Masa 2");
+                string opened = null;
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var orders = Application.OpenForms.OfType<FrmTableInventory>().FirstOrDefault(u => u.Visible);
+                    if (orders == null) return;
+                    opened = orders.Controls.Find("lblTable", true)[0].Text;
+                    orders.Close();
+                };
+                timer.Start();
+                var dgv = Find<GridControl>(form, "gridControlTables").Controls.OfType<DataGridView>().Single();
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(dgv, new object[] { new DataGridViewCellEventArgs(dgv.Columns["gridColumnImage"].Index, tables.FocusedRowHandle) });
+                timer.Stop();
+                Assert.Equal("Masa 2", opened);
+            }
         }
 
         [Fact]
