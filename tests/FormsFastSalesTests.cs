@@ -129,22 +129,20 @@ namespace Tests
             UserInfo.CashRegister = true;
             UserInfo.SeriNo = "PAV123";
             var tea = f.Inventory("Çay", 5, 20);
-            // The payment's loading window runs on a thread of its own that CallLoading(false) closes across threads and
-            // aborts; under Mono an abort that lands while the window closes breaks the X connection for the screens of
-            // later tests. A thread that is already started stands in for it here, so no window opens.
-            LoadingHelper.ChangeLoadingStateTask = new System.Threading.Thread(() => System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite)) { IsBackground = true };
-            LoadingHelper.ChangeLoadingStateTask.Start();
             try
             {
-                using (var form = Till("2*Çay"))
-                {
-                    Field<BarButtonItem>(form, "barButtonCash").PerformClick();
-                    Assert.Null(shown);
-                    Assert.Equal(0, Field<GridView>(form, "gridViewFastSales").RowCount);
-                }
+                for (int sale = 0; sale < 2; sale++) // the next sale goes through once the first one's loading window is gone
+                    using (var form = Till("2*Çay"))
+                    {
+                        Field<BarButtonItem>(form, "barButtonCash").PerformClick();
+                        Assert.Null(shown);
+                        Assert.Equal(0, Field<GridView>(form, "gridViewFastSales").RowCount);
+                        Assert.True(LoadingHelper.ChangeLoadingStateTask.Join(5000));
+                        Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), u => u is Loading);
+                    }
             }
             finally { UserInfo.CashRegister = false; }
-            Assert.Equal(-2, Repository.GetLiveStock(new ELiveStockRequest { CompanyID = f.CompanyID, InventoryID = tea.InventoryID }).Single().StockState);
+            Assert.Equal(-4, Repository.GetLiveStock(new ELiveStockRequest { CompanyID = f.CompanyID, InventoryID = tea.InventoryID }).Single().StockState);
         }
     }
 }

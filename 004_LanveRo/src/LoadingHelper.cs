@@ -39,13 +39,12 @@ namespace LanveRo
                 }
                 else
                 {
-                    // Hiding closes the form and aborts its thread. It does nothing when the
-                    // thread is not Running or WaitSleepJoin, for example while it is still
-                    // Unstarted.
+                    // Hiding closes the form on its own thread, whose ShowDialog then returns and
+                    // the thread ends. It does nothing when the thread is not Running or
+                    // WaitSleepJoin, for example while it is still Unstarted.
                     if (ChangeLoadingStateTask != null && (ChangeLoadingStateTask.ThreadState is ThreadState.Running or ThreadState.WaitSleepJoin))
                     {
-                        Loading?.Close();
-                        ChangeLoadingStateTask?.Abort();
+                        Loading?.BeginInvoke(new Action(Loading.Close));
                     }
                 }
 
