@@ -189,6 +189,37 @@ namespace Tests
         }
 
         [Fact]
+        public void Score_SavingASheetShowsItsMessageAndTheFormStillAnswers()
+        {
+            var employee = Employee("Elif");
+            var form = new FrmEmployeeScore();
+            form.Show();
+            Get<UcSelectEmployee>(form, "ucSelectEmployee1").SelectedEmployeeID = employee.EmployeeID;
+            var month = Get<LookUpEdit>(form, "lookUpEditMonth");
+            month.EditValue = 3;
+            Get<GridControl>(form, "gridControlEmployeeScore").Controls.OfType<DataGridView>().Single().Rows[0].Cells["1"].Value = true;
+            var running = typeof(FrmEmployeeScore).GetField("isRuning", BindingFlags.NonPublic | BindingFlags.Instance);
+            bool otherThread = false;
+            string shown = DbFixture.Answer(() =>
+            {
+                Get<SimpleButton>(form, "btnSave").PerformClick();
+                for (int i = 0; i < 400 && (bool)running.GetValue(form); i++)
+                {
+                    Thread.Sleep(50);
+                    otherThread |= Application.OpenForms.Cast<Form>().Any(u => u.Visible && u.InvokeRequired);
+                    Application.DoEvents();
+                }
+            });
+            Assert.False(otherThread); // the save's boxes come up on the form's thread, not on the saving thread
+            Assert.EndsWith("\nOK\n", shown); // "İşlem Başarılı", a plain message box whose only control is its button
+            month.EditValue = 4;
+            month.EditValue = 3;
+            var view = (GridView)Get<GridControl>(form, "gridControlEmployeeScore").MainView;
+            Assert.Equal(1, view.GetRowCellValue(0, "Çalıştığı Gün").ToInt32());
+            Assert.Equal(true, view.GetRowCellValue(0, "1"));
+        }
+
+        [Fact]
         public void Extra_PrintsTheStatementOfTheEmployee()
         {
             var employee = Employee("Mehmet");

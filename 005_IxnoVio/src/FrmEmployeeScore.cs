@@ -334,18 +334,18 @@ namespace IxnoVio
                         }
                         else
                         {
-                            MyMessageBox.MyMboxError("Hata Oluştu");
+                            Invoke((MethodInvoker)(() => MyMessageBox.MyMboxError("Hata Oluştu")));
                             isRuning = false;
                             break;
                         }
                     }
-                    MessageBox.Show("İşlem Başarılı");
+                    Invoke((MethodInvoker)(() => MessageBox.Show("İşlem Başarılı")));
                     isRuning = false;
                 }
             }
             catch (Exception)
             {
-                MyMessageBox.MyMboxError("Hata Oluştu");
+                Invoke((MethodInvoker)(() => MyMessageBox.MyMboxError("Hata Oluştu")));
                 isRuning = false;
             }
         }
