@@ -618,10 +618,16 @@ namespace IxnoVio
             // The cancel flag set by the base call is not checked afterwards. The auto process is
             // stopped and the application exits even if e.Cancel was set to true.
             base.OnClosing(e);
+            // Mono's Application.Exit has no guard against re-entry and raises this form's closing
+            // events again: that inner round stops here, and FrmMain_FormClosing asks only in it.
+            if (exiting) return;
+            exiting = true;
             SetOtoProcess.StopSetOtoProcess();
             // Exit closes every open form, including the non-MDI windows such as FrmFastSales,
-            // FrmTables and FrmContact, which would not close along with the MDI children.
-            Application.Exit();
+            // FrmTables and FrmContact, which would not close along with the MDI children. A No
+            // there comes back in e and keeps this form open too.
+            Application.Exit(e);
+            exiting = false;
         }
 
         private void barButtonItemCompanyMessage_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

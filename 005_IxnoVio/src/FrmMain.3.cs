@@ -122,10 +122,11 @@ namespace IxnoVio
         /// Asks before closing. Yes runs the shutdown steps, No cancels the close, and any other
         /// answer lets the close go on without them. The order is: e-invoice logout when the
         /// company uses e-invoice, the optional backup, stopping the automatic process, aborting
-        /// the upload thread, then exiting.
+        /// the upload thread, then exiting. It runs once, inside OnClosing's Application.Exit.
         /// </summary>
-        private async void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (!exiting) return;
             DialogResult result = MyMessageBox.MyMboxQuestions("Program Tamamen Kapatılsın mı?");
             if (result == DialogResult.Yes)
             {
@@ -137,7 +138,7 @@ namespace IxnoVio
                 bool otoBackup = ConfigHelper.GetDefaultSetting("OtoBackup").ToBoolean();
                 if (otoBackup)
                 {
-                    await OtoBackupHelper.StartBackup();
+                    OtoBackupHelper.StartBackup().Wait();
                 }
 
                 SetOtoProcess.StopSetOtoProcess();
@@ -450,7 +451,8 @@ namespace IxnoVio
         /// <summary>
         /// Runs on a plain thread started by the refresh button, and the body runs again on a pool
         /// task through Task.Run. The form stays disabled until the Invoke at the end runs, so that
-        /// block must run whether the loads succeed or throw.
+        /// block must run whether the loads succeed or throw. The status text, the repaints and the
+        /// error box go through Invoke too, on the form's thread.
         /// </summary>
         private void LoadData()
         {
@@ -463,41 +465,41 @@ namespace IxnoVio
                 try
                 {
                     CompanyInformation.CreateCompanyInformation();
-                    lblBilgi.Text = "Kullanıcı Bilgiler Yükleniyor...";
+                    Invoke((MethodInvoker)(() => lblBilgi.Text = "Kullanıcı Bilgiler Yükleniyor..."));
                     Repository.LoadCurrentUser(new EntityBase()
                     {
                         CompanyID = UserInfo.CompanyID,
                         UserID = UserInfo.UserID
                     });
-                    lblBilgi.Text = "Şube Bilgiler Yükleniyor...";
+                    Invoke((MethodInvoker)(() => lblBilgi.Text = "Şube Bilgiler Yükleniyor..."));
                     Repository.LoadCurrentBranch(new EntityBase()
                     {
                         CompanyID = UserInfo.CompanyID,
                         BranchID = UserInfo.BranchID,
                         UserID = UserInfo.UserID
                     });
-                    lblBilgi.Text = "Firma Bilgiler Yükleniyor...";
+                    Invoke((MethodInvoker)(() => lblBilgi.Text = "Firma Bilgiler Yükleniyor..."));
                     Repository.LoadCompanyInfo(new EntityBase()
                     {
                         CompanyID = UserInfo.CompanyID
                     });
 
-                    lblBilgi.Text = "Genel Bilgiler Yükleniyor...";
+                    Invoke((MethodInvoker)(() => lblBilgi.Text = "Genel Bilgiler Yükleniyor..."));
                     Repository.LoadEntity();
 
-                    Refresh();
+                    Invoke((MethodInvoker)Refresh);
                     GC.Collect();
 
-                    lblBilgi.Text = "Kullanıcı  Bilgiler Yükleniyor...";
+                    Invoke((MethodInvoker)(() => lblBilgi.Text = "Kullanıcı  Bilgiler Yükleniyor..."));
                     Repository.LoadUser(new EUser()
                     {
                         UserID = UserInfo.UserID,
                         BranchID = UserInfo.BranchID,
                         CompanyID = UserInfo.CompanyID
                     });
-                    Refresh();
+                    Invoke((MethodInvoker)Refresh);
                     GC.Collect();
-                    lblBilgi.Text = "Şube  Bilgiler Yükleniyor...";
+                    Invoke((MethodInvoker)(() => lblBilgi.Text = "Şube  Bilgiler Yükleniyor..."));
                     Repository.LoadBanch(new EBranch()
                     {
                         UserID = UserInfo.UserID,
@@ -506,7 +508,7 @@ namespace IxnoVio
                     });
 
                     GC.Collect();
-                    lblBilgi.Text = "Kullanıcı Ayarları Yükleniyor...";
+                    Invoke((MethodInvoker)(() => lblBilgi.Text = "Kullanıcı Ayarları Yükleniyor..."));
                     Repository.LoadDefaultSettings(new EDefaultSettings()
                     {
                         UserID = UserInfo.UserID,
@@ -514,11 +516,12 @@ namespace IxnoVio
                         CompanyID = UserInfo.CompanyID
                     });
 
-                    Refresh();
+                    Invoke((MethodInvoker)Refresh);
                     GC.Collect();
-                    lblBilgi.Text = "Yetkiler Yükleniyor...";
+                    Invoke((MethodInvoker)(() => lblBilgi.Text = "Yetkiler Yükleniyor..."));
+                    EUserAuthority.ListUserAuthority.Clear();
                     Repository.LoadUserAuthority(UserInfo.UserID);
-                    Refresh();
+                    Invoke((MethodInvoker)Refresh);
                     GC.Collect();
 
                     Repository.LoadCurrency();
@@ -527,67 +530,67 @@ namespace IxnoVio
                     // A turned-off module keeps whatever the Repository already holds for it.
                     if (CompanyInformation.CompanyInfo.Inventory.ToBoolean())
                     {
-                        lblBilgi.Text = "Kategori Bilgiler Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Kategori Bilgiler Yükleniyor..."));
                         Repository.LoadGetInventoryCategory(new EInventoryCategory()
                         {
                             UserID = UserInfo.UserID,
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
 
-                        lblBilgi.Text = "Marka Bilgiler Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Marka Bilgiler Yükleniyor..."));
                         Repository.LoadInventoryMark(new EMark()
                         {
                             UserID = UserInfo.UserID,
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
 
-                        lblBilgi.Text = "Birim Bilgiler Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Birim Bilgiler Yükleniyor..."));
                         Repository.LoadDefinationUnit(new EUnitDefinition()
                         {
                             UserID = UserInfo.UserID,
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
 
 
-                        lblBilgi.Text = "Renk Bilgiler Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Renk Bilgiler Yükleniyor..."));
                         Repository.LoadInventoryColor(new EInventoryColor()
                         {
                             UserID = UserInfo.UserID,
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
 
 
-                        lblBilgi.Text = "Beden Bilgiler Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Beden Bilgiler Yükleniyor..."));
                         Repository.LoadInventorySize(new EInventorySize()
                         {
                             UserID = UserInfo.UserID,
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
 
 
-                        lblBilgi.Text = "Stok Bilgiler Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Stok Bilgiler Yükleniyor..."));
                         Repository.LoadInventoryUnit(new EInventoryUnit()
                         {
                             UserID = UserInfo.UserID,
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
 
 
@@ -597,55 +600,55 @@ namespace IxnoVio
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
                     }
 
                     // Customer groups and addresses load before customers, in that order.
                     if (CompanyInformation.CompanyInfo.Customer.ToBoolean())
                     {
-                        lblBilgi.Text = "Cari Grubu Bilgiler Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Cari Grubu Bilgiler Yükleniyor..."));
                         Repository.LoadCustomerGroup(new ECustomerGroup()
                         {
                             UserID = UserInfo.UserID,
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
 
-                        lblBilgi.Text = "Adres Bilgiler Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Adres Bilgiler Yükleniyor..."));
                         Repository.LoadAddress(new EAddress()
                         {
                             UserID = UserInfo.UserID,
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
 
 
-                        lblBilgi.Text = "Cari Bilgiler Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Cari Bilgiler Yükleniyor..."));
                         Repository.LoadCustomer(new ECustomer()
                         {
                             UserID = UserInfo.UserID,
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
                     }
 
                     if (CompanyInformation.CompanyInfo.RutModule.ToBoolean())
                     {
-                        lblBilgi.Text = "Rut  Bilgiler Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Rut  Bilgiler Yükleniyor..."));
                         Repository.LoadRoute(new ERoute()
                         {
                             UserID = UserInfo.UserID,
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
                     }
 
@@ -653,7 +656,7 @@ namespace IxnoVio
                     // accounts, credit cards.
                     if (CompanyInformation.CompanyInfo.Bank.ToBoolean())
                     {
-                        lblBilgi.Text = "Banka Bilgileri Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Banka Bilgileri Yükleniyor..."));
                         Repository.LoadBank();
 
                         Repository.LoadBankAccount(new EBankAccount()
@@ -680,13 +683,13 @@ namespace IxnoVio
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
                     }
 
                     if (CompanyInformation.CompanyInfo.Safe.ToBoolean())
                     {
-                        lblBilgi.Text = "Masraf Kartları Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Masraf Kartları Yükleniyor..."));
 
                         Repository.LoadIncomeAndExpenceCard(new EIncomeAndExpenceCard()
                         {
@@ -694,14 +697,14 @@ namespace IxnoVio
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
                     }
 
                     // Floors load before tables.
                     if (CompanyInformation.CompanyInfo.AdditionModule.ToBoolean())
                     {
-                        lblBilgi.Text = "Adisyon Bilgileri Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Adisyon Bilgileri Yükleniyor..."));
 
                         Repository.LoadFloor(new EFloor()
                         {
@@ -709,7 +712,7 @@ namespace IxnoVio
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
 
 
@@ -719,20 +722,20 @@ namespace IxnoVio
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
                     }
 
                     if (CompanyInformation.CompanyInfo.CheckAndVoucher.ToBoolean())
                     {
-                        lblBilgi.Text = "Çek-Senet Bilgileri Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Çek-Senet Bilgileri Yükleniyor..."));
                         Repository.LoadCheckAndVocuher(new ECheckAndVoucher()
                         {
                             UserID = UserInfo.UserID,
                             BranchID = UserInfo.BranchID,
                             CompanyID = UserInfo.CompanyID
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
                     }
 
@@ -741,56 +744,56 @@ namespace IxnoVio
                     // loaded only when the employee module is on.
                     if (CompanyInformation.CompanyInfo.Employee.ToBoolean())
                     {
-                        lblBilgi.Text = "Personel Gurup Bilgileri Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Personel Gurup Bilgileri Yükleniyor..."));
                         Repository.LoadEmployeeGroup(new EEmployeeGroup()
                         {
                             CompanyID = UserInfo.CompanyID,
                             GroupID = 0
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
 
-                        lblBilgi.Text = "Personel Departman Bilgileri Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Personel Departman Bilgileri Yükleniyor..."));
                         Repository.LoadEmployeeDepartment(new EEmployeeDepartment()
                         {
                             CompanyID = UserInfo.CompanyID,
                             DepartmentID = 0
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
 
-                        lblBilgi.Text = "İl ve İlçe Bilgileri Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "İl ve İlçe Bilgileri Yükleniyor..."));
                         Repository.LoadCity();
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
 
-                        lblBilgi.Text = "Personel Bilgileri Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Personel Bilgileri Yükleniyor..."));
                         Repository.GetEmployee(new EEmployee()
                         {
                             CompanyID = UserInfo.CompanyID,
                             EmployeeID = 0
                         });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
                     }
 
                     if (CompanyInformation.CompanyInfo.Sms.ToBoolean())
                     {
-                        lblBilgi.Text = "Sms Bilgileri Yükleniyor...";
+                        Invoke((MethodInvoker)(() => lblBilgi.Text = "Sms Bilgileri Yükleniyor..."));
 
                         Repository.GetCompanySmsInfo(new ECompanySmsInfo()
                             { CompanyID = UserInfo.CompanyID });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
                         Repository.GetCompanySmsTitle(new ECompanySmsTitle()
                             { CompanyID = UserInfo.CompanyID });
-                        Refresh();
+                        Invoke((MethodInvoker)Refresh);
                         GC.Collect();
                     }
                 }
                 catch (Exception)
                 {
-                    MyMessageBox.MyMboxError("Bir hata oluştu lütfen programı kapatıp tekrar giriş yapınız");
+                    Invoke((MethodInvoker)(() => MyMessageBox.MyMboxError("Bir hata oluştu lütfen programı kapatıp tekrar giriş yapınız")));
                 }
 
                 // Re-enabling the form, showing the button, clearing the status text and calling

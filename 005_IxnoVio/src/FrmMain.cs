@@ -26,6 +26,8 @@ namespace IxnoVio
         #region Variebles
 
         private Thread threadSqlite;
+        /// <summary>True while OnClosing's Application.Exit runs.</summary>
+        private bool exiting;
         #endregion
 
         private RibbonControl ribbonControl1;

@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using BusinessLayer;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using IxnoVio;
+using LanveRo;
+using Model;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The main window after the fixture's user signs in, as Program.Main runs it: its close and its cache refresh.</summary>
+    public class FormsMainTests : IClassFixture<DbFixture>
+    {
+        readonly DbFixture f;
+
+        public FormsMainTests(DbFixture fixture)
+        {
+            DbFixture.Connect();
+            f = fixture;
+        }
+
+        /// <summary>Signs the fixture's user in on the login screen and makes the main form, as Program.Main does.</summary>
+        FrmMain SignIn()
+        {
+            using (var login = new FrmLogin())
+            {
+                login.Show();
+                login.Controls.Find("txtUserName", true)[0].Text = f.UserName;
+                login.Controls.Find("txtPassword", true)[0].Text = f.Password;
+                ((SimpleButton)login.Controls.Find("btnLogin", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+            }
+            var main = new FrmMain();
+            MyControls.MainForm = main;
+            return main;
+        }
+
+        static T Field<T>(FrmMain form, string name) => (T)typeof(FrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        [Fact]
+        public void Closing_AnsweredYes_AsksOnceAndLeavesTheAutoBackup()
+        {
+            f.Inventory("Silgi", 2, 5);
+            f.Customer("Deniz");
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "yedek" + Guid.NewGuid().ToString("N"))).FullName;
+            ConfigHelper.SetDefaultSetting("OtoBackup", true);
+            ConfigHelper.SetDefaultSetting("OtoBackupFilePath", folder);
+            try
+            {
+                var main = SignIn();
+                SetOtoProcess.StartSetOtoProcess();
+                main.Shown += (s, e) => main.BeginInvoke(new Action(main.Close));
+                string shown = DbFixture.Answer(() => Application.Run(main));
+                Assert.Single(Regex.Matches(shown, "Program Tamamen Kapatılsın mı?"));
+                Assert.True(main.IsDisposed);
+            }
+            finally { ConfigHelper.SetDefaultSetting("OtoBackup", false); }
+            string Backup(string name) => File.ReadAllText(Directory.GetFiles(folder, name + "_*.xlsx").Single());
+            Assert.Contains("Silgi", Backup("Stok Kart Listesi"));
+            Assert.Contains("Deniz", Backup("Cari Kart Listesi"));
+            Assert.Contains("Silgi", Backup("Canlı Stok Listesi"));
+        }
+
+        [Fact]
+        public void Refresh_AfterAnAuthorityIsTakenAway_RefusesItsItem()
+        {
+            var main = SignIn();
+            try
+            {
+                string shown = DbFixture.Answer(() =>
+                {
+                    main.Show();
+                    BussinessManager.SetUserAuthority(new EUserAuthority { EntityID = (int)UserAuthorityEntity.YetkilerAnaMenusu, UserID = f.UserID, Value = false });
+                    Field<ToolStripStatusLabel>(main, "btnRefreshData").PerformClick();
+                    for (int i = 0; i < 400 && !main.Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    Field<BarButtonItem>(main, "barButtonItem54").PerformClick();
+                });
+                Assert.True(main.Enabled);
+                Assert.DoesNotContain("hata", shown);
+                Assert.Contains("Bu işlem İçin Yetkiniz Yok.", shown);
+                Assert.DoesNotContain(main.MdiChildren, u => u is FrmUserAuthority);
+            }
+            finally { main.Dispose(); }
+        }
+    }
+}
