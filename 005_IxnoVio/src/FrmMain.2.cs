@@ -628,6 +628,8 @@ namespace IxnoVio
             // there comes back in e and keeps this form open too.
             Application.Exit(e);
             exiting = false;
+            // Once Exit has closed and disposed the forms, the close that called it ends here.
+            if (IsDisposed) e.Cancel = true;
         }
 
         private void barButtonItemCompanyMessage_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
