@@ -72,6 +72,8 @@ namespace Tests
         public void Refresh_AfterAnAuthorityIsTakenAway_RefusesItsItem()
         {
             var main = SignIn();
+            bool check = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = true; // a touch of the form from the loading thread throws
             try
             {
                 string shown = DbFixture.Answer(() =>
@@ -87,7 +89,7 @@ namespace Tests
                 Assert.Contains("Bu işlem İçin Yetkiniz Yok.", shown);
                 Assert.DoesNotContain(main.MdiChildren, u => u is FrmUserAuthority);
             }
-            finally { main.Dispose(); }
+            finally { main.Dispose(); Control.CheckForIllegalCrossThreadCalls = check; }
         }
     }
 }
