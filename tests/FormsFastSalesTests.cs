@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using BusinessLayer;
@@ -11,6 +12,7 @@ using BusinessLayer.CashRegister.Helper;
 using BusinessLayer.CashRegister.Model;
 using BusinessLayer.CashRegister.Services;
 using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using IxnoVio;
 using LanveRo;
@@ -145,6 +147,63 @@ namespace Tests
             }
             finally { UserInfo.CashRegister = false; }
             Assert.Equal(-2, Repository.GetLiveStock(new ELiveStockRequest { CompanyID = f.CompanyID, InventoryID = tea.InventoryID }).Single().StockState);
+        }
+
+        [Fact]
+        public void CardSale_AfterTheRegisterIsSwitchedFromPaycellToHuginOnTheSettings_IsRungOnHuginAsACardPayment()
+        {
+            var device = new TcpListener(IPAddress.Loopback, 0);
+            device.Start();
+            string[] keys = { "CashRegister", "CashRegisterType", "DeviceIpAddresi", "DevicePort", "DeviceSerialNo" };
+            var saved = keys.Select(k => ConfigHelper.GetDefaultSetting(k)).ToList();
+            saved[0] = saved[0].ToBoolean();
+            saved[1] = saved[1].ToInt32();
+            // A session on the Paycell register (the stand-in's) whose service has been used.
+            ServiceSettings.PaycellUrl = (Environment.GetEnvironmentVariable("ERP_SERVICES_URL") ?? "http://127.0.0.1:14380") + "/paycell/v1/";
+            ConfigHelper.SetDefaultSetting("CashRegister", true);
+            ConfigHelper.SetDefaultSetting("CashRegisterType", (int)EntityCashRegisterType.Paycell);
+            CashRegisterHelper.CaseRegisterType = UserInfo.CashRegisterType = EntityCashRegisterType.Paycell;
+            CashRegisterHelper.IsChangeCashRegsiterType = true;
+            Assert.IsType<BusinessLayer.CashRegister.Services.Paycell.PaycellService>(CashRegisterManager.Instance);
+            CashRegisterHelper.IsChangeCashRegsiterType = false;
+            f.Inventory("Ekmek", 5, 10);
+            // The settings and the company's POS account, loaded as after login.
+            Repository.LoadDefaultSettings(f.Own(new EDefaultSettings()));
+            Repository.LoadBank();
+            int account = DataAccess.SetBusinnessManager.DBankAccount.SetBankAccount(f.Own(new EBankAccount { BankID = EBank.GetBank()[0].BankID, AccountTypeEntityID = 7, BankAccountName = "Pos Hesap" }));
+            int pos = DataAccess.SetBusinnessManager.DBankPos.SetBankPos(f.Own(new EBankPos { BankPosName = "Pos" }));
+            DataAccess.SetBusinnessManager.DBankPosAccount.SetBankPosAccount(f.Own(new EBankPosAccount { BankAccountID = account, PosID = pos, Detail = "" }));
+            Repository.LoadBankAccount(f.Own(new EBankAccount()));
+            Repository.LoadBankPos(f.Own(new EBankPos()));
+            Repository.LoadBankPosAccount(f.Own(new EBankPosAccount()));
+            var posDialog = new Timer { Interval = 100 };
+            posDialog.Tick += (s, e) => Application.OpenForms.OfType<FrmPosCollection>().FirstOrDefault(u => u.Visible)?.Controls.Find("btnSave", true).Cast<SimpleButton>().Single().PerformClick();
+            try
+            {
+                using (var settings = new FrmSettings())
+                {
+                    settings.Show();
+                    ((ComboBox)settings.Controls.Find("cmbCashRegisterType", true)[0]).SelectedIndex = (int)EntityCashRegisterType.Hugin;
+                    settings.Controls.Find("txtDeviceIpAddresi", true)[0].Text = "127.0.0.1";
+                    settings.Controls.Find("txtDevicePort", true)[0].Text = ((IPEndPoint)device.LocalEndpoint).Port.ToString();
+                    settings.Controls.Find("txtDeviceSeriNo", true)[0].Text = "FP300123";
+                    Assert.Contains("İşlem Başarılı", DbFixture.Answer(() => settings.Controls.Find("btnSave", true).Cast<SimpleButton>().Single().PerformClick()));
+                }
+                posDialog.Start();
+                using (var form = Till("Ekmek"))
+                    Field<BarButtonItem>(form, "barButtonPos").PerformClick();
+                Assert.Null(shown);
+                string receipt = Hugin.POS.CompactPrinter.FP300.CompactPrinter.Journal.Last();
+                Assert.Contains("Ekmek", receipt);
+                Assert.Contains("KREDİ KARTI  12.00", receipt);
+            }
+            finally
+            {
+                posDialog.Dispose();
+                UserInfo.CashRegister = false;
+                for (int i = 0; i < keys.Length; i++) ConfigHelper.SetDefaultSetting(keys[i], saved[i]);
+                device.Stop();
+            }
         }
     }
 }

@@ -17,8 +17,8 @@ namespace IxnoVio
         public bool PaymentStart(OrderResponse response, EnumEntity paymentEntity, BillingInformation billingInformation = null)
         {
             LoadingHelper.CallLoading(true);
-            // A bonus card is sent as a loyalty payment through the bank method; any other entity
-            // is sent as a normal cash-or-credit payment.
+            // A bonus card is sent as a loyalty payment through the bank method, a card (POS) sale
+            // as a POS payment and any other entity as a normal one, both cash-or-credit.
             PaymentRequest paymentRequest = new PaymentRequest
             {
                 SerialNo = UserInfo.SeriNo,
@@ -26,7 +26,7 @@ namespace IxnoVio
                 TotalAmount = response.TotalAmount,
                 IsPartial = response.IsPartial,
                 PartialType = "AMOUNT",
-                PaymentType = paymentEntity == EnumEntity.BonusCard ? EntityPaymentType.Loyalty.ToDescriptionString() : EntityPaymentType.Normal.ToDescriptionString(),
+                PaymentType = paymentEntity == EnumEntity.BonusCard ? EntityPaymentType.Loyalty.ToDescriptionString() : paymentEntity == EnumEntity.Pos ? EntityPaymentType.Kredi.ToDescriptionString() : EntityPaymentType.Normal.ToDescriptionString(),
                 PaymentMethod = paymentEntity == EnumEntity.BonusCard ? EntityPaymentMethod.Bank.ToDescriptionString() : EntityPaymentMethod.CashOrCredit.ToDescriptionString(),
                 BillingInformation = billingInformation
             };

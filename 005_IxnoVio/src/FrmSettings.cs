@@ -299,10 +299,10 @@ namespace IxnoVio
             ConfigHelper.SetDefaultSetting("TransferSafe", chbTransferSafe.Checked);
             ConfigHelper.SetDefaultSetting("OtoBackupFilePath", lblOtoBackupFilePath.Text);
 
-            // This must run before CashRegisterType is written to config at 271 and to UserInfo at
-            // 282. It compares the session's current type with the value stored before this save,
-            // so it is true only when the user picked a different device.
-            CashRegisterHelper.IsChangeCashRegsiterType = (int)UserInfo.CashRegisterType != ConfigHelper.GetDefaultSetting("CashRegisterType").ToInt32();
+            // This must run before CashRegisterType is written to UserInfo below. It compares the
+            // session's current type with the type picked on the screen, so it is true only when
+            // the user picked a different device.
+            CashRegisterHelper.IsChangeCashRegsiterType = (int)UserInfo.CashRegisterType != cmbCashRegisterType.SelectedIndex;
 
             ConfigHelper.SetDefaultSetting("CashRegister", chbCashRegister.Checked);
             ConfigHelper.SetDefaultSetting("CashRegisterType", cmbCashRegisterType.SelectedIndex);
