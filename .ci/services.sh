@@ -35,3 +35,13 @@ mkdir -p "$ERP_FTP_DIR"
 /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p "$ERP_FTP_PORT" -w -d "$ERP_FTP_DIR" -u "$ERP_FTP_USER" -P "$ERP_FTP_PASS" >"$svcdir/ftp.log" 2>&1 &
 pids="$pids $!"
 wait_port "$ERP_FTP_PORT" "$svcdir/ftp.log"
+
+# The till's serial devices (stubs/SerialDevices): a scale of each type that FrmFastSales reads and a customer
+# display, on pseudo-terminals linked in $ERP_DEVICES as TEM, SELES, CAS and display (short paths: the settings keep
+# the scale's port in 20 characters); the display's record in display.log. MONO_CONFIG lets Debian's Mono open a
+# pseudo-terminal as a serial port (see the stand-in's top).
+ERP_DEVICES=$(mktemp -d /tmp/devXXXX); export ERP_DEVICES ERP_SCALE_WEIGHT=1.250 MONO_CONFIG="$ERP_DEVICES/mono-config"
+python3 stubs/SerialDevices/serial_devices.py --mono-config "$MONO_CONFIG" --display "$ERP_DEVICES/display" "$ERP_DEVICES/display.log" \
+  $(for s in TEM SELES CAS; do echo --scale $s $ERP_SCALE_WEIGHT "$ERP_DEVICES/$s"; done) >"$ERP_DEVICES/log" 2>&1 &
+pids="$pids $!"
+wait_line "$ERP_DEVICES/log" ready

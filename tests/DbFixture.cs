@@ -86,11 +86,11 @@ namespace Tests
             return c;
         }
 
-        /// <summary>A stock card in the fixture's unit, its barcode its name.</summary>
-        public EInventory Inventory(string name, double purchasePrice, double price1, double amount = 0)
+        /// <summary>A stock card in the fixture's unit (or the one given), its barcode its name.</summary>
+        public EInventory Inventory(string name, double purchasePrice, double price1, double amount = 0, int? unitID = null)
         {
             var i = Own(new EInventory { Code = name, ProductName = name, CurrencyEntityID = 7, PurchasePrice = purchasePrice, Price1 = price1, KDV = 20, KDVKind = true, IsActive = true, Amount = amount,
-                ListInventoryUnit = new List<EInventoryUnit> { Own(new EInventoryUnit { UnitID = UnitID, Barcode = name, Coofficient = 1 }) } });
+                ListInventoryUnit = new List<EInventoryUnit> { Own(new EInventoryUnit { UnitID = unitID ?? UnitID, Barcode = name, Coofficient = 1 }) } });
             i.InventoryID = DataAccess.SetBusinnessManager.DInventory.SetInventory(i).InventoryID;
             return i;
         }

@@ -205,5 +205,40 @@ namespace Tests
                 device.Stop();
             }
         }
+
+        [Fact]
+        public void KgItem_ScannedWithEachScaleType_TakesTheScalesWeight_AndTheDisplayShowsTheTotal()
+        {
+            // The scales and the display of stubs/SerialDevices that .ci/services.sh starts.
+            string devices = Environment.GetEnvironmentVariable("ERP_DEVICES"), display = Path.Combine(devices, "display.log");
+            double weight = double.Parse(Environment.GetEnvironmentVariable("ERP_SCALE_WEIGHT"), System.Globalization.CultureInfo.InvariantCulture);
+            f.Inventory("Peynir", 50, 100, unitID: new DataAccess.MobilSET().setInventoryDefiniton(f.Own(new EUnitDefinition { UnitDefinitionName = "KG" })));
+            string[] keys = { "ScaleName", "DisplayPort" };
+            var saved = keys.Select(k => ConfigHelper.GetDefaultSetting(k)).ToList();
+            ConfigHelper.SetDefaultSetting("DisplayPort", Path.Combine(devices, "display"));
+            try
+            {
+                foreach (string scale in new[] { "TEM", "SELES", "CAS" })
+                {
+                    // The scale's port and name as GENEL AYARLAR keeps them.
+                    Repository.LoadDefaultSettings(f.Own(new EDefaultSettings()));
+                    var settings = EDefaultSettings.GetDefaultSettings(f.BranchID, f.UserID);
+                    settings.ScalesPort = Path.Combine(devices, scale);
+                    DataAccess.SetBusinnessManager.DDefaultSettings.SetDefaultSettings(settings);
+                    ConfigHelper.SetDefaultSetting("ScaleName", scale);
+                    using (var form = Till("Peynir"))
+                        Assert.Equal(weight, Field<GridView>(form, "gridViewFastSales").GetRowCellValue(0, "Amount").ToDouble());
+                    // 100 a kilo, VAT 20% on top; the display's record is written once the till closes the port.
+                    string total = (weight * 120).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + "\n";
+                    for (int i = 0; i < 50 && !File.ReadAllText(display).EndsWith(total); i++) System.Threading.Thread.Sleep(100);
+                    Assert.EndsWith(total, File.ReadAllText(display));
+                }
+            }
+            finally
+            {
+                for (int i = 0; i < keys.Length; i++) ConfigHelper.SetDefaultSetting(keys[i], saved[i]);
+            }
+            Assert.Null(shown);
+        }
     }
 }
