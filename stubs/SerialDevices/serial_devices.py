@@ -10,7 +10,7 @@ opens that path as it would open COM2 or /dev/ttyUSB0 (GENEL AYARLAR lists /dev/
         SELES  the line "ST,GS,+   1.250kg" again and again while the port is open
         CAS    on "$", the bare weight "1.250"
   --display LINK LOG         a customer display: what the program writes from an opening of the port to
-                             its closing is appended to LOG as one line
+                             its closing is appended to LOG as one line (openings within 20 ms share one)
   --mono-config FILE         writes Mono's /etc/mono/config plus one mapping, for MONO_CONFIG=FILE:
         Debian's Mono 6.8 sets the RTS line on SerialPort.Open (ioctl TIOCMGET); a pseudo-terminal has no
         modem lines and Linux 5.13+ answers ENOTTY, which this Mono takes as an error (it passes over the
