@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using BusinessLayer;
@@ -64,6 +65,18 @@ namespace Tests
             Repository.GetListCustomer(f.Own(new ECustomer())).Rows.Cast<DataRow>().SingleOrDefault(r => r["CustomerID"].ToInt32() == customerID);
 
         static string Code() => "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")] static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>Gives the shown form the X input focus, as a desktop's window manager does, so SendKeys types into it.</summary>
+        static void Activate(Form form)
+        {
+            var display = XOpenDisplay(IntPtr.Zero);
+            XSetInputFocus(display, form.Handle, 2, IntPtr.Zero);
+            XCloseDisplay(display);
+        }
 
         [Fact]
         public void AddCustomer_SavesTheCardWithItsAddress_AndEditsItInPlace()
@@ -222,6 +235,30 @@ namespace Tests
             }
             Assert.Equal(safe - 150, Safe());
             Assert.Equal(-150, Repository.GetCustomerBalance(customer.CustomerID));
+        }
+
+        /// <summary>The customer found in the picker's popup and taken with Enter lands in the picker, and the next key goes on to the amount
+        /// (the keys pass Mono's message loop, which once sent them to the closed, disposed popup).</summary>
+        [Fact]
+        public void CustomerPicker_TakenWithEnter_LeavesTheKeyboardToTheForm()
+        {
+            var name = "Enter" + Code();
+            var customer = Customer(name);
+            using (var form = new FrmCustomerCollection(new CustomerAccountDto { CommerceTransactions = EnumCommerceTransactions.SalesBill, IsCommerce = false }))
+            {
+                var steps = new System.Collections.Generic.Queue<Action>(new Action[] {
+                    () => { Activate(form); Get<SearchLookUpEdit>(form, "lookUpCustomer").ShowPopup(); },
+                    () => SendKeys.Send(name),
+                    () => SendKeys.Send("{ENTER}"),
+                    () => { Get<CalmeLin>(form, "txtTotal").Focus(); SendKeys.Send("5"); },
+                    () => form.Close() });
+                var timer = new Timer { Interval = 300 };
+                timer.Tick += (s, e) => { if (steps.Count > 0) steps.Dequeue()(); };
+                timer.Start();
+                try { form.ShowDialog(); } finally { timer.Stop(); }
+                Assert.Equal(customer.CustomerID, Get<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID);
+                Assert.StartsWith("5", Get<CalmeLin>(form, "txtTotal").Text);
+            }
         }
 
         /// <summary>A plan the firm owes (TAKSİT TANIMLA, "Firma Borç") paid on TAKSİT LİSTESİ with "Taksit Öde" lowers the stored balance.</summary>

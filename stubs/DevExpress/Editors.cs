@@ -306,6 +306,12 @@ namespace DevExpress.XtraEditors
 
     public class PopupBaseEdit : ButtonEdit
     {
+        /// <summary>Mono's message loop keeps a closed drop-down with no owner item as its keyboard capture and sends it every
+        /// later key (once it is disposed, an ObjectDisposedException); ending it as an item click does lets the keyboard go.</summary>
+        class PopupDropDown : ToolStripDropDown
+        {
+            protected override void OnClosed(ToolStripDropDownClosedEventArgs e) { OnItemClicked(new ToolStripItemClickedEventArgs(null)); base.OnClosed(e); }
+        }
         ToolStripDropDown popup;
         public event EventHandler Popup, Closed;
         public event CancelEventHandler QueryPopUp;
@@ -325,7 +331,7 @@ namespace DevExpress.XtraEditors
             var c = CreatePopupControl();
             if (c == null) return;
             if (c is LookUpPopup lp && filter != null) lp.SetFilter(filter);
-            popup = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty };
+            popup = new PopupDropDown { AutoSize = false, Padding = Padding.Empty };
             var host = new ToolStripControlHost(c) { AutoSize = false, Size = c.Size, Margin = Padding.Empty, Padding = Padding.Empty };
             popup.Items.Add(host);
             popup.Size = new Size(c.Width + 2, c.Height + 2);
