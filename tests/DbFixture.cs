@@ -48,6 +48,22 @@ namespace Tests
             UnitID = new MobilSET().setInventoryDefiniton(new EUnitDefinition { UnitDefinitionName = "Adet", CompanyID = CompanyID });
         }
 
+        /// <summary>Signs the fixture's user in on the login screen and makes the main form, as Program.Main does.</summary>
+        public IxnoVio.FrmMain SignIn()
+        {
+            using (var login = new IxnoVio.FrmLogin())
+            {
+                login.Show();
+                login.Controls.Find("txtUserName", true)[0].Text = UserName;
+                login.Controls.Find("txtPassword", true)[0].Text = Password;
+                ((DevExpress.XtraEditors.SimpleButton)login.Controls.Find("btnLogin", true)[0]).PerformClick();
+                Xunit.Assert.Equal(DialogResult.OK, login.DialogResult);
+            }
+            var main = new IxnoVio.FrmMain();
+            IxnoVio.MyControls.MainForm = main;
+            return main;
+        }
+
         /// <summary>Runs the job, answering Yes to each modal window (OK, with the input typed in, to an input box); gives the texts shown.</summary>
         public static string Answer(Action job, string input = null)
         {

@@ -26,22 +26,6 @@ namespace Tests
             f = fixture;
         }
 
-        /// <summary>Signs the fixture's user in on the login screen and makes the main form, as Program.Main does.</summary>
-        FrmMain SignIn()
-        {
-            using (var login = new FrmLogin())
-            {
-                login.Show();
-                login.Controls.Find("txtUserName", true)[0].Text = f.UserName;
-                login.Controls.Find("txtPassword", true)[0].Text = f.Password;
-                ((SimpleButton)login.Controls.Find("btnLogin", true)[0]).PerformClick();
-                Assert.Equal(DialogResult.OK, login.DialogResult);
-            }
-            var main = new FrmMain();
-            MyControls.MainForm = main;
-            return main;
-        }
-
         static T Field<T>(FrmMain form, string name) => (T)typeof(FrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
         [Fact]
@@ -54,7 +38,7 @@ namespace Tests
             ConfigHelper.SetDefaultSetting("OtoBackupFilePath", folder);
             try
             {
-                var main = SignIn();
+                var main = f.SignIn();
                 SetOtoProcess.StartSetOtoProcess();
                 main.Shown += (s, e) => main.BeginInvoke(new Action(main.Close));
                 string shown = DbFixture.Answer(() => Application.Run(main));
@@ -71,7 +55,7 @@ namespace Tests
         [Fact]
         public void Refresh_AfterAnAuthorityIsTakenAway_RefusesItsItem()
         {
-            var main = SignIn();
+            var main = f.SignIn();
             bool check = Control.CheckForIllegalCrossThreadCalls;
             Control.CheckForIllegalCrossThreadCalls = true; // a touch of the form from the loading thread throws
             try

@@ -46,15 +46,7 @@ namespace Tests
         {
             f.Inventory("Poğaça", 5, 10);
             Server("UPDATE CompanyInfo SET Offline=1 WHERE CompanyID=@id");
-            using (var login = new FrmLogin())
-            {
-                login.Show();
-                Find<Control>(login, "txtUserName").Text = f.UserName;
-                Find<Control>(login, "txtPassword").Text = f.Password;
-                Find<SimpleButton>(login, "btnLogin").PerformClick();
-            }
-            var main = new FrmMain();
-            MyControls.MainForm = main;
+            var main = f.SignIn();
             main.Show();
             Assert.True(Field<RibbonPage>(main, "rpOffline").Visible);
 
