@@ -235,7 +235,7 @@ namespace Tests
         }
 
         [Fact]
-        public void KgItem_ScannedWithEachScaleType_TakesTheScalesWeight_AndTheDisplayShowsTheTotal()
+        public void KgItem_ScannedWithEachScaleType_TakesTheScalesWeight_AndTheDisplayShowsTheTotal_EvenOf1000OrMore()
         {
             // The scales and the display of stubs/SerialDevices that .ci/services.sh starts.
             string devices = Environment.GetEnvironmentVariable("ERP_DEVICES"), display = Path.Combine(devices, "display.log");
@@ -261,6 +261,11 @@ namespace Tests
                     for (int i = 0; i < 50 && !File.ReadAllText(display).EndsWith(total); i++) System.Threading.Thread.Sleep(100);
                     Assert.EndsWith(total, File.ReadAllText(display));
                 }
+                // A total of 1,000 or more, which the box shows with a thousands separator (1.200,00 ₺).
+                f.Inventory("Kasar", 500, 1000);
+                using (Till("Kasar")) { }
+                for (int i = 0; i < 50 && !File.ReadAllText(display).EndsWith(" 1200.00\n"); i++) System.Threading.Thread.Sleep(100);
+                Assert.EndsWith(" 1200.00\n", File.ReadAllText(display));
             }
             finally
             {

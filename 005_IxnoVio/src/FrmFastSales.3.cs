@@ -404,10 +404,8 @@ namespace IxnoVio
         {
             try
             {
-                // The display text is parsed with a comma decimal and the currency marks removed.
-                // This depends on the current culture reading a comma as the decimal separator.
-                var displayLongTotal = txtLongTotal.Text.Replace(".", ",").Replace("₺", "").Replace("TL", "");
-                var number = float.Parse(displayLongTotal);
+                // The total is read as a number from its box, as the rest of the screen reads its totals.
+                var number = (float)txtLongTotal.GetNumericText();
 
                 var displayNumber = convertDisplay(number);
                 displaySerialPort.Open();
