@@ -74,7 +74,7 @@ namespace Tests
             Repository.GetLiveStock(new ELiveStockRequest { CompanyID = f.CompanyID, BranchID = branchID, InventoryID = inventoryID }).Single().StockState;
 
         [Fact]
-        public void CashSale_OfTwoLines_LowersTheStockAndLeavesTheCustomerEven()
+        public void CashSaleAndCashReturn_LowerAndRaiseTheStock_OnTheCustomersSidesLeavingHimEven()
         {
             var customer = f.Customer("Mehmet");
             var apple = f.Inventory("Elma", 30, 50);
@@ -109,6 +109,26 @@ namespace Tests
             var account = Repository.GetCustomerBalance(DateTime.Today, DateTime.Today, '0', customer.CustomerID).Rows[0];
             Assert.Equal(156, account["Debt"].ToDouble());
             Assert.Equal(156, account["Receivable"].ToDouble());
+
+            // A cash sales return: the return on the debt side, the money paid back (Ödeme) on the receivable side.
+            timer.Start();
+            using (var form = new FrmSalesAndBuy(EnumCommerceTransactions.Return, 0))
+            {
+                form.Show();
+                Field<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID = customer.CustomerID;
+                Enter(Field<TextEdit>(form, "txtBarcode"), "Elma");
+                Field<BarButtonItem>(form, "barButtonItemCashTransaction").PerformClick();
+            }
+            timer.Stop();
+            Assert.Equal(balance, Repository.GetCustomerBalance(customer.CustomerID));
+            // The sale is the customer's debt to the firm (receivable), his cash a collection (Tahsilat, debt).
+            using (var con = new HasSQLConnection(Security.HasConnStr))
+            {
+                con.DataCommand.Parameters.Add("@id", System.Data.SqlDbType.Int).Value = customer.CustomerID;
+                var rows = con.GetDataTable("SELECT Transaction2EntityID, Receivable, Debt FROM CustomerAccount WHERE CustomerID=@id ORDER BY CustomerAccountID").Rows
+                    .Cast<System.Data.DataRow>().Select(r => $"{r["Transaction2EntityID"]}:{r["Receivable"].ToDouble()}/{r["Debt"].ToDouble()}");
+                Assert.Equal(new[] { "31:156/0", "39:0/156", "35:0/60", "40:60/0" }, rows);
+            }
         }
 
         [Fact]

@@ -223,14 +223,14 @@ namespace IxnoVio
 
                     // A cash sale with a customer is posted to the account as a pair of movements
                     // that cancel out, so the balance does not move. For a sale of 100, the sale
-                    // posts 0 and 100, and the CashPaid movement posts 100 and 0.
+                    // posts 100 receivable and the CashCollection movement 100 debt.
                     if (customerID.HasValue && paymentEntity == EnumEntity.Cash)
                     {
                         List<ECustomerAccount> listCollection = new List<ECustomerAccount>();
 
-                        // Return and BuyReturn flip which side each movement of the pair falls on.
-                        // FastReturn is not in this test, so it takes the sale-side pairing.
-                        if (_commerceTransactions == EnumCommerceTransactions.Return || _commerceTransactions == EnumCommerceTransactions.BuyReturn)
+                        // A sale and a purchase return take this pairing (money comes in); a purchase
+                        // and a sales return the other one (document on debt, CashPaid on receivable).
+                        if (_commerceTransactions == EnumCommerceTransactions.Satis || _commerceTransactions == EnumCommerceTransactions.BuyReturn)
                         {
                             listCollection.Add(AddCustomerAccount(customerID, (EnumEntity)_commerceTransactions, txtTotal.Text.ToDouble(), 0, branchID, userID));
                             listCollection.Add(AddCustomerAccount(customerID, EnumEntity.CashCollection, 0, txtTotal.Text.ToDouble(), branchID, userID));
