@@ -64,10 +64,12 @@ namespace Tests
             return main;
         }
 
-        /// <summary>Runs the job, answering Yes to each modal window (OK, with the input typed in, to an input box); gives the texts shown.</summary>
-        public static string Answer(Action job, string input = null)
+        /// <summary>Runs the job, answering Yes to each modal window (OK, with the input typed in, to an input box), the first ones
+        /// with the answers given; gives the texts shown.</summary>
+        public static string Answer(Action job, string input = null, params DialogResult[] answers)
         {
             string shown = "";
+            var next = new Queue<DialogResult>(answers);
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -76,7 +78,7 @@ namespace Tests
                 var text = box.Controls.OfType<TextBox>().FirstOrDefault();
                 if (text != null) text.Text = input;
                 shown += string.Join("|", box.Controls.Cast<Control>().Select(u => u.Text)) + "\n";
-                box.DialogResult = text != null ? DialogResult.OK : DialogResult.Yes;
+                box.DialogResult = text != null ? DialogResult.OK : next.Count > 0 ? next.Dequeue() : DialogResult.Yes;
             };
             timer.Start();
             try { job(); } finally { timer.Stop(); }

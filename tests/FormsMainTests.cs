@@ -29,7 +29,7 @@ namespace Tests
         static T Field<T>(FrmMain form, string name) => (T)typeof(FrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
         [Fact]
-        public void Closing_AnsweredYes_AsksOnceAndLeavesTheAutoBackup()
+        public void Closing_AnsweredNo_KeepsTheSyncRunning_AndAnsweredYes_AsksOnceEachTimeAndLeavesTheAutoBackup()
         {
             f.Inventory("Silgi", 2, 5);
             f.Customer("Deniz");
@@ -40,9 +40,26 @@ namespace Tests
             {
                 var main = f.SignIn();
                 SetOtoProcess.StartSetOtoProcess();
-                main.Shown += (s, e) => main.BeginInvoke(new Action(main.Close));
-                string shown = DbFixture.Answer(() => Application.Run(main));
-                Assert.Single(Regex.Matches(shown, "Program Tamamen Kapatılsın mı?"));
+                bool sent = false;
+                main.Shown += (s, e) => main.BeginInvoke(new Action(() =>
+                {
+                    main.Close();
+                    // Answered No: a settings change made now is still sent to the server by the sync.
+                    var settings = EDefaultSettings.GetDefaultSettings(f.BranchID, f.UserID) ?? f.Own(new EDefaultSettings());
+                    settings.DocumentNo = "FS-000777";
+                    settings.IsAddedServer = false;
+                    EDefaultSettings.SetDefaultSettings(settings);
+                    for (int i = 0; i < 150 && !sent; i++)
+                    {
+                        Thread.Sleep(100);
+                        sent = DataAccess.GetBusinessManager.DDefaultSettings.GetDataDefaultSettings(f.Own(new EDefaultSettings())).Rows
+                            .Cast<System.Data.DataRow>().Any(r => r["DocumentNo"].ToString() == "FS-000777");
+                    }
+                    main.Close();
+                }));
+                string shown = DbFixture.Answer(() => Application.Run(main), null, DialogResult.No);
+                Assert.Equal(2, Regex.Matches(shown, "Program Tamamen Kapatılsın mı?").Count);
+                Assert.True(sent);
                 Assert.True(main.IsDisposed);
             }
             finally { ConfigHelper.SetDefaultSetting("OtoBackup", false); }

@@ -615,8 +615,8 @@ namespace IxnoVio
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
-            // The cancel flag set by the base call is not checked afterwards. The auto process is
-            // stopped and the application exits even if e.Cancel was set to true.
+            // The cancel flag set by the base call is not checked afterwards: the auto process is
+            // stopped and Application.Exit asks; a close cancelled there starts the process again.
             base.OnClosing(e);
             // Mono's Application.Exit has no guard against re-entry and raises this form's closing
             // events again: that inner round stops here, and FrmMain_FormClosing asks only in it.
@@ -628,6 +628,7 @@ namespace IxnoVio
             // there comes back in e and keeps this form open too.
             Application.Exit(e);
             exiting = false;
+            if (e.Cancel && !IsDisposed) SetOtoProcess.StartSetOtoProcess();
             // Once Exit has closed and disposed the forms, the close that called it ends here.
             if (IsDisposed) e.Cancel = true;
         }
