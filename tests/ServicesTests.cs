@@ -216,7 +216,8 @@ namespace Tests
             CompanyInformation.CompanyInfo = buyer;
             var receiver = Provider(TransformationType.EdmWsdl);
             Assert.True(receiver.Login().Status);
-            var incoming = receiver.GetInvoice(Today(InvoiceDuraction.IN)).Where(i => i.MusteriVKN == buyerVkn).ToList();
+            // Each listed by its sender's VKN.
+            var incoming = receiver.GetInvoice(Today(InvoiceDuraction.IN)).Where(i => i.MusteriVKN == sellerVkn).ToList();
             Assert.Equal(new[] { first, second }, incoming.Select(i => i.FaturaNo).OrderBy(n => n == second));
             Assert.All(incoming, i => Assert.Equal("Yanıt Bekleniyor", i.Statu));
             Assert.Equal("Satıcı " + sellerVkn, incoming[0].Musteri);

@@ -312,7 +312,7 @@ namespace BusinessLayer
                     PostaKutusu = c.HEADER.TO,
                     ErpDurumu = c.HEADER.ERP_STATUS,
                     Musteri = request.Duration == 0 ? c.HEADER.CUSTOMER : c.HEADER.SUPPLIER,
-                    MusteriVKN = c.HEADER.RECEIVER,
+                    MusteriVKN = request.Duration == 0 ? c.HEADER.RECEIVER : c.HEADER.SENDER,
                     Content = c.CONTENT?.Value,
                     Statu = TransformationManagerHelper.GetPortalStatusTR(c.HEADER.STATUS)
                 };
