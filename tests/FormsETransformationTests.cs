@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -212,7 +213,7 @@ namespace Tests
         }
 
         [Fact]
-        public void SmsTitle_StartsFromTheDefaultText_AndIsStoredOncePerTitle()
+        public void SmsTitle_StartsFromTheDefaultText_IsStoredOncePerTitle_AndADoubleClickShowsItsText()
         {
             for (int i = 0; i < 2; i++)
                 using (var form = new FrmCompanySmsTitle())
@@ -224,8 +225,16 @@ namespace Tests
                     Assert.Contains("İşlem Başarılı", Click(form, "btnSave"));
                     Get<ComboBoxEdit>(form, "cmbTitle").SelectedIndex = 1;
                     Assert.Equal(SmsServiceHelper.GetDefaultSmsMessage(SmsTitle.Sales), memo.Text);
+                    if (i == 0) continue;
+                    memo.Text = "Sayın {0}, {1} TL satış yapıldı.";
+                    Assert.Contains("İşlem Başarılı", Click(form, "btnSave"));
+                    var view = View(form, "gridControlSmsTitle");
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(r => (string)view.GetRowCellValue(r, "Title") == "Tahsilat");
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(Get<GridControl>(form, "gridControlSmsTitle").Controls.OfType<DataGridView>().Single(), new object[] { EventArgs.Empty });
+                    Assert.Equal("Sayın {0}, {1} TL tahsil edildi. Bakiye {2} TL.", memo.Text);
                 }
-            Assert.Equal("Tahsilat", ECompanySmsTitle.GetCompanySmsTitle().Single().Title);
+            Assert.Equal(new[] { "Satış", "Tahsilat" }, ECompanySmsTitle.GetCompanySmsTitle().Select(t => t.Title).OrderBy(t => t));
             Assert.Equal("Sayın {0}, {1} TL tahsil edildi. Bakiye {2} TL.", ECompanySmsTitle.GetCompanySmsTitle(SmsTitle.Collection).Message);
         }
 

@@ -635,16 +635,22 @@ namespace DevExpress.XtraEditors
         internal override Control CreateInner()
         {
             var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false };
-            c.SelectedIndexChanged += (s, e) =>
-            {
-                if (updating) return;
-                OnSelectedIndexChanged(EventArgs.Empty);
-                (mirrorOf ?? Properties).RaiseSelectedIndexChanged(this);
-            };
+            c.SelectedIndexChanged += (s, e) => { if (!updating) RaiseSelectedIndexChanged(); };
             c.KeyPress += (s, e) => { RaiseKeyPress(e); if (Properties.TextEditStyle != TextEditStyles.Standard) e.Handled = true; };
             return c;
         }
         internal ComboBox Combo => (ComboBox)Inner;
+        void RaiseSelectedIndexChanged()
+        {
+            OnSelectedIndexChanged(EventArgs.Empty);
+            (mirrorOf ?? Properties).RaiseSelectedIndexChanged(this);
+        }
+        /// <summary>A value set in code that moves the selection raises SelectedIndexChanged too (the display is updated quietly).</summary>
+        public override object EditValue
+        {
+            get => base.EditValue;
+            set { int i = Combo.SelectedIndex; base.EditValue = value; if (Combo.SelectedIndex != i) RaiseSelectedIndexChanged(); }
+        }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemComboBox();
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)fProperties;
         internal override void RefreshButtons() { }
