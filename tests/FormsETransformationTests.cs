@@ -223,11 +223,13 @@ namespace Tests
                     Assert.Equal(i == 0 ? SmsServiceHelper.GetDefaultSmsMessage(SmsTitle.Collection) : "Sayın {0}, {1} TL aldık.", memo.Text);
                     memo.Text = i == 0 ? "Sayın {0}, {1} TL aldık." : "Sayın {0}, {1} TL tahsil edildi. Bakiye {2} TL.";
                     Assert.Contains("İşlem Başarılı", Click(form, "btnSave"));
-                    Get<ComboBoxEdit>(form, "cmbTitle").SelectedIndex = 1;
+                    // "Satış" picked from the list as a click does; the title stays chosen through the save.
+                    Get<ComboBoxEdit>(form, "cmbTitle").Controls.OfType<ComboBox>().Single().SelectedIndex = 1;
                     Assert.Equal(SmsServiceHelper.GetDefaultSmsMessage(SmsTitle.Sales), memo.Text);
                     if (i == 0) continue;
                     memo.Text = "Sayın {0}, {1} TL satış yapıldı.";
                     Assert.Contains("İşlem Başarılı", Click(form, "btnSave"));
+                    Assert.Equal("Satış", Get<ComboBoxEdit>(form, "cmbTitle").Text);
                     var view = View(form, "gridControlSmsTitle");
                     view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(r => (string)view.GetRowCellValue(r, "Title") == "Tahsilat");
                     typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)

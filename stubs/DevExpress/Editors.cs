@@ -635,7 +635,8 @@ namespace DevExpress.XtraEditors
         internal override Control CreateInner()
         {
             var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false };
-            c.SelectedIndexChanged += (s, e) => { if (!updating) RaiseSelectedIndexChanged(); };
+            // Mono's list-only ComboBox raises no TextChanged when an item is picked: the pick is stored here.
+            c.SelectedIndexChanged += (s, e) => { if (updating) return; if (c.SelectedIndex >= 0) SetValueFromUser(c.SelectedItem); RaiseSelectedIndexChanged(); };
             c.KeyPress += (s, e) => { RaiseKeyPress(e); if (Properties.TextEditStyle != TextEditStyles.Standard) e.Handled = true; };
             return c;
         }
