@@ -235,6 +235,41 @@ namespace Tests
         }
 
         [Fact]
+        public void CashSale_AfterARestartWithTheHuginRegisterSaved_IsRungOnHugin()
+        {
+            var device = new TcpListener(IPAddress.Loopback, 0);
+            device.Start();
+            string[] keys = { "CashRegister", "CashRegisterType", "DeviceIpAddresi", "DevicePort", "DeviceSerialNo" };
+            var saved = keys.Select(k => ConfigHelper.GetDefaultSetting(k)).ToList();
+            saved[0] = saved[0].ToBoolean();
+            saved[1] = saved[1].ToInt32();
+            // The Hugin register as GENEL AYARLAR saved it in user.config.
+            object[] values = { true, (int)EntityCashRegisterType.Hugin, "127.0.0.1", ((IPEndPoint)device.LocalEndpoint).Port.ToString(), "FP300123" };
+            for (int i = 0; i < keys.Length; i++) ConfigHelper.SetDefaultSetting(keys[i], values[i]);
+            // A new process: no register type, token or service of an earlier session; Paycell's address is the stand-in's.
+            ServiceSettings.PaycellUrl = (Environment.GetEnvironmentVariable("ERP_SERVICES_URL") ?? "http://127.0.0.1:14380") + "/paycell/v1/";
+            CashRegisterHelper.CaseRegisterType = default(EntityCashRegisterType);
+            CashRegisterHelper.Token = "";
+            CashRegisterHelper.IsChangeCashRegsiterType = false;
+            typeof(CashRegisterManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            f.Inventory("Simit", 5, 10);
+            try
+            {
+                f.SignIn().Dispose();
+                using (var form = Till("Simit"))
+                    Field<BarButtonItem>(form, "barButtonCash").PerformClick();
+                Assert.Null(shown);
+                Assert.Contains("Simit", Hugin.POS.CompactPrinter.FP300.CompactPrinter.Journal.Last());
+            }
+            finally
+            {
+                UserInfo.CashRegister = false;
+                for (int i = 0; i < keys.Length; i++) ConfigHelper.SetDefaultSetting(keys[i], saved[i]);
+                device.Stop();
+            }
+        }
+
+        [Fact]
         public void KgItem_ScannedWithEachScaleType_TakesTheScalesWeight_AndTheDisplayShowsTheTotal()
         {
             // The scales and the display of stubs/SerialDevices that .ci/services.sh starts.

@@ -72,6 +72,8 @@ namespace IxnoVio
             UserInfo.DeviceIpAddres = ConfigHelper.GetDefaultSetting(Consts.DEVICE_IP_ADDRES).ToString();
             UserInfo.DevicePort = ConfigHelper.GetDefaultSetting(Consts.DEVICE_PORT).ToString();
             UserInfo.DeviceSeriNo = ConfigHelper.GetDefaultSetting(Consts.DEVICE_SERI_NO).ToString();
+            // The session rings on the saved register: logged in as GENEL AYARLAR' save does.
+            FrmSettings.CashRegisterLogin();
             ConfigHelper.SetDefaultSetting(Consts.USER_NAME, UserInfo.UserName);
 
             Cursor = Cursors.WaitCursor;

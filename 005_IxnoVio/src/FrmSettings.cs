@@ -332,9 +332,27 @@ namespace IxnoVio
 
 
             // Login runs only when the cash register is enabled, and always after the config
-            // writes above. A non-empty Message is treated as a failure. It only shows an error,
-            // and the save still continues.
-            if (chbCashRegister.Checked)
+            // writes above; the sign-in (FrmLogin) logs in through the same method.
+            CashRegisterLogin();
+
+            #endregion
+
+
+
+            // The settings record is written last, after config and the device login.
+            Model.EDefaultSettings.SetDefaultSettings(defaultsettings);
+            MyMessageBox.MyMboxInformation("İşlem Başarılı");
+            Close();
+        }
+
+        /// <summary>
+        /// Logs in to the session's cash register (UserInfo) when it is enabled, for GENEL AYARLAR'
+        /// save and for the sign-in. A non-empty Message is treated as a failure. It only shows an
+        /// error, and the save or sign-in still continues.
+        /// </summary>
+        public static void CashRegisterLogin()
+        {
+            if (UserInfo.CashRegister)
             {
                 CashRegisterHelper.CaseRegisterType = UserInfo.CashRegisterType;
                 var loginModel = new LoginRequest
@@ -358,15 +376,6 @@ namespace IxnoVio
                 // The token is overwritten whether or not login reported an error.
                 CashRegisterHelper.Token = loginResponse.AccessToken;
             }
-
-            #endregion
-
-
-
-            // The settings record is written last, after config and the device login.
-            Model.EDefaultSettings.SetDefaultSettings(defaultsettings);
-            MyMessageBox.MyMboxInformation("İşlem Başarılı");
-            Close();
         }
 
         private void chbOtoBackup_CheckedChanged(object sender, EventArgs e)

@@ -34,7 +34,7 @@ static class Paycell
                     return Results.Json(new { message = "API anahtarı, gizli anahtar veya üye işyeri numarası hatalı." }, statusCode: 401);
                 string token = Guid.NewGuid().ToString("N");
                 tokens[token] = m;
-                return Results.Json(new { access_token = token, token_type = "Bearer", expires_in = 3600, message = "OK" });
+                return Results.Json(new { access_token = token, token_type = "Bearer", expires_in = 3600 });
             }
         });
         v1.MapPost("/orders", async (HttpRequest r) =>
