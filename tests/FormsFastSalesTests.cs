@@ -270,6 +270,32 @@ namespace Tests
         }
 
         [Fact]
+        public void SignIn_WithThePaycellRegisterSavedAndItsServiceAway_ShowsAnErrorAndGoesOn()
+        {
+            var closed = new TcpListener(IPAddress.Loopback, 0);
+            closed.Start();
+            string url = ServiceSettings.PaycellUrl, away = "http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port + "/paycell/v1/";
+            closed.Stop();
+            object[] saved = { ConfigHelper.GetDefaultSetting("CashRegister").ToBoolean(), ConfigHelper.GetDefaultSetting("CashRegisterType").ToInt32() };
+            ConfigHelper.SetDefaultSetting("CashRegister", true);
+            ConfigHelper.SetDefaultSetting("CashRegisterType", (int)EntityCashRegisterType.Paycell);
+            ServiceSettings.PaycellUrl = away;
+            typeof(CashRegisterManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            try
+            {
+                // One error box (Mono's message box draws its text), and the sign-in goes on (SignIn checks it).
+                Assert.Equal("OK\n", DbFixture.Answer(() => f.SignIn().Dispose()));
+            }
+            finally
+            {
+                UserInfo.CashRegister = false;
+                ServiceSettings.PaycellUrl = url;
+                ConfigHelper.SetDefaultSetting("CashRegister", saved[0]);
+                ConfigHelper.SetDefaultSetting("CashRegisterType", saved[1]);
+            }
+        }
+
+        [Fact]
         public void KgItem_ScannedWithEachScaleType_TakesTheScalesWeight_AndTheDisplayShowsTheTotal()
         {
             // The scales and the display of stubs/SerialDevices that .ci/services.sh starts.

@@ -347,8 +347,8 @@ namespace IxnoVio
 
         /// <summary>
         /// Logs in to the session's cash register (UserInfo) when it is enabled, for GENEL AYARLAR'
-        /// save and for the sign-in. A non-empty Message is treated as a failure. It only shows an
-        /// error, and the save or sign-in still continues.
+        /// save and for the sign-in. A non-empty Message or no answer is treated as a failure. It only
+        /// shows an error, and the save or sign-in still continues.
         /// </summary>
         public static void CashRegisterLogin()
         {
@@ -365,7 +365,8 @@ namespace IxnoVio
                     DeviceIpAddress = UserInfo.DeviceIpAddres,
                 };
 
-                var loginResponse = CashRegisterManager.Instance.Login(loginModel);
+                // No answer at all (the service can't be reached) is a failed login too.
+                var loginResponse = CashRegisterManager.Instance.Login(loginModel) ?? new LoginResponse { Message = "Cihaza ulaşılamadı." };
 
                 if (!string.IsNullOrEmpty(loginResponse.Message))
                 {
