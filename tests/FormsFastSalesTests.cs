@@ -177,19 +177,29 @@ namespace Tests
             Assert.Equal(-4, Repository.GetLiveStock(new ELiveStockRequest { CompanyID = f.CompanyID, InventoryID = tea.InventoryID }).Single().StockState);
         }
 
+        /// <summary>Saves the register settings given in user.config, in this order, as GENEL AYARLAR does; gives back the restore of the earlier ones.</summary>
+        static Action SaveRegister(params object[] values)
+        {
+            string[] keys = { "CashRegister", "CashRegisterType", "DeviceIpAddresi", "DevicePort", "DeviceSerialNo" };
+            var saved = keys.Select(k => ConfigHelper.GetDefaultSetting(k)).ToList();
+            saved[0] = saved[0].ToBoolean();
+            saved[1] = saved[1].ToInt32();
+            for (int i = 0; i < values.Length; i++) ConfigHelper.SetDefaultSetting(keys[i], values[i]);
+            return () =>
+            {
+                UserInfo.CashRegister = false;
+                for (int i = 0; i < keys.Length; i++) ConfigHelper.SetDefaultSetting(keys[i], saved[i]);
+            };
+        }
+
         [Fact]
         public void CardSale_AfterTheRegisterIsSwitchedFromPaycellToHuginOnTheSettings_IsRungOnHuginAsACardPayment()
         {
             var device = new TcpListener(IPAddress.Loopback, 0);
             device.Start();
-            string[] keys = { "CashRegister", "CashRegisterType", "DeviceIpAddresi", "DevicePort", "DeviceSerialNo" };
-            var saved = keys.Select(k => ConfigHelper.GetDefaultSetting(k)).ToList();
-            saved[0] = saved[0].ToBoolean();
-            saved[1] = saved[1].ToInt32();
             // A session on the Paycell register (the stand-in's) whose service has been used.
             ServiceSettings.PaycellUrl = (Environment.GetEnvironmentVariable("ERP_SERVICES_URL") ?? "http://127.0.0.1:14380") + "/paycell/v1/";
-            ConfigHelper.SetDefaultSetting("CashRegister", true);
-            ConfigHelper.SetDefaultSetting("CashRegisterType", (int)EntityCashRegisterType.Paycell);
+            var restore = SaveRegister(true, (int)EntityCashRegisterType.Paycell);
             CashRegisterHelper.CaseRegisterType = UserInfo.CashRegisterType = EntityCashRegisterType.Paycell;
             CashRegisterHelper.IsChangeCashRegsiterType = true;
             Assert.IsType<BusinessLayer.CashRegister.Services.Paycell.PaycellService>(CashRegisterManager.Instance);
@@ -228,8 +238,7 @@ namespace Tests
             finally
             {
                 posDialog.Dispose();
-                UserInfo.CashRegister = false;
-                for (int i = 0; i < keys.Length; i++) ConfigHelper.SetDefaultSetting(keys[i], saved[i]);
+                restore();
                 device.Stop();
             }
         }
@@ -239,13 +248,8 @@ namespace Tests
         {
             var device = new TcpListener(IPAddress.Loopback, 0);
             device.Start();
-            string[] keys = { "CashRegister", "CashRegisterType", "DeviceIpAddresi", "DevicePort", "DeviceSerialNo" };
-            var saved = keys.Select(k => ConfigHelper.GetDefaultSetting(k)).ToList();
-            saved[0] = saved[0].ToBoolean();
-            saved[1] = saved[1].ToInt32();
             // The Hugin register as GENEL AYARLAR saved it in user.config.
-            object[] values = { true, (int)EntityCashRegisterType.Hugin, "127.0.0.1", ((IPEndPoint)device.LocalEndpoint).Port.ToString(), "FP300123" };
-            for (int i = 0; i < keys.Length; i++) ConfigHelper.SetDefaultSetting(keys[i], values[i]);
+            var restore = SaveRegister(true, (int)EntityCashRegisterType.Hugin, "127.0.0.1", ((IPEndPoint)device.LocalEndpoint).Port.ToString(), "FP300123");
             // A new process: no register type, token or service of an earlier session; Paycell's address is the stand-in's.
             ServiceSettings.PaycellUrl = (Environment.GetEnvironmentVariable("ERP_SERVICES_URL") ?? "http://127.0.0.1:14380") + "/paycell/v1/";
             CashRegisterHelper.CaseRegisterType = default(EntityCashRegisterType);
@@ -263,8 +267,7 @@ namespace Tests
             }
             finally
             {
-                UserInfo.CashRegister = false;
-                for (int i = 0; i < keys.Length; i++) ConfigHelper.SetDefaultSetting(keys[i], saved[i]);
+                restore();
                 device.Stop();
             }
         }
@@ -276,9 +279,7 @@ namespace Tests
             closed.Start();
             string url = ServiceSettings.PaycellUrl, away = "http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port + "/paycell/v1/";
             closed.Stop();
-            object[] saved = { ConfigHelper.GetDefaultSetting("CashRegister").ToBoolean(), ConfigHelper.GetDefaultSetting("CashRegisterType").ToInt32() };
-            ConfigHelper.SetDefaultSetting("CashRegister", true);
-            ConfigHelper.SetDefaultSetting("CashRegisterType", (int)EntityCashRegisterType.Paycell);
+            var restore = SaveRegister(true, (int)EntityCashRegisterType.Paycell);
             ServiceSettings.PaycellUrl = away;
             typeof(CashRegisterManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             try
@@ -288,10 +289,8 @@ namespace Tests
             }
             finally
             {
-                UserInfo.CashRegister = false;
+                restore();
                 ServiceSettings.PaycellUrl = url;
-                ConfigHelper.SetDefaultSetting("CashRegister", saved[0]);
-                ConfigHelper.SetDefaultSetting("CashRegisterType", saved[1]);
             }
         }
 
