@@ -99,10 +99,9 @@ namespace BusinessLayer
         /// </summary>
         public static void ETransformationMaxInvoiceNumber(ECommerce commerce)
         {
-            // This always reloads the customer by CustomerID. A GibTag that SendEInvoice set on
-            // CommerceCustomer is therefore not seen here unless the stored customer already has
-            // one.
-            var customer = ECustomer.GetCustomer((int)commerce.CustomerID);
+            // The attached CommerceCustomer is used when present, so a GibTag that SendEInvoice
+            // set on it is seen here. Otherwise the customer is loaded by CustomerID.
+            var customer = commerce.CommerceCustomer ?? ECustomer.GetCustomer((int)commerce.CustomerID);
             string invoiceSerialNumber = CompanyInformation.CompanyInfo.EArchiveSerialNumber;
             int documentEntityID = (int)EnumEntity.EAr6;
             if (!string.IsNullOrEmpty(customer.GibTag))
