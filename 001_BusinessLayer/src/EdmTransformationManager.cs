@@ -1070,13 +1070,13 @@ namespace BusinessLayer
             {
                 if (details.Count > 0)
                 {
-                    // count is never incremented, so every line gets ID "1".
+                    // count is incremented per line, so line IDs run 1, 2, 3 and so on.
                     int count = 0;
                     foreach (var detail in details)
                     {
                         var invoiceLine = new InvoiceLineType
                         {
-                            ID = new IDType { Value = (count + 1).ToString() },
+                            ID = new IDType { Value = (++count).ToString() },
                             InvoicedQuantity = new InvoicedQuantityType
                             {
                                 unitCode = TransformationManagerHelper.GetUnitCode(EUnitDefinition.GetUnitDefinition(detail.UnitID)),
