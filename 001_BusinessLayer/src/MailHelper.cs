@@ -182,41 +182,52 @@ namespace BusinessLayer
                     Body = mesaj
                 };
 
-                // A path that is null, empty or whitespace means no attachment. A path that does
-                // not exist throws at this point, outside the try, and is not turned into false.
-                if (!string.IsNullOrWhiteSpace(dosyaYolu))
-                    msg.Attachments.Add(new System.Net.Mail.Attachment(dosyaYolu));
-
-                // An empty list adds no recipients, so the send inside the try fails and false is
-                // returned. A null list throws here. A malformed address also throws here, before
-                // the try.
-                foreach (var mailAdres in aliciMailList)
-                {
-                    msg.To.Add(mailAdres);
-                }
-
-
-                System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient
-                {
-                    Credentials = new System.Net.NetworkCredential(gonderenMail, gonderenSifre),
-                    Port = Int32.Parse(gonderenPort),
-                    Host = gonderenHost,
-                    EnableSsl = sslAktifMi
-                };
-
-
-                // Every SMTP or network failure becomes false, and the exception detail is lost.
-                // The message and client are not disposed on any path.
                 try
                 {
-                    await smtp.SendMailAsync(msg);
-                    return true;
+                    // A path that is null, empty or whitespace means no attachment. A path that does
+                    // not exist throws at this point, outside the try, and is not turned into false.
+                    if (!string.IsNullOrWhiteSpace(dosyaYolu))
+                        msg.Attachments.Add(new System.Net.Mail.Attachment(dosyaYolu));
 
+                    // An empty list adds no recipients, so the send inside the try fails and false is
+                    // returned. A null list throws here. A malformed address also throws here, before
+                    // the try.
+                    foreach (var mailAdres in aliciMailList)
+                    {
+                        msg.To.Add(mailAdres);
+                    }
+
+
+                    System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient
+                    {
+                        Credentials = new System.Net.NetworkCredential(gonderenMail, gonderenSifre),
+                        Port = Int32.Parse(gonderenPort),
+                        Host = gonderenHost,
+                        EnableSsl = sslAktifMi
+                    };
+
+
+                    // Every SMTP or network failure becomes false, and the exception detail is lost.
+                    // The message and client are disposed on every path once created.
+                    try
+                    {
+                        await smtp.SendMailAsync(msg);
+                        return true;
+
+                    }
+                    catch
+                    {
+
+                        return false;
+                    }
+                    finally
+                    {
+                        smtp.Dispose();
+                    }
                 }
-                catch
+                finally
                 {
-
-                    return false;
+                    msg.Dispose();
                 }
 
             }
