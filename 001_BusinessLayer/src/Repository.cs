@@ -3,6 +3,7 @@ using Model;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Windows;
@@ -500,12 +501,12 @@ namespace BusinessLayer
                     xmlDocument.XmlResolver = null;
                     xmlDocument.Load(ServiceSettings.TcmbUrl);
 
-                    USD = Convert.ToDouble(xmlDocument.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexSelling", "USD")).InnerText.Replace('.', ','));
-                    EUR = Convert.ToDouble(xmlDocument.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexSelling", "EUR")).InnerText.Replace('.', ',')); ;
+                    USD = Convert.ToDouble(xmlDocument.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexSelling", "USD")).InnerText, CultureInfo.InvariantCulture);
+                    EUR = Convert.ToDouble(xmlDocument.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexSelling", "EUR")).InnerText, CultureInfo.InvariantCulture); ;
 
                     // ForexBuying becomes BuyPrice, which pairs with the SalesPrice read above.
-                    USDb = Convert.ToDouble(xmlDocument.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexBuying", "USD")).InnerText.Replace('.', ','));
-                    EURb = Convert.ToDouble(xmlDocument.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexBuying", "EUR")).InnerText.Replace('.', ','));
+                    USDb = Convert.ToDouble(xmlDocument.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexBuying", "USD")).InnerText, CultureInfo.InvariantCulture);
+                    EURb = Convert.ToDouble(xmlDocument.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexBuying", "EUR")).InnerText, CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 {
