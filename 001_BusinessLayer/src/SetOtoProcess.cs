@@ -65,13 +65,14 @@ namespace BusinessLayer
                     List<EDefaultSettings> ListDefaultSettingsss = ListDefaultSettingser.ToList();
                     foreach (EDefaultSettings item in ListDefaultSettingsss)
                     {
-                        // Unlike most sections, the record is marked as sent even when the
-                        // returned id is zero or negative. It will not be retried, and it keeps
-                        // its local id.
+                        // Only a positive id marks the record as sent. Otherwise it stays unsent
+                        // and is resent in the next pass.
                         int num = DDefaultSettings.SetDefaultSettings(item);
-                        item.IsAddedServer = true;
                         if (num > 0)
+                        {
+                            item.IsAddedServer = true;
                             item.DefaultSettingsID = num;
+                        }
                     }
                     #endregion
                     #region Inventory
@@ -359,12 +360,11 @@ namespace BusinessLayer
                             {
                                 // The amount shown is the debt when it is positive, otherwise the
                                 // receivable. For example, debt 0 and receivable 250 shows 250.
-                                MessageBox.Show((item.Debt > 0 ? item.Debt.ToString() : item.Receivable.ToString()) + " Tutarında ki Cari hareketinde hata oluştu"
+                                if (FirstReport("CustomerAccount" + item.CustomerAccountID))
+                                    MessageBox.Show((item.Debt > 0 ? item.Debt.ToString() : item.Receivable.ToString()) + " Tutarında ki Cari hareketinde hata oluştu"
                                                , "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                // On failure the movement is marked as sent and deleted locally,
-                                // so it is never retried.
-                                item.IsAddedServer = true;
-                                ECustomerAccount.DeleteCustomerAccount(item.CustomerAccountID);
+                                // On failure the movement stays unsent and is retried in the
+                                // next pass.
                             }
                             #endregion
                         }
@@ -376,8 +376,8 @@ namespace BusinessLayer
                     {
                         #region ECommerce
                         // Commerce records are walked from the last to the first. Each one is
-                        // deleted locally after its send, whether the send succeeded or failed, so
-                        // a failed sale is reported once and then dropped.
+                        // deleted locally after a successful send. A failed sale is reported once
+                        // and stays unsent for the next pass.
                         List<ECommerce> ListECommerce =
                                 ECommerce.GetCommerce().Where(u => !u.IsAddedServer).ToList();
                         for (int x = ListECommerce.Count - 1; x >= 0; x--)
@@ -391,9 +391,8 @@ namespace BusinessLayer
                             }
                             else
                             {
-                                MyMessageBox.MyMboxError(Commerce.Total + "Tutarında ki satışta hata oluştu");
-                                Commerce.IsAddedServer = true;
-                                ECommerce.DeleteCommerce(Commerce.CommerceID);
+                                if (FirstReport("Commerce" + Commerce.CommerceID))
+                                    MyMessageBox.MyMboxError(Commerce.Total + "Tutarında ki satışta hata oluştu");
                             }
                         }
                         #endregion
@@ -403,9 +402,11 @@ namespace BusinessLayer
                         foreach (ECommerceDocument item in ListDocument.ToList())
                         {
                             int num = DCommerceDocument.SetCommerceDocument(item);
-                            item.IsAddedServer = true;
                             if (num > 0)
+                            {
+                                item.IsAddedServer = true;
                                 item.DocumentID = num;
+                            }
                         }
                         #endregion
                     }
@@ -518,10 +519,8 @@ namespace BusinessLayer
                             }
                             else
                             {
-                                // A failed cash movement is marked as sent and deleted locally, so
-                                // it is never retried.
-                                itemIE.IsAddedServer = true;
-                                EIncomeAndExpence.DeleteIncomeAndExpence(itemIE.IncomeAndExpenceID);
+                                // A failed cash movement stays unsent and is retried in the next
+                                // pass.
                             }
 
                         }
@@ -600,30 +599,39 @@ namespace BusinessLayer
                     #region Employee
                     if (CompanyInformation.CompanyInfo.Employee.ToBoolean())
                     {
-                        // Staff records are always marked as sent, and their id is overwritten
-                        // with whatever value the server returns, including zero or a negative
-                        // value. Groups and departments go first so that employees can refer to
+                        // Staff records are marked as sent, with their server id, only when the
+                        // server returns a positive id. Otherwise they are retried in the next
+                        // pass. Groups and departments go first so that employees can refer to
                         // them.
                         List<EEmployeeGroup> ListEmployeeGroup = EEmployeeGroup.GetEmployeeGroup().Where(u => !u.IsAddedServer).ToList();
                         foreach (EEmployeeGroup item in ListEmployeeGroup)
                         {
                             int num = DEmployee.SetEmployeeGroup(item);
-                            item.IsAddedServer = true;
-                            item.GroupID = num;
+                            if (num > 0)
+                            {
+                                item.IsAddedServer = true;
+                                item.GroupID = num;
+                            }
                         }
                         List<EEmployeeDepartment> ListEmployeeDepartment = EEmployeeDepartment.GetEmployeeDepartment().Where(u => !u.IsAddedServer).ToList();
                         foreach (EEmployeeDepartment item in ListEmployeeDepartment)
                         {
                             int num = DEmployee.SetEmployeeDepartment(item);
-                            item.IsAddedServer = true;
-                            item.DepartmentID = num;
+                            if (num > 0)
+                            {
+                                item.IsAddedServer = true;
+                                item.DepartmentID = num;
+                            }
                         }
                         List<EEmployee> ListEmployee = EEmployee.GetEmployee().Where(u => !u.IsAddedServer).ToList();
                         foreach (EEmployee item in ListEmployee)
                         {
                             int num = DEmployee.SetEmployee(item);
-                            item.IsAddedServer = true;
-                            item.EmployeeID = num;
+                            if (num > 0)
+                            {
+                                item.IsAddedServer = true;
+                                item.EmployeeID = num;
+                            }
                         }
                     }
                     #endregion
@@ -632,6 +640,16 @@ namespace BusinessLayer
                 {
 
                 }
+            }
+        }
+
+        private static readonly HashSet<string> ReportedErrors = new HashSet<string>();
+
+        private static bool FirstReport(string key)
+        {
+            lock (ReportedErrors)
+            {
+                return ReportedErrors.Add(key);
             }
         }
 
