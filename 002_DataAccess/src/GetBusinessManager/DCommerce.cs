@@ -319,8 +319,8 @@ namespace DataAccess.GetBusinessManager
             using (HasSQLConnection hasSQLConnection = new HasSQLConnection(Security.HasConnStr))
             {
                 string routeSql = "";
-                // The route filter is added only when RouteID is positive, and only to the header
-                // query. Detail rows are not limited by route.
+                // The route filter is added only when RouteID is positive, to both the header
+                // query and the detail query.
                 if (commerceRequest.RouteID > 0)
                 {
                     routeSql = " AND CustomerID in(select CustomerID from CustomerRoute where RouteID=@RouteID)";
@@ -414,6 +414,8 @@ namespace DataAccess.GetBusinessManager
 
                 q += " " + where + " AND TransactionEntityName like '%' + @TransName + '%'";
 
+                q += " " + routeSql;
+
                 // Reuses the parameters added above, so they are not cleared between the two
                 // queries.
                 var dtblCommerceDetail = hasSQLConnection.GetDataTable(q);
@@ -432,14 +434,14 @@ namespace DataAccess.GetBusinessManager
             using (HasSQLConnection hasSQLConnection = new HasSQLConnection(Security.HasConnStr))
             {
                 // BETWEEN with the same value for both ends means today only.
-                string effectorSql = "Select * from Commerce where IsDeleted=0 AND TransactionDate BETWEEN @date and @date1 and TransactionEntityID=38 and CompanyID=@CompanyID";
+                string effectorSql = "Select COUNT(*) from Commerce where IsDeleted=0 AND TransactionDate BETWEEN @date and @date1 and TransactionEntityID=38 and CompanyID=@CompanyID";
 
                 hasSQLConnection.DataCommand.Parameters.Add("@date", System.Data.SqlDbType.Date).Value = DateTime.Now.ToShortDateString().ToDateTime();
                 hasSQLConnection.DataCommand.Parameters.Add("@date1", System.Data.SqlDbType.Date).Value = DateTime.Now.ToShortDateString().ToDateTime();
                 hasSQLConnection.DataCommand.Parameters.Add("@companyID", System.Data.SqlDbType.Int).Value = companyID;
 
-                // ExecuteScalar returns the first column of the first row, which is the first
-                // matching record's first column, not a row count.
+                // ExecuteScalar returns the first column of the first row, which is the row
+                // count.
                 var ddf = hasSQLConnection.GetExecuteScalar(effectorSql);
 
                 return ddf.ToInt32();
