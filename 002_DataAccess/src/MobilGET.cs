@@ -4,6 +4,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Xml;
 using Model.Mobil;
 using ECustomerAccount = Model.Mobil.ECustomerAccount;
@@ -627,6 +628,8 @@ namespace DataAccess
         public EPrintSetting getPrintSetting(EPrintSetting ePrintSetting)
         {
             var dt = GetBusinessManager.DPrintSetting.GetPrintSetting(ePrintSetting);
+            if (dt.Rows.Count == 0)
+                return null;
             DataRow dr = dt.Rows[0];
 
             ePrintSetting = new EPrintSetting
@@ -874,10 +877,10 @@ namespace DataAccess
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.Load(@"http://www.tcmb.gov.tr/kurlar/today.xml");
-                usd = Convert.ToDouble(xmlDoc.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexSelling", "USD")).InnerText.Replace('.', ','));
-                euro = Convert.ToDouble(xmlDoc.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexSelling", "EUR")).InnerText.Replace('.', ','));
-                buyusd = Convert.ToDouble(xmlDoc.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexBuying", "USD")).InnerText.Replace('.', ','));
-                buyeuro = Convert.ToDouble(xmlDoc.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexBuying", "EUR")).InnerText.Replace('.', ','));
+                usd = Convert.ToDouble(xmlDoc.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexSelling", "USD")).InnerText, CultureInfo.InvariantCulture);
+                euro = Convert.ToDouble(xmlDoc.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexSelling", "EUR")).InnerText, CultureInfo.InvariantCulture);
+                buyusd = Convert.ToDouble(xmlDoc.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexBuying", "USD")).InnerText, CultureInfo.InvariantCulture);
+                buyeuro = Convert.ToDouble(xmlDoc.SelectSingleNode(string.Format("Tarih_Date/Currency[@Kod='{0}']/ForexBuying", "EUR")).InnerText, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
