@@ -20,9 +20,11 @@ namespace DataAccess.SetBusinnessManager
         {
             using (var conn = new HasSQLConnection(Security.HasConnStr))
             {
-                // Only clears the flag on BankTransaction; the IncomeAndExpence and
-                // CustomerAccount rows flagged by DeleteBankTransaction keep IsDeleted=1.
-                var commandText = @"Update BankTransaction set IsDeleted=0 where BankTransactionID=@BankTransactionID";
+                // Clears the flag on BankTransaction and on the IncomeAndExpence and
+                // CustomerAccount rows flagged by DeleteBankTransaction.
+                var commandText = @"Update BankTransaction set IsDeleted=0 where BankTransactionID=@BankTransactionID
+                               Update IncomeAndExpence set IsDeleted=0 where IncomeAndExpenceID in(Select ExpenceAndIncomeID from BankTransaction where BankTransactionID=@BankTransactionID)
+                               Update CustomerAccount set IsDeleted=0 where BankTransactionID=@BankTransactionID";
                 conn.DataCommand.Parameters.Add("@BankTransactionID", SqlDbType.Int).Value = bankTransactionID;
 
                 // Returns whatever RunCommand returns for the update; an ID that matches no row
