@@ -27,14 +27,6 @@ namespace DataAccess.SetBusinnessManager
             {
                 var ePack = new ECommercePack();
 
-                //Satış daha önceden eklenmiş ise ve güncelleme yapılıyorsa eldeki satış için veritabanındaki tüm detaylar silinir
-                //DİKKAT!!!! Satıştaki tüm tutarlar tamamen her zaman ise güncellenir
-                if (commerce.CommerceID > 0 && commerce.TableID == null || commerce.TableID == 0)
-                {
-                    // Existing details are cleared before the header is saved, so the full
-                    // ListCommerceDetail sent below replaces them.
-                    DCommerceDatail.DeleteCommerceDetail(commerce.CommerceID);
-                }
                 conn.DataCommand.Parameters.Add("@CommerceID", SqlDbType.Int).Value = commerce.CommerceID;
                 conn.DataCommand.Parameters.Add("@CompanyID", SqlDbType.Int).Value = commerce.CompanyID;
                 conn.DataCommand.Parameters.Add("@CustomerID", SqlDbType.Int).Value = (object)commerce.CustomerID ?? System.DBNull.Value;
@@ -65,6 +57,14 @@ namespace DataAccess.SetBusinnessManager
 
                 if (returnID > 0)
                 {
+                    //Satış daha önceden eklenmiş ise ve güncelleme yapılıyorsa eldeki satış için veritabanındaki tüm detaylar silinir
+                    //DİKKAT!!!! Satıştaki tüm tutarlar tamamen her zaman ise güncellenir
+                    if (commerce.CommerceID > 0 && commerce.TableID == null || commerce.TableID == 0)
+                    {
+                        // Existing details are cleared once the header is saved, so the full
+                        // ListCommerceDetail sent below replaces them.
+                        DCommerceDatail.DeleteCommerceDetail(commerce.CommerceID);
+                    }
                     //Satış eklendi başarı ile eklenir.             SONRASINDA BU SATIŞ İÇİN DETAYLARI EKLENİYOR
                     foreach (var item in commerce.ListCommerceDetail)
                     {
@@ -268,8 +268,8 @@ namespace DataAccess.SetBusinnessManager
                 conn.DataCommand.Parameters.Add("@EnvironmentEntityID", SqlDbType.NVarChar).Value = commerce.EnvironmentEntityID;
                 // Mobile sales never carry a table.
                 conn.DataCommand.Parameters.Add("@TableID", SqlDbType.NVarChar).Value = (object)DBNull.Value;
-                conn.DataCommand.Parameters.Add("@IsActive", SqlDbType.Bit).Value = commerce.IsActive;
-                conn.DataCommand.Parameters.Add("@IsValidated", SqlDbType.Bit).Value = commerce.IsValidated;
+                conn.DataCommand.Parameters.Add("@IsActive", SqlDbType.Bit).Value = commerce.IsActive ?? true;
+                conn.DataCommand.Parameters.Add("@IsValidated", SqlDbType.Bit).Value = commerce.IsValidated ?? true;
                 conn.DataCommand.Parameters.Add("@UserID", SqlDbType.Int).Value = commerce.UserID;
                 conn.DataCommand.Parameters.Add("@BranchID", SqlDbType.Int).Value = commerce.BranchID;
                 conn.DataCommand.Parameters.Add("@IsDeleted", SqlDbType.Bit).Value = commerce.IsDeleted;
