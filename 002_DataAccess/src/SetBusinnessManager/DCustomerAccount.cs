@@ -211,9 +211,9 @@ namespace DataAccess.SetBusinnessManager
                         s.DataCommand.Parameters.Add("@Payment", SqlDbType.Money).Value = remaining;
                         s.DataCommand.Parameters.Add("@CustomerAccountID", SqlDbType.Int).Value = customerAccountID;
                         s.DataCommand.Parameters.Add("@Description", SqlDbType.VarChar).Value =
-                            customerAccount.Description;
+                            (object) customerAccount.Description ?? DBNull.Value;
                         s.DataCommand.Parameters.Add("@PaymentDate", SqlDbType.Date).Value =
-                            customerAccount.PaymentDate;
+                            (object) customerAccount.PaymentDate ?? DBNull.Value;
                         success = s.RunCommand(qry) > 0;
                     }
 
@@ -222,9 +222,9 @@ namespace DataAccess.SetBusinnessManager
                         s.DataCommand.Parameters.Add("@Payment", SqlDbType.Money).Value = payment;
                         s.DataCommand.Parameters.Add("@CustomerAccountID", SqlDbType.Int).Value = customerAccountID;
                         s.DataCommand.Parameters.Add("@Description", SqlDbType.VarChar).Value =
-                            customerAccount.Description;
+                            (object) customerAccount.Description ?? DBNull.Value;
                         s.DataCommand.Parameters.Add("@PaymentDate", SqlDbType.Date).Value =
-                            customerAccount.PaymentDate;
+                            (object) customerAccount.PaymentDate ?? DBNull.Value;
                         success = s.RunCommand(qry) > 0;
                         // Whatever is left is used up on this row, so the remaining unpaid rows
                         // are left untouched.
