@@ -76,10 +76,9 @@ namespace DataAccess.SetBusinnessManager
                 }
                 #endregion
 
-                // Opening stock runs even when invID is zero or the unit list is null;
-                // InsertFastCommerce then indexes ListInventoryUnit[0] and needs at least one
-                // unit.
-                if (inventory.Amount > 0)
+                // Opening stock runs only when invID is set and the unit list has at least one
+                // unit, since InsertFastCommerce indexes ListInventoryUnit[0].
+                if (inventory.Amount > 0 && invID != 0 && inventory.ListInventoryUnit != null && inventory.ListInventoryUnit.Count > 0)
                 {
                     InsertFastCommerce(inventory);
 
@@ -125,9 +124,8 @@ namespace DataAccess.SetBusinnessManager
 
                 double unitPrice;
                 double templateKdv;
-                // KDV is nullable on the product but read with .Value here, so a null rate throws
-                // before anything is saved.
-                double kdv = commerceDetail.KDV.Value;
+                // KDV is nullable on the product; a null rate is booked as no tax.
+                double kdv = commerceDetail.KDV.GetValueOrDefault();
                 // The gross figure is amount × purchase price × first-unit coefficient, e.g. 10 ×
                 // 5.00 × 12 = 600.
                 double sKdvTotal = inventory.Amount * (Double) inventory.PurchasePrice * inventory.ListInventoryUnit[0].Coofficient;
