@@ -24,8 +24,8 @@ namespace DataAccess.SetBusinnessManager
         }
 
         /// <summary>
-        /// Stores an exception record with its message and SQL text. All values are passed
-        /// unmapped, so null properties are handed to the provider as they are.
+        /// Stores an exception record with its message and SQL text. Null properties are
+        /// passed to the provider as DBNull.
         /// </summary>
         public static int SetErrorLogs(EError eError)
         {
@@ -33,10 +33,10 @@ namespace DataAccess.SetBusinnessManager
             {
                 const string spName = "spAddError";
                 #region DataCommand.Parameters
-                con.DataCommand.Parameters.Add("@CompanyID", SqlDbType.Int).Value = eError.CompanyID;
-                con.DataCommand.Parameters.Add("@Exception", SqlDbType.NVarChar).Value = eError.Exception;
-                con.DataCommand.Parameters.Add("@Message", SqlDbType.NVarChar).Value = eError.Message;
-                con.DataCommand.Parameters.Add("@Sql", SqlDbType.NVarChar).Value = eError.Sql;                 
+                con.DataCommand.Parameters.Add("@CompanyID", SqlDbType.Int).Value = (object)eError.CompanyID ?? DBNull.Value;
+                con.DataCommand.Parameters.Add("@Exception", SqlDbType.NVarChar).Value = (object)eError.Exception ?? DBNull.Value;
+                con.DataCommand.Parameters.Add("@Message", SqlDbType.NVarChar).Value = (object)eError.Message ?? DBNull.Value;
+                con.DataCommand.Parameters.Add("@Sql", SqlDbType.NVarChar).Value = (object)eError.Sql ?? DBNull.Value;                 
                 #endregion
                 return con.GetDataTableID(spName, CommandType.StoredProcedure);
             }
