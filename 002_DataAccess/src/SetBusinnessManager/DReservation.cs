@@ -37,7 +37,7 @@ namespace DataAccess.SetBusinnessManager
                     hasCon.DataCommand.Parameters.Add("@peopleNumber", SqlDbType.Int).Value = additionReservation.PeopleNumber == null ? (object)DBNull.Value : additionReservation.PeopleNumber;
                     hasCon.DataCommand.Parameters.Add("@reservationDate", SqlDbType.DateTime).Value = additionReservation.ReservationDate == null ? (object)DBNull.Value : additionReservation.ReservationDate;
                     hasCon.DataCommand.Parameters.Add("@reservationTime", SqlDbType.Time).Value = additionReservation.ReservationTime == null ? (object)DBNull.Value : additionReservation.ReservationTime;
-                    hasCon.DataCommand.Parameters.Add("@reservationNote", SqlDbType.VarChar).Value = additionReservation.ReservationNote;
+                    hasCon.DataCommand.Parameters.Add("@reservationNote", SqlDbType.VarChar).Value = additionReservation.ReservationNote == null ? (object)DBNull.Value : additionReservation.ReservationNote;
                     hasCon.DataCommand.Parameters.Add("@UserID", SqlDbType.Int).Value = additionReservation.UserID;
                     hasCon.DataCommand.Parameters.Add("@branchID", SqlDbType.Int).Value = additionReservation.BranchID;
                     hasCon.DataCommand.Parameters.Add("@companyID", SqlDbType.Int).Value = additionReservation.CompanyID;
