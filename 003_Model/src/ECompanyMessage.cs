@@ -6,11 +6,17 @@ namespace Model {
     /// </summary>
     [DataContract]
     public class ECompanyMessage {
+        [DataMember]
         public int ID { get; set; }
+        [DataMember]
         public string Message { get; set; }
+        [DataMember]
         public int CompanyID { get; set; }
+        [DataMember]
         public string CompanyName { get; set; }
+        [DataMember]
         public bool IsActive { get; set; }
+        [DataMember]
         public bool IsGeneral { get; set; }
     }
 }
