@@ -25,8 +25,7 @@ namespace Model
         public int CompanyID { get; set; }
 
         /// <summary>
-        /// Every new instance resets this shared list, so constructing a template, including during
-        /// deserialization, discards loaded templates.
+        /// Shared list of loaded templates; the first instance creates it if no list has been set.
         /// </summary>
         static List<ECompanySmsTitle> _companySmsTitles { get; set; }
 
@@ -36,7 +35,8 @@ namespace Model
             Title = "";
             Message = "";
             CompanyID = 0;
-            _companySmsTitles = new List<ECompanySmsTitle>();
+            if (_companySmsTitles == null)
+                _companySmsTitles = new List<ECompanySmsTitle>();
         }
 
         public static void SetCompanySmsTitle(List<ECompanySmsTitle> eCompanySmsTitle)
