@@ -25,8 +25,7 @@ namespace LanveRo
         }
 
         /// <summary>
-        /// Replacing the command does not update the adapter's SelectCommand, which keeps the
-        /// original command.
+        /// Replacing the command also makes it the adapter's SelectCommand.
         /// </summary>
         public SqlCommand DataCommand
         {
@@ -37,6 +36,7 @@ namespace LanveRo
             set
             {
                 cmd = value;
+                adp.SelectCommand = cmd;
             }
         }
         public SqlDataAdapter SqlDataAdapter
@@ -344,6 +344,7 @@ namespace LanveRo
             }
 
             transaction = conn.BeginTransaction();
+            cmd.Transaction = transaction;
 
 
 
@@ -373,7 +374,7 @@ namespace LanveRo
         /// <summary>
         /// Returns -1 on failure, after rolling back any active transaction. Returns 1 for text
         /// starting with update or delete from, and otherwise the identity value from the same
-        /// call's insert, for example 57 for a new row.
+        /// call's insert, for example 57 for a new row, or 1 when there is no identity value.
         /// </summary>
         public int RunCommand(string sqlCode, CommandType commandType)
         {
@@ -390,7 +391,11 @@ namespace LanveRo
                 // @@IDENTITY is the last identity made in the session, including one made by a
                 // trigger. A statement starting with delete but without from also takes this path.
                 if (!sqlCode.ToLower().StartsWith("update") && !sqlCode.ToLower().StartsWith("delete from"))
-                    returnData = Convert.ToInt32(GetExecuteScalar("select @@IDENTITY"));
+                {
+                    object identity = GetExecuteScalar("select @@IDENTITY");
+                    if (identity != null && !(identity is DBNull))
+                        returnData = Convert.ToInt32(identity);
+                }
             }
             catch (Exception ex)
             {
