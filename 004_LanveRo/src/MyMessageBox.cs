@@ -130,7 +130,7 @@ namespace LanveRo
             }
             catch (Exception)
             {
-                File.Move(Application.StartupPath + "\\HASHata.wav", Helper.GetSoundPath() + "HASHata.wav");
+                try { File.Move(Application.StartupPath + "\\HASHata.wav", Helper.GetSoundPath() + "HASHata.wav"); } catch (Exception) { }
                 SystemSounds.Exclamation.Play();
 
             }
@@ -148,7 +148,7 @@ namespace LanveRo
             }
             catch (Exception)
             {
-                File.Move(Application.StartupPath + "\\HASWarning.wav", Helper.GetSoundPath() + "HASWarning.wav");
+                try { File.Move(Application.StartupPath + "\\HASWarning.wav", Helper.GetSoundPath() + "HASWarning.wav"); } catch (Exception) { }
                 SystemSounds.Asterisk.Play();
             }
 
@@ -169,7 +169,7 @@ namespace LanveRo
             }
             catch (Exception)
             {
-                File.Move(Application.StartupPath + "\\HAS.wav", Helper.GetSoundPath() + "HAS.wav");
+                try { File.Move(Application.StartupPath + "\\HAS.wav", Helper.GetSoundPath() + "HAS.wav"); } catch (Exception) { }
             }
         }
 
