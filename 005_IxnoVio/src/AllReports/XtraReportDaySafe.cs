@@ -125,42 +125,41 @@ namespace IxnoVio.AllReports
         /// </summary>
         private void XtraReportDaySafe_BeforePrint(object sender, PrintEventArgs e)
         {
-            // Amounts are held as float, which keeps only about seven significant digits, so large
-            // totals can be off in the last printed decimal.
-            float SaleTotalCash = dt.Rows[0]["SaleTotalCash"].ToSingle();
-            float SaleTotalCreditCard = dt.Rows[0]["SaleTotalCreditCard"].ToSingle();
-            float SaleTotalGiveBack = dt.Rows[0]["SaleTotalGiveBack"].ToSingle();
+            // Amounts are held as decimal, so large totals keep their printed decimals.
+            decimal SaleTotalCash = dt.Rows[0]["SaleTotalCash"].ToDecimal();
+            decimal SaleTotalCreditCard = dt.Rows[0]["SaleTotalCreditCard"].ToDecimal();
+            decimal SaleTotalGiveBack = dt.Rows[0]["SaleTotalGiveBack"].ToDecimal();
 
-            float SaleTotalRunningAccount = dt.Rows[0]["SaleTotalRunningAccount"].ToSingle();
-            float SaleTotalInstallment = dt.Rows[0]["SaleTotalInstallment"].ToSingle();
+            decimal SaleTotalRunningAccount = dt.Rows[0]["SaleTotalRunningAccount"].ToDecimal();
+            decimal SaleTotalInstallment = dt.Rows[0]["SaleTotalInstallment"].ToDecimal();
 
-            float CollectionInstallment = dt.Rows[0]["CollectionInstallment"].ToSingle();
-            float CollectionRunningAccount = dt.Rows[0]["CollectionRunningAccount"].ToSingle();
-            float CollectionPos = dt.Rows[0]["CollectionPos"].ToSingle();
-            float PaymentCompanyIncome = dt.Rows[0]["PaymentCompanyIncome"].ToSingle();
-            float IncomingTrasferBranchMoney = dt.Rows[0]["IncomingTrasferBranchMoney"].ToSingle();
-            float DepositMoney = dt.Rows[0]["DepositMoney"].ToSingle();
+            decimal CollectionInstallment = dt.Rows[0]["CollectionInstallment"].ToDecimal();
+            decimal CollectionRunningAccount = dt.Rows[0]["CollectionRunningAccount"].ToDecimal();
+            decimal CollectionPos = dt.Rows[0]["CollectionPos"].ToDecimal();
+            decimal PaymentCompanyIncome = dt.Rows[0]["PaymentCompanyIncome"].ToDecimal();
+            decimal IncomingTrasferBranchMoney = dt.Rows[0]["IncomingTrasferBranchMoney"].ToDecimal();
+            decimal DepositMoney = dt.Rows[0]["DepositMoney"].ToDecimal();
 
-            float GelenEFT = dt.Rows[0]["GelenEFT"].ToSingle();
-            float GelenHavale = dt.Rows[0]["GelenHavale"].ToSingle();
+            decimal GelenEFT = dt.Rows[0]["GelenEFT"].ToDecimal();
+            decimal GelenHavale = dt.Rows[0]["GelenHavale"].ToDecimal();
 
-            float BuyingTotalCash = dt.Rows[0]["BuyingTotalCash"].ToSingle();
-            float BuyingTotalCreditCard = dt.Rows[0]["BuyingTotalCreditCard"].ToSingle();
-            float BuyingTotalGiveBack = dt.Rows[0]["BuyingTotalGiveBack"].ToSingle();
+            decimal BuyingTotalCash = dt.Rows[0]["BuyingTotalCash"].ToDecimal();
+            decimal BuyingTotalCreditCard = dt.Rows[0]["BuyingTotalCreditCard"].ToDecimal();
+            decimal BuyingTotalGiveBack = dt.Rows[0]["BuyingTotalGiveBack"].ToDecimal();
 
-            float BuyingTotalInstallment = dt.Rows[0]["BuyingTotalInstallment"].ToSingle();
-            float BuyingTotalRunningAccount = dt.Rows[0]["BuyingTotalRunningAccount"].ToSingle();
+            decimal BuyingTotalInstallment = dt.Rows[0]["BuyingTotalInstallment"].ToDecimal();
+            decimal BuyingTotalRunningAccount = dt.Rows[0]["BuyingTotalRunningAccount"].ToDecimal();
 
-            float PaymentRunningAccount = dt.Rows[0]["PaymentRunningAccount"].ToSingle();
-            float PaymentCrediCard = dt.Rows[0]["PaymentCrediCard"].ToSingle();
-            float PaymentInstallment = dt.Rows[0]["PaymentInstallment"].ToSingle();
-            float PaymentCompanyExpense = dt.Rows[0]["PaymentCompanyExpense"].ToSingle();
+            decimal PaymentRunningAccount = dt.Rows[0]["PaymentRunningAccount"].ToDecimal();
+            decimal PaymentCrediCard = dt.Rows[0]["PaymentCrediCard"].ToDecimal();
+            decimal PaymentInstallment = dt.Rows[0]["PaymentInstallment"].ToDecimal();
+            decimal PaymentCompanyExpense = dt.Rows[0]["PaymentCompanyExpense"].ToDecimal();
 
-            float WithdrawMoney = dt.Rows[0]["WithdrawMoney"].ToSingle();
-            float GidenEFT = dt.Rows[0]["GidenEFT"].ToSingle();
+            decimal WithdrawMoney = dt.Rows[0]["WithdrawMoney"].ToDecimal();
+            decimal GidenEFT = dt.Rows[0]["GidenEFT"].ToDecimal();
 
-            float GidenHavale = dt.Rows[0]["GidenHavale"].ToSingle();
-            float OutgoingTrasferBranchMoney = dt.Rows[0]["OutgoingTrasferBranchMoney"].ToSingle();
+            decimal GidenHavale = dt.Rows[0]["GidenHavale"].ToDecimal();
+            decimal OutgoingTrasferBranchMoney = dt.Rows[0]["OutgoingTrasferBranchMoney"].ToDecimal();
 
             // "F" takes its decimal count and separator from the current culture and adds no
             // currency text, so the designer's placeholder text is fully replaced.
@@ -206,17 +205,17 @@ namespace IxnoVio.AllReports
             // Only cash-side items count here. Card, installment, POS, EFT and havale amounts go
             // to KartHesaplari instead, and running-account sales count in neither total. Example:
             // cash sales 1000, sale returns 100 and account collections 200 give 1100.
-            float KasaGirisleri = (SaleTotalCash - SaleTotalGiveBack + CollectionRunningAccount + IncomingTrasferBranchMoney
+            decimal KasaGirisleri = (SaleTotalCash - SaleTotalGiveBack + CollectionRunningAccount + IncomingTrasferBranchMoney
                 + PaymentCompanyIncome + DepositMoney);
 
             // Purchase returns lower cash out, mirroring sale returns above. Running-account
             // purchases are printed but left out of this total.
-            float KasaCikislari = (BuyingTotalCash - BuyingTotalGiveBack + PaymentRunningAccount + PaymentCompanyExpense
+            decimal KasaCikislari = (BuyingTotalCash - BuyingTotalGiveBack + PaymentRunningAccount + PaymentCompanyExpense
                 + WithdrawMoney + OutgoingTrasferBranchMoney);           
             
             // The card balance is money through card, installment, POS, EFT and havale, less the
             // matching outflows. Example: card sales 500, POS 300 and card purchases 200 give 600.
-            float KartHesaplari = CollectionPos + SaleTotalCreditCard + SaleTotalInstallment + CollectionInstallment
+            decimal KartHesaplari = CollectionPos + SaleTotalCreditCard + SaleTotalInstallment + CollectionInstallment
                 + GelenEFT + GelenHavale - (BuyingTotalCreditCard + BuyingTotalInstallment + PaymentCrediCard + PaymentInstallment
                 + GidenEFT + GidenHavale);
 
@@ -233,6 +232,7 @@ namespace IxnoVio.AllReports
             // This is read at print time, so each print shows the current UserInfo.CompanyName.
             lblCompany.Text = UserInfo.CompanyName;
         }
+
 
         protected override void Dispose(bool disposing)
         {
