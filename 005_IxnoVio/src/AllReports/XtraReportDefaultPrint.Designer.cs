@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using LanveRo;
 
 namespace IxnoVio.AllReports
@@ -110,11 +111,14 @@ namespace IxnoVio.AllReports
             if (cu != null)
             {
                 lblAdSoyad.Text = cu.CustomerName + " " + cu.SurName;
-                lblAdres.Text = cu.ListAddress[0].Address;
-                lblTelefon.Text = cu.ListAddress[0].Tel;
-                lblVergiNo.Text = cu.ListAddress[0].TaxNumber;
-                lblVergiDairesi.Text = cu.ListAddress[0].TaxOffice;
-                lblTckn.Text = cu.ListAddress[0].TcNo;
+                if (cu.ListAddress != null && cu.ListAddress.Any())
+                {
+                    lblAdres.Text = cu.ListAddress[0].Address;
+                    lblTelefon.Text = cu.ListAddress[0].Tel;
+                    lblVergiNo.Text = cu.ListAddress[0].TaxNumber;
+                    lblVergiDairesi.Text = cu.ListAddress[0].TaxOffice;
+                    lblTckn.Text = cu.ListAddress[0].TcNo;
+                }
 
                 try
                 {
@@ -373,7 +377,7 @@ namespace IxnoVio.AllReports
             // 
             // xrTableCell16
             // 
-            xrTableCell16.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] { new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[Discount1]") });
+            xrTableCell16.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] { new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[Discount2]") });
             xrTableCell16.Name = "xrTableCell16";
             xrTableCell16.Weight = 0.6108472953704314D;
             // 
