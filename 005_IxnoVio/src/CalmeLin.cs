@@ -56,11 +56,10 @@ namespace IxnoVio
 
             set
             {
+                double number = GetNumericText();
                 cultureInfo = value;
-                // Re-reads the value with the current text and rewrites it in the new culture; the
-                // old culture's symbol is not stripped first, so the parse can fail and yield
-                // zero.
-                SetNumericText(GetNumericText());
+                // Reads the value under the old culture and rewrites it in the new culture.
+                SetNumericText(number);
             }
         }
 
