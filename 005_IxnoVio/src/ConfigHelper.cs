@@ -1,10 +1,14 @@
 using LanveRo;
 using System;
+using System.Runtime.InteropServices;
 
 namespace IxnoVio
 {
     public static class ConfigHelper
     {
+        [DllImport("winspool.drv", CharSet = CharSet.Auto, SetLastError = true)]
+        private static extern bool SetDefaultPrinter(string Name);
+
         public static string GetDefaultPrinterName()
         {
             try
@@ -23,10 +27,10 @@ namespace IxnoVio
             try
             {
                 System.Drawing.Printing.PrinterSettings prnt = new System.Drawing.Printing.PrinterSettings();
-                // Only the local PrinterSettings instance gets this name; the system default
-                // printer is left unchanged, and true means only that no exception was thrown.
+                // The local PrinterSettings instance gets this name and the system default
+                // printer is set through the spooler; true means the spooler accepted it.
                 prnt.PrinterName = printerName;
-                return true;
+                return SetDefaultPrinter(printerName);
             }
             catch { return false; }
 
