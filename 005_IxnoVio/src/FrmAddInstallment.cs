@@ -72,7 +72,7 @@ namespace IxnoVio
             DataTable dt = gridControlAddInstallment.DataSource as DataTable;
 
             int indexRow = gridViewAddInstallment.FocusedRowHandle;
-            double totalCost = txtTotal.Text.ToDouble() - txtDownPayment.Text.ToDouble();// maliyet - peşinat
+            double totalCost = txtTotal.GetNumericText() - txtDownPayment.GetNumericText();// maliyet - peşinat
             double installmentCount = spinEditInstallmentNumber.EditValue.ToInt32();    //taksit sayısı 
 
             double beforeCost = 0;  // önceki taksitlerdeki toplam maliyet
@@ -336,7 +336,7 @@ namespace IxnoVio
                                 double remain = dt.Rows[i]["Remaining"].ToDouble();
                                 // If an instalment's Remaining is smaller than its share, only
                                 // that Remaining is applied, and what is left of t is split again
-                                // by c - 1. For example, t = 300, c = 3 and a first Remaining of
+                                // over the instalments still to come. For example, t = 300, c = 3 and a first Remaining of
                                 // 40 gives 260 / 2 = 130 per instalment after that.
                                 if (remain >= totalPerInstallments)
                                 {
@@ -346,6 +346,7 @@ namespace IxnoVio
                                         debt += totalPerInstallments;
                                     else
                                         receivable += totalPerInstallments;
+                                    t -= totalPerInstallments;
 
                                     desc = $" { desc } { totalPerInstallments.ToString("N2")} TL düşüş yapıldı.";
                                 }
@@ -356,7 +357,7 @@ namespace IxnoVio
                                     else
                                         receivable += remain;
                                     t -= remain;
-                                    totalPerInstallments = t / (c - 1);
+                                    totalPerInstallments = t / (c - i - 1);
 
                                     desc = $" { desc } { remain.ToString("N2")} TL düşüş yapıldı.";
                                 }
