@@ -69,9 +69,9 @@ namespace IxnoVio
             // Clearing first stops each reload from stacking another summary item, and it also
             // drops the Sum item the designer put on this column.
             gridViewBankTransReport.Columns["Balance"].Summary.Clear();
-            // The footer shows only the size of the balance: money in 100 and out 250 give -150,
-            // which is shown as 150.
-            gridViewBankTransReport.Columns["Balance"].Summary.Add(DevExpress.Data.SummaryItemType.Custom, "Balance", "Bakiye: " + CommerceHelper.FormatC2(Math.Abs(balance), 7, "2"));
+            // The footer shows the signed balance: money in 100 and out 250 give -150,
+            // which is shown as -150.
+            gridViewBankTransReport.Columns["Balance"].Summary.Add(DevExpress.Data.SummaryItemType.Custom, "Balance", "Bakiye: " + CommerceHelper.FormatC2(balance, 7, "2"));
             gridViewBankTransReport.UpdateSummary();
 
             gridViewBankTransReport.BestFitColumns();
