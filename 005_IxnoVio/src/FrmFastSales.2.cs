@@ -437,7 +437,8 @@ namespace IxnoVio
                 var result = (from u in ECurrency.GetCurrencies()
                               where u.CurrencyName == doviz
                               select u).FirstOrDefault();
-                gridViewFastSales.SetFocusedRowCellValue(gridColumnCurrency, result.SalesPrice);
+                if (result != null)
+                    gridViewFastSales.SetFocusedRowCellValue(gridColumnCurrency, result.SalesPrice);
                 gridViewFastSales.SetFocusedRowCellValue(gridColumnIsPriceChanged, true);
                 RowCalculate(true);
         }
