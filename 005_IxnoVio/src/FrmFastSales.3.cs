@@ -957,7 +957,7 @@ namespace IxnoVio
                 DiscountAmount = eCommerce.CashDiscount,
                 BillingInformation = billingInformation,
                 OrderCode = CommerceHelper.UnixDate(Extensions.ToDateTime(eCommerce.TransactionDate)),
-                OrderDate = Extensions.ToDateTime(eCommerce.TransactionDate).ToString("yyyy-MM-dd hh:mm"),
+                OrderDate = Extensions.ToDateTime(eCommerce.TransactionDate).ToString("yyyy-MM-dd HH:mm"),
                 SerialNo = UserInfo.SeriNo,
                 Products = productList,
                 PaymentType = eCommerce.PaymentEntityID == (int)EnumEntity.Pos ? EnumHelper.ToDescriptionString(EntityPaymentType.Kredi) : EnumHelper.ToDescriptionString(EntityPaymentType.Nakit),
