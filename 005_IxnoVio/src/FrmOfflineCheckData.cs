@@ -198,7 +198,7 @@ namespace IxnoVio
 
                     var fResponse = BussinessManager.SetCustomer(customer);
                     // A customer that gets no positive ID back keeps its negative ID everywhere
-                    // and is not added to aktarilmayan. Its commerces and accounts are still read
+                    // and is added to aktarilmayan. Its commerces and accounts are still read
                     // below with that negative ID.
                     if (fResponse.CustomerID > 0)
                     {
@@ -217,6 +217,8 @@ namespace IxnoVio
                         manager.RunCommand("update CustomerDeposit set CustomerID=" + result + " where CustomerID=" + customer.CustomerID + "");
                         manager.RunCommand("update CustomerInventoryPrice set CustomerID=" + result + " where CustomerID=" + customer.CustomerID + "");
                     }
+                    else
+                        aktarilmayan++;
 
                 }
             }
@@ -445,6 +447,12 @@ namespace IxnoVio
         /// </summary>
         private void backgroundWorkerSendData_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MyMessageBox.MyMboxError(e.Error.Message);
+                loadGrid();
+                return;
+            }
             if (aktarilmayan > 0)
             {
                 MyMessageBox.MyMboxError(aktarilmayan.ToString() + " Adet kayıt aktarılmadı");
