@@ -210,9 +210,9 @@ namespace IxnoVio
             if (txtTransTotal.Text.Trim() == "")
                 return;
 
-            double transactionTotal = txtTransTotal.Text.ToDouble();
-            double cekilecekTutar = txtCekilecekTutar.Text.ToDouble();
-            double downPayment = txtDownPayment.Text.ToDouble();
+            double transactionTotal = txtTransTotal.Text.Split(' ')[0].ToDouble();
+            double cekilecekTutar = txtCekilecekTutar.GetNumericText();
+            double downPayment = txtDownPayment.GetNumericText();
             // The remaining balance is total minus drawn minus down payment. For example, 1000 -
             // 600 - 300 gives 100.
             double runningResidueAmount = transactionTotal - cekilecekTutar - downPayment;
