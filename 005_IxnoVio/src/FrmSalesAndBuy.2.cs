@@ -93,7 +93,7 @@ namespace IxnoVio
 
         private void PnlCustomer_CustomerChanged(ECustomer eCustomer)
         {
-            if (CompanyInformation.CompanyInfo.IsEInvoice.ToBoolean() && eCustomer != null)
+            if (CompanyInformation.CompanyInfo.IsEInvoice.ToBoolean() && eCustomer != null && !backgroundWorkerCustomerControl.IsBusy)
             {
                 // The customer check runs only for e-invoice companies and only when a customer is
                 // actually selected. RunWorkerAsync throws if the worker is still busy.
@@ -197,15 +197,17 @@ namespace IxnoVio
         private void btnSettings_Click(object sender, EventArgs e)
         {
             var tempFrm = new FrmSettings() { StartPosition = FormStartPosition.CenterScreen };
+            var previousSalePriceType = _defaltSettings != null ? _defaltSettings.SalePriceType : "";
             tempFrm.ShowDialog();
+            _defaltSettings = EDefaultSettings.GetDefaultSettings(UserInfo.BranchID, UserInfo.UserID);
 
 
             if (
-                  (_defaltSettings != null
+                  previousSalePriceType
+
+                  != (_defaltSettings != null
                   ? _defaltSettings.SalePriceType
                   : "")
-
-                  != _defaltSettings.SalePriceType
                   )
             {
                 for (int i = 0; i < gridViewSalesAndBuy.RowCount; i++)
