@@ -52,7 +52,7 @@ namespace IxnoVio
                     commerceDocument.CompanyID = UserInfo.CompanyID;
                     commerceDocument.DocumentDate = dateTransactionDate.ToDateTime();
                     commerceDocument.DocumentTime = DateTime.Now.ToShortTimeString();
-                    commerceDocument.DocumentEntityID = defaultSettings.DocumentTypeEntityID.ToInt32() == 0 ? EnumEntity.EFatura.ToInt32() : EnumEntity.EAR.ToInt32();
+                    commerceDocument.DocumentEntityID = defaultSettings.DocumentTypeEntityID.ToInt32() == EnumEntity.EFatura.ToInt32() ? EnumEntity.EFatura.ToInt32() : EnumEntity.EAR.ToInt32();
 
                     // A transfer overrides the document type chosen above.
                     if (paymentEntity == EnumEntity.InventoryTransfer)
