@@ -264,9 +264,10 @@ namespace IxnoVio
             // stock-control setting is not disabled.
             if (_CommerceID == 0 && !(_defaltSettings.InventoryControlEntityID.ToInt32() == EnumEntity.AsDisabled.ToInt32()))
             {
-                // inventoryUnit is dereferenced here, so a null unit throws on this path even
-                // though a null unit is handled below.
-                liveStock = GetInventoryLiveStock(tempInventory.InventoryID, inventoryUnit.UnitID);
+                // With no unit given, the item's first unit is used for the stock lookup, as for
+                // the row below.
+                int stockUnitID = inventoryUnit != null ? inventoryUnit.UnitID : (tempInventory.ListInventoryUnit.Count > 0 ? tempInventory.ListInventoryUnit[0].UnitID : 0);
+                liveStock = GetInventoryLiveStock(tempInventory.InventoryID, stockUnitID);
                 // Force mode blocks a sale of an item at or below zero stock. Plain control mode
                 // only asks for confirmation.
                 if (_defaltSettings.InventoryControlEntityID.ToInt32() == EnumEntity.InventoryControlToForceSale.ToInt32()
@@ -283,7 +284,7 @@ namespace IxnoVio
                 if (_defaltSettings.InventoryControlEntityID.ToInt32() == EnumEntity.InventoryControl.ToInt32()
                     && _commerceTransactions == EnumCommerceTransactions.SalesReceipt)
                 {
-                    liveStock = GetInventoryLiveStock(tempInventory.InventoryID, inventoryUnit.UnitID);
+                    liveStock = GetInventoryLiveStock(tempInventory.InventoryID, stockUnitID);
                     if (liveStock.ToInt32() <= 0)
                         if (!(DialogResult.Yes == MyMessageBox.MyMboxQuestions(tempInventory.ProductName +
                                                                                " adlı stoğunuz depoda bulunmuyor yinede satış yapmak istiyor musunuz?"))) return;
@@ -564,10 +565,8 @@ namespace IxnoVio
                 // selected currency before rounding.
                 KDVTotal = CurrencyHelper.GetConvertedCurrency(pnlCustomer.SelectedCurrencyID, currencyTypeEntityID, _commerceTransactions, KDVTotal.ToDouble());
                 subTotal = CurrencyHelper.GetConvertedCurrency(pnlCustomer.SelectedCurrencyID, currencyTypeEntityID, _commerceTransactions, subTotal.ToDouble());
-                // The total is converted again from the already converted subTotal + KDVTotal. It
-                // is not simply their sum, unless conversion between equal currencies leaves the
-                // value unchanged.
-                double total = CurrencyHelper.GetConvertedCurrency(pnlCustomer.SelectedCurrencyID, currencyTypeEntityID, _commerceTransactions, (subTotal + KDVTotal).ToDouble());
+                // The total is the sum of the already converted subTotal and KDVTotal.
+                double total = (subTotal + KDVTotal).ToDouble();
                 // All stored totals are rounded to UserInfo.SalesPrice decimal places.
                 gridViewSalesAndBuy.SetFocusedRowCellValue(gridColumnKDVTotal,
                     Math.Round(KDVTotal, UserInfo.SalesPrice.ToInt32()));
