@@ -385,9 +385,10 @@ namespace IxnoVio
 			if (barkod.Trim().Length == 0)
 				return;
 
-			// With |, all three StartsWith calls are evaluated. Any of these prefixes is treated
-			// as a weighed barcode, and other barcodes go to the plain lookup below.
-			if (barkod.StartsWith("27") | barkod.StartsWith("28") | barkod.StartsWith("21"))
+			// With |, all three StartsWith calls are evaluated. A barcode of at least 13 characters
+			// with any of these prefixes is treated as a weighed barcode, and other barcodes go to
+			// the plain lookup below.
+			if (barkod.Length >= 13 && (barkod.StartsWith("27") | barkod.StartsWith("28") | barkod.StartsWith("21")))
 			{
 				if (barkod.StartsWith("28") || barkod.StartsWith("21"))
 				{
@@ -399,7 +400,7 @@ namespace IxnoVio
 						Model.EInventory product = Model.EInventory.GetInventory(invUnit.InventoryID);
 						// Characters 7 to 12 are the quantity scaled by 10000. For example,
 						// "001500" gives 1500 / 10000 = 0.15. A barcode shorter than 13 characters
-						// makes Substring throw.
+						// does not reach this branch.
 						string amount = ((txtBarcode.Text.Substring(7, 6).ToDouble()) / 10000).ToString();
 						AddInventoryToList(product, invUnit, amount);
 					}
