@@ -128,8 +128,8 @@ namespace IxnoVio
                     // dropped.
                     TimeSpan time = TimeSpan.FromMinutes(dt.Rows[i]["RemainingTime"].ToDouble());
 
-                    string remaining = string.Format("{0:D2} Saat {1:D2} Dakika", time.Hours, time.Minutes);
-                    if (time.Hours < 1)
+                    string remaining = string.Format("{0:D2} Saat {1:D2} Dakika", (int)time.TotalHours, time.Minutes);
+                    if (time.TotalHours < 1)
                         remaining = string.Format("{0:D2} Dakika", time.Minutes);
 
                     dt.Rows[i]["Remaining"] = remaining;
