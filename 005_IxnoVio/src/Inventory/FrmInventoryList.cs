@@ -112,7 +112,7 @@ namespace IxnoVio.Inventory
             dtProduct.Columns.Add("DiscountedPrice", typeof(string));
             String priceType = "";
             if (defaltSettings == null)
-                priceType = colPrice.Name;
+                priceType = "Price1";
             else
                 priceType = defaltSettings.SalePriceType;
 
@@ -126,8 +126,7 @@ namespace IxnoVio.Inventory
                 String Mark = gridViewInventory.GetRowCellValue(rowHandle[i], colMarkName).ToString();
                 double discount = Extensions.ToDouble(gridViewInventory.GetRowCellValue(rowHandle[i], colDiscount1));
                 // "Price1" reads colPrice and "Price2" reads colPrice1. Every other value reads
-                // colPrice2 (Price3), and that includes colPrice.Name, which is used when no
-                // defaults exist.
+                // colPrice2 (Price3). "Price1" is used when no defaults exist.
                 SalesPrice = priceType.Equals("Price1") ? Extensions.ToFormatMoney(gridViewInventory.GetRowCellValue(rowHandle[i], colPrice))
                     : priceType.Equals("Price2") ? Extensions.ToFormatMoney(gridViewInventory.GetRowCellValue(rowHandle[i], colPrice1))
                     : Extensions.ToFormatMoney(gridViewInventory.GetRowCellValue(rowHandle[i], colPrice2));
@@ -265,6 +264,8 @@ namespace IxnoVio.Inventory
 
         private void barButtonItemActive_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            if (!UserAuthorityHelper.CheckAuthWithMessage(UserAuthorityEntity.StokKartDuzenle))
+                return;
             var dataRow = gridViewInventory.GetFocusedDataRow();
             // The guard checks the focused row, but the loop acts on the checked rows.
             if (dataRow == null)
@@ -460,11 +461,11 @@ namespace IxnoVio.Inventory
                     string productName = dt.Rows[i]["ProductName"].ToString();
                     string code = dt.Rows[i]["InventoryCode"].ToString();
                     string price = dt.Rows[i]["Price"].ToString().ToFormatMoney().Replace("₺", "").Replace("TL", "");
-                    // Under a culture whose decimal separator is not ".", that separator is
-                    // swapped for the group separator. With "," as decimal and "." as group, 12,50
-                    // becomes 12.50.
+                    // Under a culture whose decimal separator is not ".", the group separators are
+                    // removed and that separator becomes ".". With "," as decimal and "." as
+                    // group, 1.012,50 becomes 1012.50.
                     price = decimalSeprator == "." ? price.ToString()
-                        : price.ToString().Replace(decimalSeprator, groupSeprator);
+                        : price.ToString().Replace(groupSeprator, "").Replace(decimalSeprator, ".");
                     // Names shorter than 20 characters are padded to 21, so the Substring(0, 19)
                     // calls below cannot throw. For example, a 5-character name gets 16 spaces. A
                     // name of 20 or more characters is left as is and is still long enough.
