@@ -521,9 +521,9 @@ namespace IxnoVio
         public static SearchLookUpEdit FillLookUpCustomer(SearchLookUpEdit searchLookUpEdit)
         {
             var eCustomer = ECustomer.GetCustomer().Where(u => !u.IsDeleted && !u.IsBlocked.ToBoolean()).ToList();
-            // Address, phone and tax fields come from the first address entry. The ?. only guards
-            // against a null ListAddress. An empty address list still throws an exception on [0].
-            var customer = eCustomer.Select(c => new { ID = c.CustomerID, Cari = c.CustomerName + " " + c.SurName, c.CustomerCode, Adress = c.ListAddress?[0].Address, Tel = c.ListAddress?[0].Tel, VergiNo = c.ListAddress?[0].TaxNumber, VergiDairesi = c.ListAddress?[0].TaxOffice });
+            // Address, phone and tax fields come from the first address entry. A null or empty
+            // ListAddress leaves these fields null.
+            var customer = eCustomer.Select(c => new { ID = c.CustomerID, Cari = c.CustomerName + " " + c.SurName, c.CustomerCode, Adress = c.ListAddress?.FirstOrDefault()?.Address, Tel = c.ListAddress?.FirstOrDefault()?.Tel, VergiNo = c.ListAddress?.FirstOrDefault()?.TaxNumber, VergiDairesi = c.ListAddress?.FirstOrDefault()?.TaxOffice });
             // Columns are not cleared or defined here, so the view shows the anonymous type's
             // properties unless columns were configured elsewhere.
             searchLookUpEdit.Properties.DataSource = customer.ToList();
@@ -637,9 +637,8 @@ namespace IxnoVio
                         select new { bankPosAccount.PosAccountID, pos.BankPosName, bank.BankName, banAccount.BankAccountName, bankPosAccount.ExpenceCash, bankPosAccount.ExpensePercent, bankPosAccount.Detail, bankPosAccount.PaymentDay });
             lookUpEdit.Properties.DataSource = list;
             lookUpEdit.Properties.DisplayMember = "BankPosName";
-            // ValueMember is PosID, but the projected rows have no PosID property. Every row here
-            // shares the same _posID.
-            lookUpEdit.Properties.ValueMember = "PosID";
+            // ValueMember is PosAccountID, since every row here shares the same _posID.
+            lookUpEdit.Properties.ValueMember = "PosAccountID";
             ClearLookUpEditsColumns(lookUpEdit);
             lookUpEdit.Properties.Columns.Add(new LookUpColumnInfo(lookUpEdit.Properties.DisplayMember));
             lookUpEdit.Properties.Columns.Add(new LookUpColumnInfo("BankName"));
