@@ -93,11 +93,10 @@ namespace IxnoVio
             string datePrint = DateTime.Now.ToString();
             phf.Footer.Content.AddRange(new[] {
                 datePrint, " | www.vendor.example",
-                "Page 1 of " + printingSystem.Pages.Count.ToString()
+                "Page [Page #] of [Pages #]"
             });
-            // The document is built a second time so the footer can read the real page count; the
-            // count used in the footer is taken from the first build, before the header and footer
-            // were added.
+            // The document is built a second time so the header and footer are included; the page
+            // number and total are filled in for each printed page.
             link.CreateDocument();
             printingSystem.Document.AutoFitToPagesWidth = 1;
             link.ShowRibbonPreview(gridPrint.LookAndFeel);
@@ -409,8 +408,8 @@ namespace IxnoVio
             sb.ButtonStyle = BorderStyles.Simple;
 
             // Save buttons are matched by a name containing "btnSave"; the others need an exact
-            // name or caption. When none match, kind stays empty and the path points at the images
-            // folder itself, which Image.FromFile cannot load.
+            // name or caption. When none match, kind stays empty and the button keeps its current
+            // image.
             if (sb.Name.Contains("btnSave"))
                 kind = "save32.png";
             if (sb.Name == "btnClear")
@@ -427,7 +426,8 @@ namespace IxnoVio
                 kind = "update32.png";
 
             filePath = Path.Combine(imagePath, kind);
-            sb.Image = sb.Image = Image.FromFile(filePath);
+            if (kind != "")
+                sb.Image = sb.Image = Image.FromFile(filePath);
             return sb;
         }
 
@@ -807,11 +807,15 @@ namespace IxnoVio
 
         public static GridView ClearGridView(GridView gridView)
         {
-            gridView.SelectAll();
-            gridView.DeleteSelectedRows();
-            // Repeats until no rows remain, since one pass may not delete every row; a view whose
-            // rows can never be deleted would recurse without end.
-            if (gridView.RowCount > 0) ClearGridView(gridView);
+            int rowCount;
+            // Repeats until no rows remain, since one pass may not delete every row; it stops when
+            // a pass deletes nothing, so rows that cannot be deleted are left in place.
+            do
+            {
+                rowCount = gridView.RowCount;
+                gridView.SelectAll();
+                gridView.DeleteSelectedRows();
+            } while (gridView.RowCount > 0 && gridView.RowCount < rowCount);
             return gridView;
         }
 
