@@ -42,6 +42,16 @@ namespace IxnoVio
             // This opens its own connection, separate from any connection a caller may hold.
             using (LanveRo.SQLiteDataManager db = new LanveRo.SQLiteDataManager())
             {
+                return GetAutoIDOn(db, tableName, columnName);
+            }
+        }
+
+        /// <summary>
+        /// Works on the given connection, so rows inserted earlier in its open transaction count.
+        /// </summary>
+        private int GetAutoIDOn(LanveRo.SQLiteDataManager db, string tableName, string columnName)
+        {
+            {
                 // With no column given, it defaults to the table name plus "ID", as in "Commerce"
                 // becoming "CommerceID". Pass the column explicitly where the key is named
                 // differently, as with DocumentID.
@@ -167,7 +177,7 @@ namespace IxnoVio
         /// </summary>
         private int AddCommerceDetail(LanveRo.SQLiteDataManager db, Model.ECommerceDetail eCommerceDetail)
         {
-            int detID = GetAutoID("CommerceDetail", "CommerceDetailID");
+            int detID = GetAutoIDOn(db, "CommerceDetail", "CommerceDetailID");
             db.DataCommand.Parameters.Add("@CommerceDetailID", DbType.Int32).Value = detID;
             db.DataCommand.Parameters.Add("@CommerceID", DbType.Int32).Value = eCommerceDetail.CommerceID;
             db.DataCommand.Parameters.Add("@InventoryID", DbType.Int32).Value = eCommerceDetail.InventoryID;
@@ -206,7 +216,7 @@ namespace IxnoVio
                 customerAccount.BankTransactionID = AddBankTrans(db, customerAccount.BankTransaction);
                 if (customerAccount.BankTransactionID == -1) return -1;
             }
-            int cuserAccountID = GetAutoID("CustomerAccount", "CustomerAccountID");
+            int cuserAccountID = GetAutoIDOn(db, "CustomerAccount", "CustomerAccountID");
             db.DataCommand.Parameters.Add("@CustomerAccountID", DbType.Int32).Value = cuserAccountID;
             // Nullable fields are written as NULL, not as zero or the minimum date.
             // GetListCommerce relies on this to restore them as null.
@@ -240,7 +250,7 @@ namespace IxnoVio
         /// </summary>
         private int AddBankTrans(LanveRo.SQLiteDataManager db, Model.EBankTransaction bankTransaction)
         {
-            int bnkID = GetAutoID("BankTransaction", "BankTransactionID");
+            int bnkID = GetAutoIDOn(db, "BankTransaction", "BankTransactionID");
             db.DataCommand.Parameters.Add("@BankTransactionID", DbType.Int32).Value = bnkID;
             db.DataCommand.Parameters.Add("@CustomerID", DbType.Int32).Value = bankTransaction.CustomerID == null ? DBNull.Value : (object)bankTransaction.CustomerID;
             db.DataCommand.Parameters.Add("@BankAccountID", DbType.Int32).Value = bankTransaction.BankAccountID == null ? DBNull.Value : (object)bankTransaction.BankAccountID;
@@ -270,7 +280,7 @@ namespace IxnoVio
         {
             // The key column here is DocumentID, not CommerceDocumentID, so the column name must
             // be passed explicitly.
-            int autoID = GetAutoID("CommerceDocument", "DocumentID");
+            int autoID = GetAutoIDOn(db, "CommerceDocument", "DocumentID");
             string sql = @"Insert Into CommerceDocument(DocumentID,CompanyID, DocumentEntityID, Seri, DocumentNo, DocumentDate, ActualDeliveryDate, Description, CommerceID, CustomerAccountID, BillTotal, UserID, BranchID)
                             Values(@DocumentID,@CompanyID, @DocumentEntityID, @Seri, @DocumentNo, @DocumentDate, @ActualDeliveryDate, @Description, @CommerceID, @CustomerAccountID, @BillTotal, @UserID, @BranchID)";
             db.DataCommand.Parameters.Add("@DocumentID", DbType.Int32).Value = autoID;
@@ -485,7 +495,7 @@ namespace IxnoVio
                         BankTransactionID = dr["BankTransactionID"].ToInt32(),
                         ExpenceAndIncomeID = dr["ExpenceAndIncomeID"] == DBNull.Value ? (int?)null : dr["ExpenceAndIncomeID"].ToInt32(),
                         CustomerID = dr["CustomerID"] == DBNull.Value ? (int?)null : dr["CustomerID"].ToInt32(),
-                        BankAccountID = dr["BankAccountID"].ToInt32(),
+                        BankAccountID = dr["BankAccountID"] == DBNull.Value ? (int?)null : dr["BankAccountID"].ToInt32(),
                         CreditCardID = dr["CreditCardID"] == DBNull.Value ? (int?)null : dr["CreditCardID"].ToInt32(),
                         Total = dr["Total"].ToDouble(),
                         Currency = dr["Currency"].ToDouble(),
