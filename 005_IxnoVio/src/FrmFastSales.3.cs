@@ -103,9 +103,9 @@ namespace IxnoVio
             if (txtBarcodeName.Trim().Length == 0)
                 return;
 
-            // Prefixes 21, 27 and 28 mark weighed-item barcodes and go through the scale parsing.
-            // Any other code is looked up as a normal unit barcode.
-            if (txtBarcodeName.StartsWith("27") || txtBarcodeName.StartsWith("28") || txtBarcodeName.StartsWith("21"))
+            // Prefixes 21, 27 and 28 mark weighed-item barcodes of 13 characters and go through the
+            // scale parsing. Any other code is looked up as a normal unit barcode.
+            if (txtBarcodeName.Length >= 13 && (txtBarcodeName.StartsWith("27") || txtBarcodeName.StartsWith("28") || txtBarcodeName.StartsWith("21")))
             {
                 KontrolByBarkod282127(txtBarcodeName);
             }
@@ -197,7 +197,7 @@ namespace IxnoVio
             // Scale barcode layout: the first 7 characters are the unit barcode and the next 6 are
             // the weight in ten-thousandths. For "2812345001250x" that gives barcode "2812345" and
             // 125 / 10000... read as 001250 / 10000 = 0.125. Barcodes shorter than 13 characters
-            // throw.
+            // do not reach this method.
             var tempBarkod = barkod.Substring(0, 7);
             var tempMiktar = barkod.Substring(7, 6);
 
