@@ -98,6 +98,12 @@ namespace Tests
             Assert.Equal(-2, Repository.GetLiveStock(new ELiveStockRequest { CompanyID = f.CompanyID, InventoryID = apple.InventoryID }).Single().StockState);
             Assert.Equal(-3, Repository.GetLiveStock(new ELiveStockRequest { CompanyID = f.CompanyID, InventoryID = pear.InventoryID }).Single().StockState);
             Assert.Contains(156d, Repository.GetSafe(f.CompanyID, 0, 0, 7, DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().Select(r => r["Total"].ToDouble()));
+
+            // A plain barcode that starts as a scale's does (21, 27, 28) but is shorter than a scale label is looked up as it is.
+            f.Inventory("2834", 5, 10);
+            using (var form = Till("2834"))
+                Assert.Equal("2834", Field<GridView>(form, "gridViewFastSales").GetRowCellValue(0, "Barcode"));
+            Assert.Null(shown);
         }
 
         [Fact]

@@ -164,12 +164,16 @@ namespace Tests
         public void PurchaseReturn_PricesItsLineAtThePurchasePrice()
         {
             f.Inventory("Kiraz", 30, 50);
+            f.Inventory("2140", 4, 6);
             LoadCaches();
             using (var form = new FrmSalesAndBuy(EnumCommerceTransactions.ReturnBuy, 0))
             {
                 form.Show();
                 Enter(Field<TextEdit>(form, "txtBarcode"), "Kiraz");
                 Assert.Equal(30, Field<GridView>(form, "gridViewSalesAndBuy").GetRowCellValue(0, "UnitPrice").ToDouble());
+                // A plain barcode that starts as a scale label does (21, 27, 28) but is shorter is looked up as it is.
+                Enter(Field<TextEdit>(form, "txtBarcode"), "2140");
+                Assert.Equal(4, Field<GridView>(form, "gridViewSalesAndBuy").GetRowCellValue(1, "UnitPrice").ToDouble());
             }
         }
     }
