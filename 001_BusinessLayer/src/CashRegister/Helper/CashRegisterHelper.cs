@@ -28,8 +28,8 @@ namespace BusinessLayer.CashRegister.Helper
         {
             RestClient _client = new RestClient(url);
             string payload = Newtonsoft.Json.JsonConvert.SerializeObject(model);
-            // The model is already a JSON string, so AddJsonBody serializes a string and the body
-            // becomes a quoted JSON string.
+            // The model is serialized here; AddJsonBody sends a string as it is, so the body is the
+            // JSON object.
             var request = new RestRequest("", Method.POST) { RequestFormat = DataFormat.Json }.AddJsonBody(payload);
             // Data is the default value when the request or parsing fails; no exception reaches
             // the caller.
