@@ -101,7 +101,7 @@ namespace Tests
                 Send(() => pos.IsAddedServer);
                 lookUpPos.EditValue = pos.PosID;
                 Get<LookUpEdit>(form, "lookUpBankAccount").EditValue = bank.BankAccountID;
-                Get<CalmeLin>(form, "txtExpenceCash").SetNumericText(1);
+                Get<CurrencyTextEdit>(form, "txtExpenceCash").SetNumericText(1);
                 Get<SpinEdit>(form, "spinExpensePercent").EditValue = 2m;
                 Assert.Contains("İşlem Başarılı", Save(form));
             }
@@ -113,7 +113,7 @@ namespace Tests
             using (var form = new FrmCustomerPosCollection(customer.CustomerID, 0))
             {
                 Get<LookUpEdit>(form, "lookUpPos").EditValue = posAccount.PosAccountID;
-                Get<CalmeLin>(form, "txtTotal").SetNumericText(500);
+                Get<CurrencyTextEdit>(form, "txtTotal").SetNumericText(500);
                 Assert.Contains("İşlem Başarılı", Save(form));
             }
             var bt = Transaction(bank.BankAccountID);
@@ -122,7 +122,7 @@ namespace Tests
 
             using (var form = new FrmCustomerPosCollection(0, bt.BankTransactionID))
             {
-                Get<CalmeLin>(form, "txtTotal").SetNumericText(400);
+                Get<CurrencyTextEdit>(form, "txtTotal").SetNumericText(400);
                 Save(form);
             }
             Assert.Equal(400, Transaction(bank.BankAccountID).Total);
@@ -146,7 +146,7 @@ namespace Tests
             {
                 Get<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID = customer.CustomerID;
                 Get<LookUpEdit>(form, "lookUpBankAccount").EditValue = a.BankAccountID;
-                Get<CalmeLin>(form, "txtTotal").SetNumericText(300);
+                Get<CurrencyTextEdit>(form, "txtTotal").SetNumericText(300);
                 Assert.Contains("İşlem Başarılı", Save(form));
             }
             Assert.Equal((18, 300d), (Transaction(a.BankAccountID).TransactionEntityID, Transaction(a.BankAccountID).MoneyIn));
@@ -156,7 +156,7 @@ namespace Tests
             {
                 Get<LookUpEdit>(form, "lookUpBankAccount").EditValue = b.BankAccountID;
                 Get<RadioGroup>(form, "radioDirection").SelectedIndex = 1;
-                Get<CalmeLin>(form, "txtTotal").SetNumericText(120);
+                Get<CurrencyTextEdit>(form, "txtTotal").SetNumericText(120);
                 Save(form);
             }
             Send(() => EBankTransaction.GetBankTransaction().All(u => u.IsAddedServer));
@@ -166,7 +166,7 @@ namespace Tests
             {
                 Get<LookUpEdit>(form, "lookUpFromBankAccount").EditValue = a.BankAccountID;
                 Get<LookUpEdit>(form, "lookUpToBankAccount").EditValue = b.BankAccountID;
-                Get<CalmeLin>(form, "txtTotal").SetNumericText(250);
+                Get<CurrencyTextEdit>(form, "txtTotal").SetNumericText(250);
                 Save(form);
             }
             Send(() => EBankTransaction.GetBankTransaction().All(u => u.IsAddedServer));
@@ -182,7 +182,7 @@ namespace Tests
             {
                 Get<LookUpEdit>(form, "lookUpBankAccount").EditValue = bank.BankAccountID;
                 Get<TextEdit>(form, "txtName").Text = "Şirket Kartı";
-                Get<CalmeLin>(form, "txtCardLimit").SetNumericText(10000);
+                Get<CurrencyTextEdit>(form, "txtCardLimit").SetNumericText(10000);
                 Assert.Contains("İşlem Başarılı", Save(form));
             }
             var card = EBankCreditCard.GetBankCreditCard().Single(u => u.BankAccountID == bank.BankAccountID);
@@ -192,7 +192,7 @@ namespace Tests
             using (var form = new FrmCreditCardPayment(0, customer.CustomerID, false))
             {
                 Get<LookUpEdit>(form, "lookUpCreditCard").EditValue = card.CreditCardID;
-                Get<CalmeLin>(form, "txtTotal").SetNumericText(200);
+                Get<CurrencyTextEdit>(form, "txtTotal").SetNumericText(200);
                 Assert.Contains("İşlem Başarılı", Save(form));
             }
             var bt = Transaction(bank.BankAccountID);
@@ -217,7 +217,7 @@ namespace Tests
             using (var form = new FrmAddIncomeAndExpence(0, true))
             {
                 Get<LookUpEdit>(form, "lookUpCard").EditValue = card.IncomeAndExpenceCardID;
-                Get<CalmeLin>(form, "txtTotal").SetNumericText(1000);
+                Get<CurrencyTextEdit>(form, "txtTotal").SetNumericText(1000);
                 Get<RadioGroup>(form, "radioPayment").SelectedIndex = 1;
                 Get<LookUpEdit>(form, "lookUpBankAccount").EditValue = bank.BankAccountID;
                 Assert.Contains("İşlem Başarılı", Save(form));

@@ -89,7 +89,7 @@ namespace Tests
                 Get<TextEdit>(form, "txtSurName").Text = "Kaya";
                 Get<TextEdit>(form, "txtGsm").Text = "5321234567";
                 Get<TextEdit>(form, "txtTaxNumber").Text = "1112223334";
-                Get<CalmeLin>(form, "txtLimit").Text = "500";
+                Get<CurrencyTextEdit>(form, "txtLimit").Text = "500";
                 Get<ComboBoxEdit>(form, "comboPriceType").SelectedIndex = 2;
                 Assert.Contains("İşlem Başarılı", Click(form));
             }
@@ -174,7 +174,7 @@ namespace Tests
             {
                 Get<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID = customer.CustomerID;
                 Get<SearchLookUpEdit>(form, "lookUpInventory").EditValue = inventory.InventoryID;
-                Get<CalmeLin>(form, "txtPrice").Text = "8,5";
+                Get<CurrencyTextEdit>(form, "txtPrice").Text = "8,5";
                 Click(form);
                 Assert.Equal(8.5, Repository.GetCustomerPrice(customer.CustomerID, inventory.InventoryID));
 
@@ -196,7 +196,7 @@ namespace Tests
             using (var form = new FrmCustomerCollection(new CustomerAccountDto { IsCommerce = true, Total = commerce.Total, CommerceTransactions = EnumCommerceTransactions.Sales }))
             {
                 Get<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID = customer.CustomerID;
-                Get<CalmeLin>(form, "txtDownPayment").Text = "20";
+                Get<CurrencyTextEdit>(form, "txtDownPayment").Text = "20";
                 Click(form);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
@@ -209,7 +209,7 @@ namespace Tests
             using (var form = new FrmCustomerCollection(new CustomerAccountDto { CommerceTransactions = EnumCommerceTransactions.SalesBill, IsCommerce = false }))
             {
                 Get<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID = customer.CustomerID;
-                Get<CalmeLin>(form, "txtTotal").Text = "100";
+                Get<CurrencyTextEdit>(form, "txtTotal").Text = "100";
                 Assert.Contains("İşlem Başarılı", Click(form));
                 var view = (GridView)Get<GridControl>(form, "gridControlDaily").MainView;
                 Assert.Contains(Enumerable.Range(0, view.RowCount), i => view.GetRowCellValue(i, "Customer").ToString() == "Açık Hesap Yılmaz" && view.GetRowCellValue(i, "Debt").ToDouble() == 100);
@@ -230,7 +230,7 @@ namespace Tests
                 form.Show();
                 Get<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID = customer.CustomerID;
                 Choose(form, "radioGroupTransactionType", "Ödeme");
-                Get<CalmeLin>(form, "txtTotal").Text = "150";
+                Get<CurrencyTextEdit>(form, "txtTotal").Text = "150";
                 Assert.Contains("İşlem Başarılı", Click(form));
             }
             Assert.Equal(safe - 150, Safe());
@@ -250,14 +250,14 @@ namespace Tests
                     () => { Activate(form); Get<SearchLookUpEdit>(form, "lookUpCustomer").ShowPopup(); },
                     () => SendKeys.Send(name),
                     () => SendKeys.Send("{ENTER}"),
-                    () => { Get<CalmeLin>(form, "txtTotal").Focus(); SendKeys.Send("5"); },
+                    () => { Get<CurrencyTextEdit>(form, "txtTotal").Focus(); SendKeys.Send("5"); },
                     () => form.Close() });
                 var timer = new Timer { Interval = 300 };
                 timer.Tick += (s, e) => { if (steps.Count > 0) steps.Dequeue()(); };
                 timer.Start();
                 try { form.ShowDialog(); } finally { timer.Stop(); }
                 Assert.Equal(customer.CustomerID, Get<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID);
-                Assert.StartsWith("5", Get<CalmeLin>(form, "txtTotal").Text);
+                Assert.StartsWith("5", Get<CurrencyTextEdit>(form, "txtTotal").Text);
             }
         }
 
@@ -273,7 +273,7 @@ namespace Tests
                 Get<UcSelectCustomer>(form, "pnlCari").SelectedCustomerID = customer.CustomerID;
                 Choose(form, "radioGroupTransactionType", "Firma Borç");
                 Get<SpinEdit>(form, "spinEditInstallmentNumber").EditValue = 3;
-                Get<CalmeLin>(form, "txtTotal").Text = "1200";
+                Get<CurrencyTextEdit>(form, "txtTotal").Text = "1200";
                 Assert.Contains("İşlem Başarılı", Click(form));
             }
             Assert.Equal(1200, ECustomer.GetCustomer(customer.CustomerID).Balance);
@@ -283,7 +283,7 @@ namespace Tests
                 Get<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID = customer.CustomerID;
                 Get<SimpleButton>(form, "btnQuery").PerformClick();
                 Choose(form, "radioGroupTransactionType", "Taksit Öde");
-                Get<CalmeLin>(form, "txtTotal").Text = "400";
+                Get<CurrencyTextEdit>(form, "txtTotal").Text = "400";
                 Assert.Contains("İşlem Başarılı", Click(form));
             }
             Assert.Equal(800, Repository.GetCustomerBalance(customer.CustomerID));
@@ -299,7 +299,7 @@ namespace Tests
             {
                 Get<UcSelectCustomer>(form, "pnlCustomerOut").SelectedCustomerID = from.CustomerID;
                 Get<UcSelectCustomer>(form, "pnlCustomerIn").SelectedCustomerID = to.CustomerID;
-                Get<CalmeLin>(form, "txtTotal").Text = "50";
+                Get<CurrencyTextEdit>(form, "txtTotal").Text = "50";
                 Assert.Contains("İşlem Başarılı", Click(form));
             }
             Assert.Equal(50, Repository.GetCustomerBalance(from.CustomerID));
@@ -313,7 +313,7 @@ namespace Tests
             using (var form = new FrmTakeAndOver(0, 0, EnumEntity.CustomerFormTransferAccountToCustomer))
             {
                 Get<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID = customer.CustomerID;
-                Get<CalmeLin>(form, "txtTotal").Text = "300";
+                Get<CurrencyTextEdit>(form, "txtTotal").Text = "300";
                 Assert.Contains("İşlem Başarılı", Click(form));
             }
             DataTable Report(bool isTakeAndOver) => Repository.GetCustomerCollectionAndPaymentReport(f.CompanyID, 0, 0, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), false, 0, '0', customer.CustomerID, isTakeAndOver);

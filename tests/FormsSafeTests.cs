@@ -118,7 +118,7 @@ namespace Tests
             using (var form = new FrmBranchMoneyTransfer())
             {
                 form.Show();
-                Find<CalmeLin>(form, "txtTotal").SetNumericText(75);
+                Find<CurrencyTextEdit>(form, "txtTotal").SetNumericText(75);
                 Assert.Contains("İki Farklı Şube ve Tutar Giriniz", DbFixture.Answer(() => Click(form, "btnSave")));
                 Find<LookUpEdit>(form, "lookUpToBranch").EditValue = other;
                 Assert.Contains("İşlem Başarılı", DbFixture.Answer(() => Click(form, "btnSave")));
@@ -169,7 +169,7 @@ namespace Tests
                 form.Show();
                 Find<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID = customer.CustomerID;
                 Find<TextEdit>(form, "txtDocumentNumber").Text = "CK-1";
-                Find<CalmeLin>(form, "txtTotal").SetNumericText(500);
+                Find<CurrencyTextEdit>(form, "txtTotal").SetNumericText(500);
                 Find<DateEdit>(form, "datePromiseDate").DateTime = Today.AddDays(10);
                 Assert.Contains("İşlem Başarılı", DbFixture.Answer(() => Click(form, "btnSave")));
             }
@@ -209,7 +209,7 @@ namespace Tests
                         Find<UcSelectCustomer>(form, "pnlCustomer").SelectedCustomerID = customer.CustomerID;
                         Find<TextEdit>(form, "txtDocumentNumber").Text = "SN-7";
                         Find<LookUpEdit>(form, "lookUpType").EditValue = 141;
-                        Find<CalmeLin>(form, "txtTotal").SetNumericText(200);
+                        Find<CurrencyTextEdit>(form, "txtTotal").SetNumericText(200);
                     }
                     Find<LookUpEdit>(form, "lookUpStatus").EditValue = status;
                     Find<SearchLookUpEdit>(form, "searchLookUpCiroCustomer").EditValue = supplier.CustomerID;

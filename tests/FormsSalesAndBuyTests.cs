@@ -94,7 +94,7 @@ namespace Tests
                 var lines = Field<GridView>(form, "gridViewSalesAndBuy");
                 Assert.Equal(new[] { 2d, 3 }, Enumerable.Range(0, lines.RowCount).Select(i => lines.GetRowCellValue(i, "Amount").ToDouble()));
                 // 2 × 50 + 3 × 10, VAT 20% on top.
-                Assert.Equal(156, Field<CalmeLin>(form, "txtTotal").GetNumericText());
+                Assert.Equal(156, Field<CurrencyTextEdit>(form, "txtTotal").GetNumericText());
 
                 Field<BarButtonItem>(form, "barButtonItemCashTransaction").PerformClick();
                 Assert.Equal(0, lines.RowCount);

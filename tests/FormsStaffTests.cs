@@ -75,7 +75,7 @@ namespace Tests
             var group = EEmployeeGroup.GetEmployeeGroup().Single(u => u.Name == "Şoförler" && u.CompanyID == f.CompanyID);
             Get<TextEdit>(form, "txtName").Text = "Ali";
             Get<TextEdit>(form, "txtSurName").Text = "Demir";
-            Get<CalmeLin>(form, "txtMonthlySalary").SetNumericText(30000);
+            Get<CurrencyTextEdit>(form, "txtMonthlySalary").SetNumericText(30000);
             Get<LookUpEdit>(form, "lookUpBloodGroup").EditValue = 122;
             Assert.Contains("birkaç saniye sonra", Click(form));
             Send(() => group.IsAddedServer);
@@ -115,7 +115,7 @@ namespace Tests
             var employee = Employee("Hasan");
             var entry = new FrmAddEmployeeSalary(0, employee.EmployeeID);
             Get<LookUpEdit>(entry, "lookUpTransType").EditValue = 102;
-            Get<CalmeLin>(entry, "txtTotal").SetNumericText(500);
+            Get<CurrencyTextEdit>(entry, "txtTotal").SetNumericText(500);
             Click(entry);
             var row = Salaries(employee.EmployeeID).Single();
             Assert.Equal(500, row["Debt"].ToDouble());
@@ -125,9 +125,9 @@ namespace Tests
 
             // An edit turns the advance into an earning of 2000: the employee is then owed 2000.
             var edit = new FrmAddEmployeeSalary(row["SalaryID"].ToInt32(), 0);
-            Assert.Equal(500, Get<CalmeLin>(edit, "txtTotal").GetNumericText());
+            Assert.Equal(500, Get<CurrencyTextEdit>(edit, "txtTotal").GetNumericText());
             Get<LookUpEdit>(edit, "lookUpTransType").EditValue = (int)EnumEntity.Hakedis;
-            Get<CalmeLin>(edit, "txtTotal").SetNumericText(2000);
+            Get<CurrencyTextEdit>(edit, "txtTotal").SetNumericText(2000);
             Click(edit);
             row = Salaries(employee.EmployeeID).Single();
             Assert.Equal(2000, row["Receivable"].ToDouble());
@@ -154,7 +154,7 @@ namespace Tests
             Repository.LoadBankAccount(f.Own(new EBankAccount()));
             var entry = new FrmAddEmployeeSalary(0, employee.EmployeeID);
             Get<LookUpEdit>(entry, "lookUpTransType").EditValue = 101;
-            Get<CalmeLin>(entry, "txtTotal").SetNumericText(750);
+            Get<CurrencyTextEdit>(entry, "txtTotal").SetNumericText(750);
             Get<LookUpEdit>(entry, "lookUpBankAccount").EditValue = accountID;
             Click(entry);
             var bt = Repository.GetEmployeeSalary(Salaries(employee.EmployeeID).Single()["SalaryID"].ToInt32()).BankTransaction;

@@ -81,7 +81,7 @@ namespace Tests
         {
             C<LookUpEdit>(form, "lookUpUnit").EditValue = unitID;
             C<TextEdit>(form, "txtBarcode").Text = barcode;
-            C<CalmeLin>(form, "txtCoofficient").SetNumericText(coefficient);
+            C<CurrencyTextEdit>(form, "txtCoofficient").SetNumericText(coefficient);
             Click(form, "btnAddUnit");
         }
 
@@ -103,10 +103,10 @@ namespace Tests
                 form.Show();
                 C<TextEdit>(form, "txtCode").Text = "SU1";
                 C<TextEdit>(form, "txtProductName").Text = "Su 0,5 L";
-                C<CalmeLin>(form, "txtPurchasePrice").SetNumericText(4);
-                C<CalmeLin>(form, "txtPrice1").SetNumericText(7.5);
+                C<CurrencyTextEdit>(form, "txtPurchasePrice").SetNumericText(4);
+                C<CurrencyTextEdit>(form, "txtPrice1").SetNumericText(7.5);
                 C<ComboBoxEdit>(form, "comboKDV").EditValue = "10";
-                C<CalmeLin>(form, "txtAmount").SetNumericText(24);
+                C<CurrencyTextEdit>(form, "txtAmount").SetNumericText(24);
                 AddUnit(form, f.UnitID, barcode, 1);
                 AddUnit(form, box, barcode + "K", 12);
                 Assert.Equal("İşlem Başarılı", Click(form, "btnSave"));
@@ -137,7 +137,7 @@ namespace Tests
             {
                 form.Show();
                 Assert.Equal("Stok Kartı Düzenle", form.Text);
-                C<CalmeLin>(form, "txtPrice1").SetNumericText(50);
+                C<CurrencyTextEdit>(form, "txtPrice1").SetNumericText(50);
                 var units = View(form, "gridControlUnits");
                 Assert.Equal(2, units.RowCount);
                 units.FocusedRowHandle = 0;
@@ -178,7 +178,7 @@ namespace Tests
                 form.Show();
                 C<TextEdit>(form, "txtProductName").Text = "Simit";
                 C<LookUpEdit>(form, "lookUpUnit").EditValue = f.UnitID;
-                C<CalmeLin>(form, "txtPrice").SetNumericText(10);
+                C<CurrencyTextEdit>(form, "txtPrice").SetNumericText(10);
                 Assert.Equal("", Click(form, "btnSave"));
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }

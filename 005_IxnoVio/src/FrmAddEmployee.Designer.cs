@@ -43,9 +43,9 @@ namespace IxnoVio
             this.label9 = new LabelControl();
             this.lookUpDepartment = new LookUpEdit();
             this.label10 = new LabelControl();
-            this.txtMonthlySalary = new CalmeLin();
+            this.txtMonthlySalary = new CurrencyTextEdit();
             this.label11 = new LabelControl();
-            this.txtDailySalary = new CalmeLin();
+            this.txtDailySalary = new CurrencyTextEdit();
             this.label12 = new LabelControl();
             this.dateJobStart = new DateEdit();
             this.label13 = new LabelControl();
@@ -388,9 +388,9 @@ namespace IxnoVio
         private LabelControl label9;
         private LookUpEdit lookUpDepartment;
         private LabelControl label10;
-        private CalmeLin txtMonthlySalary;
+        private CurrencyTextEdit txtMonthlySalary;
         private LabelControl label11;
-        private CalmeLin txtDailySalary;
+        private CurrencyTextEdit txtDailySalary;
         private LabelControl label12;
         private DateEdit dateJobStart;
         private LabelControl label13;

@@ -32,7 +32,7 @@ namespace IxnoVio
             this.label4 = new LabelControl();
             this.spinYear = new SpinEdit();
             this.label5 = new LabelControl();
-            this.txtTotal = new CalmeLin();
+            this.txtTotal = new CurrencyTextEdit();
             this.label6 = new LabelControl();
             this.lookUpBankAccount = new LookUpEdit();
             this.label7 = new LabelControl();
@@ -122,7 +122,7 @@ namespace IxnoVio
         private LabelControl label4;
         private SpinEdit spinYear;
         private LabelControl label5;
-        private CalmeLin txtTotal;
+        private CurrencyTextEdit txtTotal;
         private LabelControl label6;
         private LookUpEdit lookUpBankAccount;
         private LabelControl label7;

@@ -27,9 +27,9 @@ namespace IxnoVio
             labelControl4 = new DevExpress.XtraEditors.LabelControl();
             lookUpCategory = new DevExpress.XtraEditors.LookUpEdit();
             labelPurchasePrice = new DevExpress.XtraEditors.LabelControl();
-            txtPurchasePrice = new IxnoVio.CalmeLin();
+            txtPurchasePrice = new IxnoVio.CurrencyTextEdit();
             labelControl6 = new DevExpress.XtraEditors.LabelControl();
-            txtPrice = new IxnoVio.CalmeLin();
+            txtPrice = new IxnoVio.CurrencyTextEdit();
             labelControl7 = new DevExpress.XtraEditors.LabelControl();
             comboKDV = new DevExpress.XtraEditors.ComboBoxEdit();
             btnSave = new DevExpress.XtraEditors.SimpleButton();
@@ -164,9 +164,9 @@ namespace IxnoVio
         private DevExpress.XtraEditors.LabelControl labelControl4;
         private DevExpress.XtraEditors.LookUpEdit lookUpCategory;
         private DevExpress.XtraEditors.LabelControl labelPurchasePrice;
-        private CalmeLin txtPurchasePrice;
+        private CurrencyTextEdit txtPurchasePrice;
         private DevExpress.XtraEditors.LabelControl labelControl6;
-        private CalmeLin txtPrice;
+        private CurrencyTextEdit txtPrice;
         private DevExpress.XtraEditors.LabelControl labelControl7;
         private DevExpress.XtraEditors.ComboBoxEdit comboKDV;
         private DevExpress.XtraEditors.SimpleButton btnSave;

@@ -23,7 +23,7 @@ namespace IxnoVio
         {
             this.pnlEntry = new PanelControl();
             this.lookUpCard = new LookUpEdit();
-            this.txtTotal = new IxnoVio.CalmeLin();
+            this.txtTotal = new IxnoVio.CurrencyTextEdit();
             this.dateTransactionDate = new DateEdit();
             this.radioPayment = new RadioGroup();
             this.lookUpBankAccount = new LookUpEdit();
@@ -173,7 +173,7 @@ namespace IxnoVio
 
         private PanelControl pnlEntry;
         private LookUpEdit lookUpCard;
-        private CalmeLin txtTotal;
+        private CurrencyTextEdit txtTotal;
         private DateEdit dateTransactionDate;
         private RadioGroup radioPayment;
         private LookUpEdit lookUpBankAccount;

@@ -23,7 +23,7 @@ namespace IxnoVio
         {
             this.lookUpFromBankAccount = new LookUpEdit();
             this.lookUpToBankAccount = new LookUpEdit();
-            this.txtTotal = new IxnoVio.CalmeLin();
+            this.txtTotal = new IxnoVio.CurrencyTextEdit();
             this.dateTransactionDate = new DateEdit();
             this.txtDescription = new MemoEdit();
             this.label1 = new Label();
@@ -86,7 +86,7 @@ namespace IxnoVio
 
         private LookUpEdit lookUpFromBankAccount;
         private LookUpEdit lookUpToBankAccount;
-        private CalmeLin txtTotal;
+        private CurrencyTextEdit txtTotal;
         private DateEdit dateTransactionDate;
         private MemoEdit txtDescription;
         private Label label1;

@@ -25,7 +25,7 @@ namespace IxnoVio
             this.pnlEdit = new PanelControl();
             this.lookUpPos = new LookUpEdit();
             this.lookUpBankAccount = new LookUpEdit();
-            this.txtExpenceCash = new IxnoVio.CalmeLin();
+            this.txtExpenceCash = new IxnoVio.CurrencyTextEdit();
             this.spinExpensePercent = new SpinEdit();
             this.spinPaymentDay = new SpinEdit();
             this.txtDetail = new MemoEdit();
@@ -143,7 +143,7 @@ namespace IxnoVio
         private PanelControl pnlEdit;
         private LookUpEdit lookUpPos;
         private LookUpEdit lookUpBankAccount;
-        private CalmeLin txtExpenceCash;
+        private CurrencyTextEdit txtExpenceCash;
         private SpinEdit spinExpensePercent;
         private SpinEdit spinPaymentDay;
         private MemoEdit txtDetail;

@@ -25,7 +25,7 @@ namespace IxnoVio
             this.lookUpBankAccount = new LookUpEdit();
             this.txtName = new TextEdit();
             this.txtCardNo = new TextEdit();
-            this.txtCardLimit = new IxnoVio.CalmeLin();
+            this.txtCardLimit = new IxnoVio.CurrencyTextEdit();
             this.spinAccountCutDay = new SpinEdit();
             this.spinLastPaymentDay = new SpinEdit();
             this.txtDetail = new MemoEdit();
@@ -152,7 +152,7 @@ namespace IxnoVio
         private LookUpEdit lookUpBankAccount;
         private TextEdit txtName;
         private TextEdit txtCardNo;
-        private CalmeLin txtCardLimit;
+        private CurrencyTextEdit txtCardLimit;
         private SpinEdit spinAccountCutDay;
         private SpinEdit spinLastPaymentDay;
         private MemoEdit txtDetail;

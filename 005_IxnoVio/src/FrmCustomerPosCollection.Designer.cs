@@ -23,7 +23,7 @@ namespace IxnoVio
         {
             this.pnlCustomer = new IxnoVio.UcSelectCustomer();
             this.lookUpPos = new LookUpEdit();
-            this.txtTotal = new IxnoVio.CalmeLin();
+            this.txtTotal = new IxnoVio.CurrencyTextEdit();
             this.spinInstallment = new SpinEdit();
             this.dateTransactionDate = new DateEdit();
             this.txtDescription = new MemoEdit();
@@ -97,7 +97,7 @@ namespace IxnoVio
 
         private UcSelectCustomer pnlCustomer;
         private LookUpEdit lookUpPos;
-        private CalmeLin txtTotal;
+        private CurrencyTextEdit txtTotal;
         private SpinEdit spinInstallment;
         private DateEdit dateTransactionDate;
         private MemoEdit txtDescription;

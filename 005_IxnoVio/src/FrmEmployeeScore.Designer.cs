@@ -46,9 +46,9 @@ namespace IxnoVio
             this.btnPrint = new DevExpress.XtraEditors.SimpleButton();
             this.btnSave = new DevExpress.XtraEditors.SimpleButton();
             this.groupControl5 = new DevExpress.XtraEditors.GroupControl();
-            this.txtMissingHoursPrice = new IxnoVio.CalmeLin();
+            this.txtMissingHoursPrice = new IxnoVio.CurrencyTextEdit();
             this.groupControl4 = new DevExpress.XtraEditors.GroupControl();
-            this.txtShiftPrice = new IxnoVio.CalmeLin();
+            this.txtShiftPrice = new IxnoVio.CurrencyTextEdit();
             this.groupControl3 = new DevExpress.XtraEditors.GroupControl();
             this.lookUpEditYear = new DevExpress.XtraEditors.ComboBoxEdit();
             this.lookUpEditMonth = new DevExpress.XtraEditors.LookUpEdit();
@@ -354,9 +354,9 @@ namespace IxnoVio
         private DevExpress.XtraEditors.LookUpEdit lookUpEditMonth;
         private DevExpress.XtraEditors.GroupControl groupControl3;
         private DevExpress.XtraEditors.GroupControl groupControl4;
-        private CalmeLin txtShiftPrice;
+        private CurrencyTextEdit txtShiftPrice;
         private DevExpress.XtraEditors.GroupControl groupControl5;
-        private CalmeLin txtMissingHoursPrice;
+        private CurrencyTextEdit txtMissingHoursPrice;
         private DevExpress.XtraEditors.GroupControl groupControl6;
         private DevExpress.XtraEditors.SimpleButton btnExportPDF;
         private DevExpress.XtraEditors.SimpleButton btnExportExcel;

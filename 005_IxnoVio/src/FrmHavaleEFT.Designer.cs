@@ -24,7 +24,7 @@ namespace IxnoVio
             this.pnlCustomer = new IxnoVio.UcSelectCustomer();
             this.radioDirection = new RadioGroup();
             this.lookUpBankAccount = new LookUpEdit();
-            this.txtTotal = new IxnoVio.CalmeLin();
+            this.txtTotal = new IxnoVio.CurrencyTextEdit();
             this.dateTransactionDate = new DateEdit();
             this.txtDescription = new MemoEdit();
             this.label1 = new Label();
@@ -89,7 +89,7 @@ namespace IxnoVio
         private UcSelectCustomer pnlCustomer;
         private RadioGroup radioDirection;
         private LookUpEdit lookUpBankAccount;
-        private CalmeLin txtTotal;
+        private CurrencyTextEdit txtTotal;
         private DateEdit dateTransactionDate;
         private MemoEdit txtDescription;
         private Label label1;

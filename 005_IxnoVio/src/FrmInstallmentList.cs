@@ -40,7 +40,7 @@ namespace IxnoVio
         private GridColumn gridColumnDescription;
         private PanelControl panelControl3;
         private LabelControl labelControl3;
-        private CalmeLin txtTotal;
+        private CurrencyTextEdit txtTotal;
         private SimpleButton btnSave;
         private MemoEdit txtDescription;
         private DateEdit dateTransactionDate;
@@ -446,7 +446,7 @@ namespace IxnoVio
             this.groupControl3 = new DevExpress.XtraEditors.GroupControl();
             this.lookUpPos = new LookUpEdit();
             this.labelControl3 = new LabelControl();
-            this.txtTotal = new CalmeLin();
+            this.txtTotal = new CurrencyTextEdit();
             this.btnSave = new SimpleButton();
             this.txtDescription = new MemoEdit();
             this.dateTransactionDate = new DateEdit();

@@ -34,14 +34,14 @@ namespace IxnoVio
             this.pnlCustomer = new IxnoVio.UcSelectCustomer();
             this.lblRunningAccountTotal = new System.Windows.Forms.Label();
             this.lblRunningAccount = new System.Windows.Forms.Label();
-            this.txtCekilecekTutar = new IxnoVio.CalmeLin();
+            this.txtCekilecekTutar = new IxnoVio.CurrencyTextEdit();
             this.label9 = new System.Windows.Forms.Label();
             this.lookUpPos = new DevExpress.XtraEditors.LookUpEdit();
-            this.txtDownPayment = new IxnoVio.CalmeLin();
+            this.txtDownPayment = new IxnoVio.CurrencyTextEdit();
             this.label7 = new System.Windows.Forms.Label();
             this.txtDescription = new DevExpress.XtraEditors.MemoEdit();
             this.dateTransactionDate = new DevExpress.XtraEditors.DateEdit();
-            this.txtTransTotal = new IxnoVio.CalmeLin();
+            this.txtTransTotal = new IxnoVio.CurrencyTextEdit();
             this.label6 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
@@ -279,15 +279,15 @@ namespace IxnoVio
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label1;
-        private CalmeLin txtTransTotal;
+        private CurrencyTextEdit txtTransTotal;
         private DevExpress.XtraEditors.DateEdit dateTransactionDate;
         private DevExpress.XtraEditors.MemoEdit txtDescription;
-        private CalmeLin txtDownPayment;
+        private CurrencyTextEdit txtDownPayment;
         private System.Windows.Forms.Label label7;
         public DevExpress.XtraEditors.LookUpEdit lookUpPos;
         private System.Windows.Forms.Label lblRunningAccountTotal;
         private System.Windows.Forms.Label lblRunningAccount;
-        private CalmeLin txtCekilecekTutar;
+        private CurrencyTextEdit txtCekilecekTutar;
         private System.Windows.Forms.Label label9;
         private UcSelectCustomer pnlCustomer;
     }

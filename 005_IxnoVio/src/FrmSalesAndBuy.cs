@@ -87,13 +87,13 @@ namespace IxnoVio
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumnIsPriceChanged;
 		private DevExpress.XtraEditors.PanelControl panelControl6;
 		private DevExpress.XtraEditors.PanelControl panelControl4;
-		public CalmeLin txtIskTotal;
+		public CurrencyTextEdit txtIskTotal;
 		public DevExpress.XtraEditors.LabelControl labelControl2;
-		public CalmeLin txtTotal;
+		public CurrencyTextEdit txtTotal;
 		public DevExpress.XtraEditors.LabelControl labelControl49;
-		public CalmeLin txtSubTotal;
+		public CurrencyTextEdit txtSubTotal;
 		public DevExpress.XtraEditors.LabelControl labelControl40;
-		public CalmeLin txtKDVTotal;
+		public CurrencyTextEdit txtKDVTotal;
 		public DevExpress.XtraEditors.LabelControl labelControl39;
 		private DevExpress.XtraEditors.PanelControl panelControl5;
 		public DevExpress.XtraEditors.MemoEdit txtDefinition;
@@ -138,8 +138,8 @@ namespace IxnoVio
 		private System.Windows.Forms.Label label1;
 		private DevExpress.XtraBars.BarButtonItem barButtonItemTransfer;
 		public DevExpress.XtraEditors.LabelControl labelControl9;
-		private CalmeLin txtPercentIsk;
-		private CalmeLin txtCashIsk;
+		private CurrencyTextEdit txtPercentIsk;
+		private CurrencyTextEdit txtCashIsk;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumnMark;
 		private DevExpress.XtraEditors.LookUpEdit lookUpEditTevkifat;
 		private DevExpress.XtraEditors.LabelControl labelControl10;

@@ -29,7 +29,7 @@ namespace IxnoVio.CheckAndVoucher
             this.label3 = new Label();
             this.txtDocumentNumber = new TextEdit();
             this.label4 = new Label();
-            this.txtTotal = new IxnoVio.CalmeLin();
+            this.txtTotal = new IxnoVio.CurrencyTextEdit();
             this.label5 = new Label();
             this.dateRecordDate = new DateEdit();
             this.label6 = new Label();
@@ -143,7 +143,7 @@ namespace IxnoVio.CheckAndVoucher
         private Label label3;
         private TextEdit txtDocumentNumber;
         private Label label4;
-        private IxnoVio.CalmeLin txtTotal;
+        private IxnoVio.CurrencyTextEdit txtTotal;
         private Label label5;
         private DateEdit dateRecordDate;
         private Label label6;

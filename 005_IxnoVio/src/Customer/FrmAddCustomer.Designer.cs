@@ -32,9 +32,9 @@ namespace IxnoVio.Customer
             this.labelCurrency = new LabelControl();
             this.comboPriceType = new ComboBoxEdit();
             this.labelPriceType = new LabelControl();
-            this.txtLimit = new CalmeLin();
+            this.txtLimit = new CurrencyTextEdit();
             this.labelLimit = new LabelControl();
-            this.txtDiscount = new CalmeLin();
+            this.txtDiscount = new CurrencyTextEdit();
             this.labelDiscount = new LabelControl();
             this.spinPromiseDay = new SpinEdit();
             this.labelPromiseDay = new LabelControl();
@@ -271,9 +271,9 @@ namespace IxnoVio.Customer
         private LabelControl labelPriceType;
         private ComboBoxEdit comboPriceType;
         private LabelControl labelLimit;
-        private CalmeLin txtLimit;
+        private CurrencyTextEdit txtLimit;
         private LabelControl labelDiscount;
-        private CalmeLin txtDiscount;
+        private CurrencyTextEdit txtDiscount;
         private LabelControl labelPromiseDay;
         private SpinEdit spinPromiseDay;
         private LabelControl labelRememberDay;

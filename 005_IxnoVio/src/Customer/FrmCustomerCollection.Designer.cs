@@ -23,9 +23,9 @@ namespace IxnoVio.Customer
             this.groupControlTrans = new GroupControl();
             this.radioGroupTransactionType = new RadioGroup();
             this.labelTotal = new LabelControl();
-            this.txtTotal = new IxnoVio.CalmeLin();
+            this.txtTotal = new IxnoVio.CurrencyTextEdit();
             this.labelDownPayment = new LabelControl();
-            this.txtDownPayment = new IxnoVio.CalmeLin();
+            this.txtDownPayment = new IxnoVio.CurrencyTextEdit();
             this.labelTransactionDate = new LabelControl();
             this.dateTransactionDate = new DateEdit();
             this.labelPromiseDate = new LabelControl();
@@ -164,9 +164,9 @@ namespace IxnoVio.Customer
         private GroupControl groupControlTrans;
         private RadioGroup radioGroupTransactionType;
         private LabelControl labelTotal;
-        private IxnoVio.CalmeLin txtTotal;
+        private IxnoVio.CurrencyTextEdit txtTotal;
         private LabelControl labelDownPayment;
-        private IxnoVio.CalmeLin txtDownPayment;
+        private IxnoVio.CurrencyTextEdit txtDownPayment;
         private LabelControl labelTransactionDate;
         private DateEdit dateTransactionDate;
         private LabelControl labelPromiseDate;

@@ -23,7 +23,7 @@ namespace IxnoVio.Customer
             this.labelInventory = new LabelControl();
             this.lookUpInventory = new SearchLookUpEdit();
             this.labelPrice = new LabelControl();
-            this.txtPrice = new IxnoVio.CalmeLin();
+            this.txtPrice = new IxnoVio.CurrencyTextEdit();
             this.btnSave = new SimpleButton();
             this.btnDelete = new SimpleButton();
             this.gridControlPrice = new DevExpress.XtraGrid.GridControl();
@@ -102,7 +102,7 @@ namespace IxnoVio.Customer
         private LabelControl labelInventory;
         private SearchLookUpEdit lookUpInventory;
         private LabelControl labelPrice;
-        private IxnoVio.CalmeLin txtPrice;
+        private IxnoVio.CurrencyTextEdit txtPrice;
         private SimpleButton btnSave;
         private SimpleButton btnDelete;
         private DevExpress.XtraGrid.GridControl gridControlPrice;

@@ -22,7 +22,7 @@ namespace IxnoVio.Customer
             this.pnlCustomerIn = new IxnoVio.UcSelectCustomer();
             this.groupControlTrans = new GroupControl();
             this.labelTotal = new LabelControl();
-            this.txtTotal = new IxnoVio.CalmeLin();
+            this.txtTotal = new IxnoVio.CurrencyTextEdit();
             this.labelTransactionDate = new LabelControl();
             this.dateTransactionDate = new DateEdit();
             this.labelDescription = new LabelControl();
@@ -94,7 +94,7 @@ namespace IxnoVio.Customer
         private IxnoVio.UcSelectCustomer pnlCustomerIn;
         private GroupControl groupControlTrans;
         private LabelControl labelTotal;
-        private IxnoVio.CalmeLin txtTotal;
+        private IxnoVio.CurrencyTextEdit txtTotal;
         private LabelControl labelTransactionDate;
         private DateEdit dateTransactionDate;
         private LabelControl labelDescription;

@@ -22,7 +22,7 @@ namespace IxnoVio.Customer
             this.radioGroupTransactionType = new RadioGroup();
             this.groupControlTrans = new GroupControl();
             this.labelTotal = new LabelControl();
-            this.txtTotal = new IxnoVio.CalmeLin();
+            this.txtTotal = new IxnoVio.CurrencyTextEdit();
             this.labelTransactionDate = new LabelControl();
             this.dateTransactionDate = new DateEdit();
             this.labelDescription = new LabelControl();
@@ -95,7 +95,7 @@ namespace IxnoVio.Customer
         private RadioGroup radioGroupTransactionType;
         private GroupControl groupControlTrans;
         private LabelControl labelTotal;
-        private IxnoVio.CalmeLin txtTotal;
+        private IxnoVio.CurrencyTextEdit txtTotal;
         private LabelControl labelTransactionDate;
         private DateEdit dateTransactionDate;
         private LabelControl labelDescription;

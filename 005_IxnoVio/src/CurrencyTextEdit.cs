@@ -8,7 +8,7 @@ using Model.StaticClasses;
 
 namespace IxnoVio
 {
-    public class CalmeLin : DevExpress.XtraEditors.TextEdit
+    public class CurrencyTextEdit : DevExpress.XtraEditors.TextEdit
     {
 
         CultureInfo cultureInfo;
@@ -63,7 +63,7 @@ namespace IxnoVio
             }
         }
 
-        public CalmeLin()
+        public CurrencyTextEdit()
         {
             base.Text = getStringFormat(0);
             RightToLeft = RightToLeft.Yes;
