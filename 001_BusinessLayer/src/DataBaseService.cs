@@ -1,4 +1,4 @@
-using BusinessLayer.PrideTor;
+using BusinessLayer.MselService;
 namespace BusinessLayer
 {
     public static class DataBaseService
@@ -8,7 +8,7 @@ namespace BusinessLayer
             get
             {
                 // Each read builds a new client, so callers own and must close every instance.
-                return new BusinessLayer.PrideTor.MSELServiceClient();
+                return new BusinessLayer.MselService.MSELServiceClient();
             }
         }
         

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace BusinessLayer.PrideTor {
+namespace BusinessLayer.MselService {
     using System.ServiceModel;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -1,8 +1,8 @@
 #pragma warning disable 1591
 
-namespace BusinessLayer.PrideTor {
+namespace BusinessLayer.MselService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="PrideTor.IMSELService")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="MselService.IMSELService")]
     public interface IMSELService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMSELService/getDataBaseSetting", ReplyAction="http://tempuri.org/IMSELService/getDataBaseSettingResponse")]
