@@ -462,7 +462,7 @@ namespace IxnoVio
                 return null;
             }
 
-            var result = egelen;
+            var result = scaleReading;
 
             // Dots become commas so later number parsing reads a comma decimal. The result is null
             // when no scale type matches.
@@ -470,7 +470,7 @@ namespace IxnoVio
         }
         public void temScales()
         {
-            egelen = "0";
+            scaleReading = "0";
 
             if (!serialPort.IsOpen)
             {
@@ -505,9 +505,9 @@ namespace IxnoVio
                                 incoming = incoming.Substring(0, f);
                             }
 
-                            if (incoming != egelen)
+                            if (incoming != scaleReading)
                             {
-                                egelen = incoming;
+                                scaleReading = incoming;
                                 i = 5;
                             }
                             else
@@ -538,7 +538,7 @@ namespace IxnoVio
             serialPort = new SerialPort(scalesCom, 9600, Parity.None, 8, StopBits.One);
 
 
-            egelen = "0";
+            scaleReading = "0";
 
             if (!serialPort.IsOpen)
             {
@@ -554,7 +554,7 @@ namespace IxnoVio
                         IEnumerable<string> splitted = Regex.Split(incoming, @"[^0-9\,\.]+").Where(c => c != "." && c.Trim() != "");
                         foreach (var s in splitted)
                         {
-                            egelen = s;
+                            scaleReading = s;
                         }
 
                         serialPort.Close();
@@ -598,7 +598,7 @@ namespace IxnoVio
                     return;
                 }
 
-                egelen = incData;
+                scaleReading = incData;
                 serialPort.Close();
             }
             catch (Exception ex)

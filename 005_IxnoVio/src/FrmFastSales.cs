@@ -28,7 +28,7 @@ namespace IxnoVio
         }
 
         private int toplam;
-        private string egelen;
+        private string scaleReading;
         private EDefaultSettings defaultSettings = null;
         string toplamMiktar = "";
         string displaycom = "COM2";
