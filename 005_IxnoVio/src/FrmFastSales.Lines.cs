@@ -156,8 +156,8 @@ namespace IxnoVio
 
                     if (IsScalesValid(dataRow,scale, defaultSettings))
                     {
-                        string sartilibecer = (ControlScale(scale) ?? "0");
-                        dataRow["Amount"] = Convert.ToDouble(sartilibecer.Replace(".", ",").ToString());
+                        string weight = (ControlScale(scale) ?? "0");
+                        dataRow["Amount"] = Convert.ToDouble(weight.Replace(".", ","));
                     }
                     else
                     {
