@@ -434,7 +434,7 @@ namespace DataAccess.GetBusinessManager
             using (HasSQLConnection hasSQLConnection = new HasSQLConnection(Security.HasConnStr))
             {
                 // BETWEEN with the same value for both ends means today only.
-                string effectorSql = "Select COUNT(*) from Commerce where IsDeleted=0 AND TransactionDate BETWEEN @date and @date1 and TransactionEntityID=38 and CompanyID=@CompanyID";
+                string orderCountSql = "Select COUNT(*) from Commerce where IsDeleted=0 AND TransactionDate BETWEEN @date and @date1 and TransactionEntityID=38 and CompanyID=@CompanyID";
 
                 hasSQLConnection.DataCommand.Parameters.Add("@date", System.Data.SqlDbType.Date).Value = DateTime.Now.ToShortDateString().ToDateTime();
                 hasSQLConnection.DataCommand.Parameters.Add("@date1", System.Data.SqlDbType.Date).Value = DateTime.Now.ToShortDateString().ToDateTime();
@@ -442,9 +442,9 @@ namespace DataAccess.GetBusinessManager
 
                 // ExecuteScalar returns the first column of the first row, which is the row
                 // count.
-                var ddf = hasSQLConnection.GetExecuteScalar(effectorSql);
+                var orderCount = hasSQLConnection.GetExecuteScalar(orderCountSql);
 
-                return ddf.ToInt32();
+                return orderCount.ToInt32();
             }
         }
 
