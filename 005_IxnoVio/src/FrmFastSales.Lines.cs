@@ -568,15 +568,15 @@ namespace IxnoVio
                     IsActive = true,
                     IsETransformation = false
                 };
-                // For open-account payment the first entry of EObjects.ListCustomerAccounts gives
-                // the customer, so that list needs at least one entry. For card payment
-                // EObjects.CustomerAccount has to be set.
-                if (paymentEntity == EnumEntity.AcikHesap)
+                // For POS payment (FrmPosCollection) the first entry of EObjects.ListCustomerAccounts
+                // gives the customer, so that list needs at least one entry. For open-account payment
+                // (FrmCustomerCollection) EObjects.CustomerAccount has to be set.
+                if (paymentEntity == EnumEntity.Pos)
                 {
                     eCommerce.ListCustomerAccount = EObjects.ListCustomerAccounts;
                     eCommerce.CustomerID = eCommerce.ListCustomerAccount[0].CustomerID;
                 }
-                else if (paymentEntity == EnumEntity.KrediKartiIle)
+                else if (paymentEntity == EnumEntity.Customer)
                 {
                     eCommerce.CommerceCustomerAccount = EObjects.CustomerAccount;
                     eCommerce.CustomerID = eCommerce.CommerceCustomerAccount.CustomerID;

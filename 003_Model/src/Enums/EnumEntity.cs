@@ -34,7 +34,6 @@ namespace Model
         Open = 1,                       // OdemeTipleri "Açık Hesap"
         Receivables = Open,
         Customer = Open,
-        KrediKartiIle = Open,           // FrmFastSales: the branch that takes EObjects.CustomerAccount
         BankPaid = 2,                   // OdemeTipleri "Banka"
         CreditCard = 3,                 // OdemeTipleri "Taksitli Satış"
         PaymentPlan = CreditCard,
@@ -56,7 +55,6 @@ namespace Model
         Pos = 16,                       // BankaTipleri "POS"
         POS = Pos,
         PosAmount = Pos,
-        AcikHesap = Pos,                // FrmFastSales: the branch that takes EObjects.ListCustomerAccounts
         database_modul28 = Pos,
         // seed: 17, BankaTipleri, "Kredi Kartı Ödemesi"
         AddBankTransfer = 18,           // BankaTipleri "Havale/EFT"
