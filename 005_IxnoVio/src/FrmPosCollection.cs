@@ -91,7 +91,7 @@ namespace IxnoVio
             // The terminal entry is always added, even with no customer. Its debt is the amount
             // drawn on the card, and a bank transaction is attached only when that amount is above
             // zero.
-            list.Add(AddCustomerAccount(cekilecekTutar, 0, EnumEntity.database_modul28));
+            list.Add(AddCustomerAccount(cekilecekTutar, 0, EnumEntity.Pos));
 
             // The down payment becomes a separate debt entry with no bank transaction. It is added
             // only when the amount is positive.

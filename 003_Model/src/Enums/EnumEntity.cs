@@ -55,7 +55,6 @@ namespace Model
         Pos = 16,                       // BankaTipleri "POS"
         POS = Pos,
         PosAmount = Pos,
-        database_modul28 = Pos,
         // seed: 17, BankaTipleri, "Kredi Kartı Ödemesi"
         AddBankTransfer = 18,           // BankaTipleri "Havale/EFT"
         BankTHavale = AddBankTransfer,
