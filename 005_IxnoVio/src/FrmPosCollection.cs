@@ -111,7 +111,7 @@ namespace IxnoVio
                     LocationEntityID = EnumEntity.database_modul38.ToInt32(),
                     PaymentDate = dateTransactionDate.DateTime,
                     RecordDate = dateTransactionDate.DateTime,
-                    Transaction1EntityID = EnumEntity.database_modul19.ToInt32(),
+                    Transaction1EntityID = EnumEntity.Cash.ToInt32(),
                     Transaction2EntityID = (EnumEntity._DepositPayment).ToInt32(),
                     UserID = UserInfo.UserID,
                     BranchID = UserInfo.BranchID,

@@ -59,7 +59,6 @@ namespace Model
         AddBankTransfer = 18,           // BankaTipleri "Havale/EFT"
         BankTHavale = AddBankTransfer,
         Cash = 19,                      // OdemeTipleri "Nakit"
-        database_modul19 = Cash,
         AmountIn = Cash,
         SalesInvoice = Cash,            // FrmSalesAndBuy F2 = "Peşin [F2]"
         NakitOdeme = Cash,
