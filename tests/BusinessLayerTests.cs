@@ -110,7 +110,7 @@ namespace Tests
             var eInvoice = NewCommerce(eInvoiceCustomer, "", false);
             BussinessManager.ETransformationMaxInvoiceNumber(eInvoice);
             Assert.Equal("EFT" + DateTime.Now.Year + "000000001", eInvoice.CommerceDocument.DocumentNo);
-            Assert.Equal((int)EnumEntity.EInv41, eInvoice.CommerceDocument.DocumentEntityID);
+            Assert.Equal((int)EnumEntity.EFatura, eInvoice.CommerceDocument.DocumentEntityID);
         }
 
         [Fact]

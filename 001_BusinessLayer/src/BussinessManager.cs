@@ -95,7 +95,7 @@ namespace BusinessLayer
         /// <summary>
         /// Picks the series and entity for the next document and writes the next running number
         /// into commerce.CommerceDocument. A customer with a GibTag gets the e-invoice series and
-        /// EInv41. Everyone else gets the e-archive series and EAr6.
+        /// EFatura. Everyone else gets the e-archive series and EAr6.
         /// </summary>
         public static void ETransformationMaxInvoiceNumber(ECommerce commerce)
         {
@@ -107,7 +107,7 @@ namespace BusinessLayer
             if (!string.IsNullOrEmpty(customer.GibTag))
             {
                 invoiceSerialNumber = CompanyInformation.CompanyInfo.EInvoiceSerialNumber;
-                documentEntityID = (int)EnumEntity.EInv41;
+                documentEntityID = (int)EnumEntity.EFatura;
             }
 
             // Default used when no number exists yet: series, then the current year, then 1 padded

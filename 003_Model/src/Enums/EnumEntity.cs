@@ -69,8 +69,7 @@ namespace Model
         CashPaid = 40,                  // TicariIslemAdlari "Ödeme"
         Vade_satıs = 36,                // TicariIslemAdlari "Vadeli Satış"
         Vade_alıs = 37,                 // TicariIslemAdlari "Vadeli Alış"
-        EInv41 = 41,                    // EvrakTipi "E-Fatura"
-        EFatura = EInv41,
+        EFatura = 41,                   // EvrakTipi "E-Fatura"
         // seed: 42, EvrakTipi, "Satış Faturası"
         // seed: 43, EvrakTipi, "Sevk İrsaliyesi"
         FaturaSatislar = 44,            // EvrakTipi "Hızlı Satış"
