@@ -236,13 +236,13 @@ namespace IxnoVio
 
 
         /// <summary>
-        /// Stock transfer reuses the sales-and-buy form with the HizliSatis transaction type,
+        /// Stock transfer reuses the sales-and-buy form with the Satis transaction type,
         /// guarded by the stock-transfer authority.
         /// </summary>
         private void btnBranchTransfer_Click(object sender, EventArgs e)
         {
             if (!UserAuthorityHelper.CheckAuthWithMessage(UserAuthorityEntity.StokTransferiYapma)) return;
-            FrmSalesAndBuy frm = new FrmSalesAndBuy(EnumCommerceTransactions.HizliSatis, 0);
+            FrmSalesAndBuy frm = new FrmSalesAndBuy(EnumCommerceTransactions.Satis, 0);
             frm.MdiParent = this;
             frm.Show();
         }

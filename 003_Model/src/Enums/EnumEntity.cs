@@ -152,7 +152,6 @@ namespace Model
         SalesBill = Satis,
         SalesInvoice = Satis,
         SalesReceipt = Satis,
-        HizliSatis = Satis,
         CustomerInvoice = Satis,
         einvoice = Satis,
         Alis = 32,                      // TicariIslemAdlari "Alış"
