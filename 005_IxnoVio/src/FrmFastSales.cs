@@ -28,7 +28,7 @@ namespace IxnoVio
         }
 
         private int toplam;
-        private string egelen;
+        private string scaleReading;
         private EDefaultSettings defaultSettings = null;
         string toplamMiktar = "";
         string displaycom = "COM2";
@@ -52,10 +52,10 @@ namespace IxnoVio
         private DevExpress.XtraBars.BarButtonItem barButtonDelete;
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.Panel panel7;
-        private CalmeLin txtTotal;
-        private CalmeLin txtTotalKDV;
-        private CalmeLin txtCashIsk;
-        private CalmeLin txtSubTotal;
+        private CurrencyTextEdit txtTotal;
+        private CurrencyTextEdit txtTotalKDV;
+        private CurrencyTextEdit txtCashIsk;
+        private CurrencyTextEdit txtSubTotal;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label3;
@@ -112,9 +112,9 @@ namespace IxnoVio
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnIsPriceChanged;
         private DevExpress.XtraEditors.TextEdit txtBarcode;
         private System.Windows.Forms.Label lblInfo;
-        private CalmeLin txtLongTotal;
-        private CalmeLin txtReceivedMoney;
-        private CalmeLin txtOverMoney;
+        private CurrencyTextEdit txtLongTotal;
+        private CurrencyTextEdit txtReceivedMoney;
+        private CurrencyTextEdit txtOverMoney;
         private DevExpress.XtraEditors.LabelControl labelControl11;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private System.Windows.Forms.Label label7;
@@ -154,9 +154,9 @@ namespace IxnoVio
         private System.Windows.Forms.ToolStripMenuItem seçiliSatırSilToolStripMenuItem;
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryDeleted;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
-        private CalmeLin txtPercentIsk;
+        private CurrencyTextEdit txtPercentIsk;
         private System.Windows.Forms.Label label1;
-        private CalmeLin txtIskTotal;
+        private CurrencyTextEdit txtIskTotal;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnAmountPlus;
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryAmountPlus;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnAmountMinus;

@@ -34,7 +34,6 @@ namespace Model
         Open = 1,                       // OdemeTipleri "Açık Hesap"
         Receivables = Open,
         Customer = Open,
-        KrediKartiIle = Open,           // FrmFastSales: the branch that takes EObjects.CustomerAccount
         BankPaid = 2,                   // OdemeTipleri "Banka"
         CreditCard = 3,                 // OdemeTipleri "Taksitli Satış"
         PaymentPlan = CreditCard,
@@ -56,13 +55,10 @@ namespace Model
         Pos = 16,                       // BankaTipleri "POS"
         POS = Pos,
         PosAmount = Pos,
-        AcikHesap = Pos,                // FrmFastSales: the branch that takes EObjects.ListCustomerAccounts
-        database_modul28 = Pos,
         // seed: 17, BankaTipleri, "Kredi Kartı Ödemesi"
         AddBankTransfer = 18,           // BankaTipleri "Havale/EFT"
         BankTHavale = AddBankTransfer,
         Cash = 19,                      // OdemeTipleri "Nakit"
-        database_modul19 = Cash,
         AmountIn = Cash,
         SalesInvoice = Cash,            // FrmSalesAndBuy F2 = "Peşin [F2]"
         NakitOdeme = Cash,
@@ -73,8 +69,7 @@ namespace Model
         CashPaid = 40,                  // TicariIslemAdlari "Ödeme"
         Vade_satıs = 36,                // TicariIslemAdlari "Vadeli Satış"
         Vade_alıs = 37,                 // TicariIslemAdlari "Vadeli Alış"
-        EInv41 = 41,                    // EvrakTipi "E-Fatura"
-        EFatura = EInv41,
+        EFatura = 41,                   // EvrakTipi "E-Fatura"
         // seed: 42, EvrakTipi, "Satış Faturası"
         // seed: 43, EvrakTipi, "Sevk İrsaliyesi"
         FaturaSatislar = 44,            // EvrakTipi "Hızlı Satış"
@@ -157,7 +152,6 @@ namespace Model
         SalesBill = Satis,
         SalesInvoice = Satis,
         SalesReceipt = Satis,
-        HizliSatis = Satis,
         CustomerInvoice = Satis,
         einvoice = Satis,
         Alis = 32,                      // TicariIslemAdlari "Alış"
