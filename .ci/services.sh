@@ -6,7 +6,7 @@ wait_line() { for _ in $(seq 1 120); do grep -q "$2" "$1" 2>/dev/null && return 
 ERP_SQL_PORT=$(free_port); export ERP_SQL_PORT ERP_SQLSERVER="127.0.0.1,$ERP_SQL_PORT"
 sqldir=$(mktemp -d)
 dotnet stubs/SqlServer/bin/Debug/SqlServer.dll --port "$ERP_SQL_PORT" --db "$sqldir/IxnoVio.db" \
-  $(for f in 002_DataAccess/Database/*.sql; do echo --schema "$f"; done) >"$sqldir/log" 2>&1 &
+  $(for f in DataAccess/Database/*.sql; do echo --schema "$f"; done) >"$sqldir/log" 2>&1 &
 pids="$pids $!"
 wait_line "$sqldir/log" listening
 
