@@ -427,7 +427,7 @@ namespace IxnoVio
 
             filePath = Path.Combine(imagePath, kind);
             if (kind != "")
-                sb.Image = sb.Image = Image.FromFile(filePath);
+                sb.Image = Image.FromFile(filePath);
             return sb;
         }
 

@@ -90,27 +90,18 @@ namespace DataAccess.SetBusinnessManager
                     {
                         var ca = commerce.CommerceCustomerAccount;
                         ca.CommerceID = returnID > 0 ? returnID : commerce.CommerceID;
-                        var caDebt = ca.Debt;
-                        var caReceivable = ca.Receivable;
 
                         // With a down payment, two rows are written. The first keeps the original
                         // debt and receivable, with PaymentDate set to RecordDate.
                         if (ca.DownPayment > 0)
                         {
                             ca.PaymentDate = null;
-                            ca.Debt = caDebt;
-                            ca.Receivable = caReceivable;
-                            ca.RecordDate=ca.RecordDate;
                             ca.PaymentDate = ca.RecordDate;
                             customerAccountResult = DCustomerAccount.SetCustomerAccount(ca);
-                            ca.PaymentDate = ca.PaymentDate;
                             // The second row marks the down payment as a receivable/payable
                             // movement on the same date.
                             ca.Transaction1EntityID =
                                   EnumEntity.EArAndApAccount.ToInt32();
-
-                            ca.PromiseDate = ca.PromiseDate;
-                            ca.RecordDate = ca.RecordDate;
 
                             // Reverses direction: if the sale raised a receivable of 1000 with a
                             // down payment of 200, the second row records a debt of 200 and a
@@ -132,8 +123,6 @@ namespace DataAccess.SetBusinnessManager
                         }
                         else
                         {
-                            ca.Debt = caDebt;
-                            ca.Receivable = caReceivable;
                             customerAccountResult = DCustomerAccount.SetCustomerAccount(ca);
                         }
 

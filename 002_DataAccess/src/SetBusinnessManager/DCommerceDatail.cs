@@ -66,7 +66,7 @@ namespace DataAccess.SetBusinnessManager
                     };
                 // When both batches run, the update call's result replaces the insert call's
                 // result.
-                return result= result = conn.GetDataCell("[spAddCommerceDetail]", array).ToInt32();
+                return conn.GetDataCell("[spAddCommerceDetail]", array).ToInt32();
                 }
                 return result;
 

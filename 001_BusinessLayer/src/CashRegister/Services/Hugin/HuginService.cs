@@ -124,7 +124,7 @@ namespace BusinessLayer.CashRegister.Services.Hugin
             PaymentResponse paymentResponse = new PaymentResponse();
             try
             {
-                CPResponse ret = ret = new CPResponse(Helper.printer.CloseReceipt(false));
+                CPResponse ret = new CPResponse(Helper.printer.CloseReceipt(false));
                 if (ret.ErrorCode == 0)
                 {
                     paymentResponse.TransactionId = ret.GetNextParam();
