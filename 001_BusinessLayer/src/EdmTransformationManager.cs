@@ -987,7 +987,7 @@ namespace BusinessLayer
                     TaxAmount = new UblLibrary.TaxAmountType
                     {
                         currencyID="TRY",
-                        Value = Convert.ToDouble(eCommerce.KDVTotal)
+                        Value = eCommerce.KDVTotal
                     },
                     TaxSubtotal = new TaxSubtotalType[]
                     {
@@ -996,12 +996,12 @@ namespace BusinessLayer
                             TaxableAmount = new TaxableAmountType
                             {
                                 currencyID="TRY",
-                                Value = Convert.ToDouble(eCommerce.SubTotal)
+                                Value = eCommerce.SubTotal
                             },
                             TaxAmount = new TaxAmountType
                             {
                                 currencyID="TRY",
-                                Value = Convert.ToDouble(eCommerce.KDVTotal)
+                                Value = eCommerce.KDVTotal
                             },
                             CalculationSequenceNumeric = new CalculationSequenceNumericType
                             {
@@ -1037,17 +1037,17 @@ namespace BusinessLayer
                 LineExtensionAmount = new LineExtensionAmountType
                 {
                     currencyID = "TRY",
-                    Value = Convert.ToDouble(eCommerce.SubTotal)
+                    Value = eCommerce.SubTotal
                 },
                 TaxExclusiveAmount = new TaxExclusiveAmountType
                 {
                     currencyID = "TRY",
-                    Value = Convert.ToDouble(eCommerce.SubTotal)
+                    Value = eCommerce.SubTotal
                 },
                 TaxInclusiveAmount = new TaxInclusiveAmountType
                 {
                     currencyID = "TRY",
-                    Value = Convert.ToDouble(eCommerce.Total)
+                    Value = eCommerce.Total
                 },
                 AllowanceTotalAmount = new AllowanceTotalAmountType
                 {
@@ -1057,7 +1057,7 @@ namespace BusinessLayer
                 PayableAmount = new PayableAmountType
                 {
                     currencyID = "TRY",
-                    Value = Convert.ToDouble(eCommerce.Total)
+                    Value = eCommerce.Total
                 }
             };
 

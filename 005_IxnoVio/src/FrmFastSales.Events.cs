@@ -466,7 +466,7 @@ namespace IxnoVio
 
             // Dots become commas so later number parsing reads a comma decimal. The result is null
             // when no scale type matches.
-            return result.Replace(".", ",").ToString();
+            return result.Replace(".", ",");
         }
         public void temScales()
         {
@@ -494,7 +494,7 @@ namespace IxnoVio
                         {
                             serialPort.Close();
 
-                            incoming = incoming.Replace(" ", "").ToString();
+                            incoming = incoming.Replace(" ", "");
                             incoming = incoming.Replace("+", "");
 
                             // Cuts off the "kg" unit so only the number stays.

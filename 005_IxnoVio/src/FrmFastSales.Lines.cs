@@ -556,7 +556,7 @@ namespace IxnoVio
                     SubTotal = txtSubTotal.GetNumericText(),
                     Total = txtTotal.GetNumericText(),
                     TransactionEntityID = Extensions.ToInt32(Model.EnumCommerceTransactions.OnMuhasebe),
-                    TransactionDate = new DateTime?(System.DateTime.Now),
+                    TransactionDate = System.DateTime.Now,
                     TransactionTime =System.DateTime.Now,
                     UserID = UserInfo.UserID,
                     CurrencyID = 7,

@@ -191,7 +191,7 @@ namespace DataAccess.GetBusinessManager
                 eInventoryUnit.Coofficient = dr["Coofficient"].ToDouble();
                 // A null CreatedDate goes through ToDateTime before wrapping, so the result is
                 // never null even when the column is.
-                eInventoryUnit.CreatedDate = new DateTime?(dr["CreatedDate"].ToDateTime());
+                eInventoryUnit.CreatedDate = dr["CreatedDate"].ToDateTime();
                 eInventoryUnit.IsDeleted = dr["IsDeleted"].ToBoolean();
                 eInventoryUnit.CompanyID = dr["CompanyID"].ToInt32();
                 eInventoryUnit.IsAddedServer = true;

@@ -38,7 +38,7 @@ namespace DataAccess.GetBusinessManager
                         Barcode = dr["Barcode"].ToString(),
                         Coofficient = dr["Coofficient"].ToDouble(),
                         LiveStock = dr["LiveStock"].ToDouble(),
-                        CreatedDate = new DateTime?(dr["CreatedDate"].ToDateTime()),
+                        CreatedDate = dr["CreatedDate"].ToDateTime(),
                         IsDeleted = dr["IsDeleted"].ToBoolean(),
                         CompanyID = dr["CompanyID"].ToInt32(),
                         BranchID = dr["BranchID"].ToInt32(),

@@ -137,7 +137,7 @@ namespace DataAccess.GetBusinessManager
                     // The flag becomes display text: true is "Dahil" (VAT included) and false or
                     // missing is "Hariç" (VAT excluded). Code that reads KDVKind compares against
                     // these exact strings.
-                    eCustomerDetail.KDVKind = dr["KdvKind"].ToBoolean() == true ? "Dahil" : "Hariç";
+                    eCustomerDetail.KDVKind = dr["KdvKind"].ToBoolean() ? "Dahil" : "Hariç";
                     eCustomerDetail.KdvTotal = dr["KDVTotal"].ToDouble();
                     eCustomerDetail.DiscountTotal = dr["Discount1"].ToDouble();
                     eCustomerDetail.SubTotal = dr["SubTotal"].ToDouble();

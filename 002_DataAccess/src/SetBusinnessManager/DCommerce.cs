@@ -256,7 +256,7 @@ namespace DataAccess.SetBusinnessManager
                 conn.DataCommand.Parameters.Add("@Total", SqlDbType.Money).Value = commerce.Total.ToDecimal();
                 conn.DataCommand.Parameters.Add("@EnvironmentEntityID", SqlDbType.NVarChar).Value = commerce.EnvironmentEntityID;
                 // Mobile sales never carry a table.
-                conn.DataCommand.Parameters.Add("@TableID", SqlDbType.NVarChar).Value = (object)DBNull.Value;
+                conn.DataCommand.Parameters.Add("@TableID", SqlDbType.NVarChar).Value = DBNull.Value;
                 conn.DataCommand.Parameters.Add("@IsActive", SqlDbType.Bit).Value = commerce.IsActive ?? true;
                 conn.DataCommand.Parameters.Add("@IsValidated", SqlDbType.Bit).Value = commerce.IsValidated ?? true;
                 conn.DataCommand.Parameters.Add("@UserID", SqlDbType.Int).Value = commerce.UserID;

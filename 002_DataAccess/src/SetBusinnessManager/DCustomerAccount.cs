@@ -244,7 +244,7 @@ namespace DataAccess.SetBusinnessManager
                         // location and the POS cash-out entity.
                         customerAccount.LocationEntityID =
                             (int) EnumEntity.ticariIslemDekontAcikTaksitOdemesiCreditCard;
-                        customerAccount.Transaction1EntityID = ((int) EnumEntity.kasaPosCikan).ToInt32();
+                        customerAccount.Transaction1EntityID = (int) EnumEntity.kasaPosCikan;
                         customerAccount.Description = customerAccount.Description +
                                                       " (Taksit Tahsilatı Pos ile Yapıldı)";
                     }
