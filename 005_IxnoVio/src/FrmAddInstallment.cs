@@ -365,8 +365,7 @@ namespace IxnoVio
 
                                 // Each instalment is reloaded by its CustomerAccountID and saved
                                 // again. Only Description, Receivable and Debt change.
-                                ECustomerAccount customerAccount = new ECustomerAccount();
-                                customerAccount = Repository.GetCustomerAccount(cId);
+                                ECustomerAccount customerAccount = Repository.GetCustomerAccount(cId);
                                 customerAccount.Description += $" {desc}";
                                 customerAccount.Receivable = receivable;
                                 customerAccount.Debt = debt;

@@ -251,8 +251,7 @@ namespace IxnoVio
         /// </summary>
         private void AddInventoryToList(EInventory inventory, EInventoryUnit inventoryUnit, string amount)
         {
-            var tempInventory = new EInventory();
-            tempInventory = inventory;
+            var tempInventory = inventory;
             if (tempInventory == null) return;
             if (tempInventory.IsActive == false)
             {

@@ -358,7 +358,7 @@ namespace DataAccess.GetBusinessManager
         /// </summary>
         public static DataTable GetStockStateHistory(int companyID, int branchID, int userID, bool isDate, DateTime dtStart, DateTime dtFinish)
         {
-            DataTable dt = new DataTable();
+            DataTable dt;
             using (var dbConnection = new HasSQLConnection(Security.HasConnStr))
             {
                 dbConnection.DataCommand.Parameters.Add("@CompanyID", SqlDbType.Int).Value = companyID;
@@ -377,7 +377,7 @@ namespace DataAccess.GetBusinessManager
 
         public static DataTable GetMostSold(int companyID, int v1, int v2, int v3, DateTime dtStart, DateTime dtFinish)
         {
-            DataTable dt = new DataTable();
+            DataTable dt;
             using (var dbConnection = new HasSQLConnection(Security.HasConnStr))
             {
                 dbConnection.DataCommand.Parameters.Add("@Type", SqlDbType.Int).Value = v1;
