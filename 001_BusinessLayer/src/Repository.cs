@@ -461,21 +461,21 @@ namespace BusinessLayer
             // than being left empty.
             if (!Helper.IsInternet())
             {
-                eCurrency.CurrencyID = 7;
+                eCurrency.CurrencyID = (int)EnumEntity.DV_TL;
                 eCurrency.CurrencyName = "TL";
                 eCurrency.SalesPrice = 1;
                 eCurrency.BuyPrice = 1;
                 ECurrency.SetCurrency(eCurrency);
 
                 eCurrency = new ECurrency();
-                eCurrency.CurrencyID = 8;
+                eCurrency.CurrencyID = (int)EnumEntity.DV_USD;
                 eCurrency.CurrencyName = "USD";
                 eCurrency.BuyPrice = 1;
                 eCurrency.SalesPrice = 1;
                 ECurrency.SetCurrency(eCurrency);
 
                 eCurrency = new ECurrency();
-                eCurrency.CurrencyID = 9;
+                eCurrency.CurrencyID = (int)EnumEntity.DV_EURO;
                 eCurrency.CurrencyName = "EURO";
                 eCurrency.BuyPrice = 1;
                 eCurrency.SalesPrice = 1;
@@ -520,14 +520,14 @@ namespace BusinessLayer
 
                 // This reuses the instance created before the if, so no new object is needed for
                 // TL on this branch.
-                eCurrency.CurrencyID = 7;
+                eCurrency.CurrencyID = (int)EnumEntity.DV_TL;
                 eCurrency.CurrencyName = "TL";
                 eCurrency.SalesPrice = 1;
                 eCurrency.BuyPrice = 1;
                 ECurrency.SetCurrency(eCurrency);
 
                 eCurrency = new ECurrency();
-                eCurrency.CurrencyID = 8;
+                eCurrency.CurrencyID = (int)EnumEntity.DV_USD;
                 eCurrency.CurrencyName = "USD";
                 // Rounded to four places. For example, 32.45678 is stored as 32.4568.
                 eCurrency.BuyPrice = Math.Round(USDb, 4);
@@ -535,7 +535,7 @@ namespace BusinessLayer
                 ECurrency.SetCurrency(eCurrency);
 
                 eCurrency = new ECurrency();
-                eCurrency.CurrencyID = 9;
+                eCurrency.CurrencyID = (int)EnumEntity.DV_EURO;
                 eCurrency.CurrencyName = "EURO";
                 eCurrency.BuyPrice = Math.Round(EURb, 4);
                 eCurrency.SalesPrice = Math.Round(EUR, 4);

@@ -180,8 +180,8 @@ namespace BusinessLayer
                                         PaymentEntityID = Convert.ToInt32(EnumEntity.SalePlacementPayment),
                                         SubTotal = ComDetail.SubTotal,
                                         TransactionDate = DateTime.Now,
-                                        CurrencyID = 7,
-                                        TransactionEntityID = 30,
+                                        CurrencyID = Convert.ToInt32(EnumEntity.DV_TL),
+                                        TransactionEntityID = Convert.ToInt32(EnumCommerceTransactions.OpeningAmount),
                                         TransactionTime = DateTime.Now,
                                         UserID = item.UserID,
                                         CompanyID = item.CompanyID

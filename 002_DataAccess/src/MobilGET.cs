@@ -891,21 +891,21 @@ namespace DataAccess
                 buyusd = conver;
             }
             ECurrency ec = new ECurrency();
-            ec.CurrencyID = 7;
+            ec.CurrencyID = (int)EnumEntity.DV_TL;
             ec.CurrencyName = "TL";
             ec.SalesPrice = 1;
             ec.BuyPrice = 1;
             lst.Add(ec);
 
             ec = new ECurrency();
-            ec.CurrencyID = 8;
+            ec.CurrencyID = (int)EnumEntity.DV_USD;
             ec.CurrencyName = "USD";
             ec.BuyPrice = Math.Round(buyusd, 4);
             ec.SalesPrice = Math.Round(usd, 4);
             lst.Add(ec);
 
             ec = new ECurrency();
-            ec.CurrencyID = 9;
+            ec.CurrencyID = (int)EnumEntity.DV_EURO;
             ec.CurrencyName = "EURO";
             ec.BuyPrice = Math.Round(buyeuro, 4);
             ec.SalesPrice = Math.Round(euro, 4);

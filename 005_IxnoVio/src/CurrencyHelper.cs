@@ -69,15 +69,15 @@ namespace IxnoVio
             // tr-TR.
             switch (currency)
             {
-                case 7:
+                case (int)EnumEntity.DV_TL:
                     cul = new CultureInfo("tr-TR");
                     break;
-                case 8:
+                case (int)EnumEntity.DV_USD:
                     cul = new CultureInfo("en-US");
                     // Pattern 1 shows negatives as "-$n" instead of in parentheses.
                     cul.NumberFormat.CurrencyNegativePattern = 1;
                     break;
-                case 9:
+                case (int)EnumEntity.DV_EURO:
                     cul = new CultureInfo("fr-FR");
                     break;
                 default:

@@ -104,7 +104,7 @@ namespace IxnoVio
             // opens FrmHavaleEFT.
             if (expenseAndIncomeID > 0)
                 new FrmAddIncomeAndExpence(expenseAndIncomeID, true) { MdiParent = frmMain }.Show();
-            else if (transactionEntityID == 16 || transactionEntityID == 22)
+            else if (transactionEntityID == (int)EnumEntity.Pos || transactionEntityID == 22)
                 new FrmCustomerPosCollection(0, bankTransactionID) { MdiParent = frmMain }.Show();
             else if (transactionEntityID == 21 || transactionEntityID == 17)
                 new FrmCreditCardPayment(bankTransactionID, 0, false) { MdiParent = frmMain }.Show();

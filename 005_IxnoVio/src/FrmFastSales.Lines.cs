@@ -559,7 +559,7 @@ namespace IxnoVio
                     TransactionDate = System.DateTime.Now,
                     TransactionTime =System.DateTime.Now,
                     UserID = UserInfo.UserID,
-                    CurrencyID = 7,
+                    CurrencyID = Extensions.ToInt32(Model.EnumEntity.DV_TL),
                     BranchID = UserInfo.BranchID,
                     CompanyID = UserInfo.CompanyID,
                     CommerceCustomerAccount = null,

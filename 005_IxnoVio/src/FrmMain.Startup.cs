@@ -377,8 +377,8 @@ namespace IxnoVio
         private void LoadCurrencies()
         {
             Repository.LoadCurrency();
-            ECurrency usd = ECurrency.GetCurrencies(8);
-            ECurrency avro = ECurrency.GetCurrencies(9);
+            ECurrency usd = ECurrency.GetCurrencies((int)EnumEntity.DV_USD);
+            ECurrency avro = ECurrency.GetCurrencies((int)EnumEntity.DV_EURO);
             lblUsd2.Text = "USD: " + usd.BuyPrice.ToString("N" + UserInfo.PurchasePrice) + "/" + usd.SalesPrice.ToString("N" + UserInfo.SalesPrice);
             lblEuro2.Text = " EURO: " + avro.BuyPrice.ToString("N" + UserInfo.PurchasePrice) + "/" + avro.SalesPrice.ToString("N" + UserInfo.SalesPrice);
         }

@@ -175,7 +175,7 @@ namespace IxnoVio
                         BranchID = branchID,
                         CompanyID = companyID,
                         CreatedDate = System.DateTime.Now,
-                        CurrencyID = 7,
+                        CurrencyID = (int)EnumEntity.DV_TL,
                         CurrencyValue = 1,
                         CurrencyName = "",
                         CustomerCode = customerCode,

@@ -263,7 +263,7 @@ namespace IxnoVio
             defaultsettings.BranchID = UserInfo.BranchID;
             defaultsettings.CompanyID = UserInfo.CompanyID;
             defaultsettings.DocumentNo = txtDocumentNo.Text;
-            defaultsettings.DocumentTypeEntityID = 44; //hizli satis
+            defaultsettings.DocumentTypeEntityID = (int)Model.EnumEntity.FaturaSatislar; //hizli satis
             defaultsettings.InventoryControlEntityID = radioGroup1.EditValue.ToInt32();
             defaultsettings.IsAutoAdditionPrint = checkAutoAdditionPrint.Checked;
             defaultsettings.IsCoofficient = checkIsCoofficient.Checked;

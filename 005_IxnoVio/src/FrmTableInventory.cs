@@ -56,7 +56,7 @@ namespace IxnoVio
                     TransactionEntityID = (int)EnumCommerceTransactions.Addition,
                     PaymentEntityID = (int)EnumEntity.Cash,
                     EnvironmentEntityID = (int)EnumEntity.Satis,
-                    CurrencyID = 7,
+                    CurrencyID = (int)EnumEntity.DV_TL,
                     TransactionDate = DateTime.Now,
                     TransactionTime = DateTime.Now,
                     IsActive = false,

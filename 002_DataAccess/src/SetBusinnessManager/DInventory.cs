@@ -170,8 +170,8 @@ namespace DataAccess.SetBusinnessManager
                     PaymentEntityID = Convert.ToInt32(EnumEntity.PYM004),
                     SubTotal = commerceDetail.SubTotal,
                     TransactionDate = DateTime.Now,
-                    CurrencyID = 7,
-                    TransactionEntityID = 30,
+                    CurrencyID = Convert.ToInt32(EnumEntity.DV_TL),
+                    TransactionEntityID = Convert.ToInt32(EnumCommerceTransactions.OpeningAmount),
                     TransactionTime = DateTime.Now,
                     UserID = inventory.UserID,
                     CompanyID = inventory.CompanyID

@@ -39,7 +39,7 @@ namespace IxnoVio.AllReports
         private void XtraReportCustomerCollection_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             Model.ECustomer cu = CommercePrint.Customer;
-            int paraBirimi = cu != null ? cu.CurrencyID : 7;
+            int paraBirimi = cu != null ? cu.CurrencyID : (int)Model.EnumEntity.DV_TL;
 
             lblCompanyInformations.Text = BusinessLayer.CompanyInformation.CompanyInfo.CompanyInfoName;
             lblDate.Text = "Tarih: " + CommercePrint.TransDate.ToString("dd.MM.yyyy");

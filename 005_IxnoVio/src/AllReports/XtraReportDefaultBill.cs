@@ -61,7 +61,7 @@ namespace IxnoVio.AllReports
         {
             Model.ECustomer cu = CommercePrint.Customer;
             Model.EAddress ad = cu?.ListAddress?.FirstOrDefault();
-            int paraBirimi = cu != null ? cu.CurrencyID : 7;
+            int paraBirimi = cu != null ? cu.CurrencyID : (int)Model.EnumEntity.DV_TL;
             Model.ECompanyInfo company = BusinessLayer.CompanyInformation.CompanyInfo;
 
             lblCompanyInformations.Text = company.CompanyInfoName + Environment.NewLine + company.Address + Environment.NewLine + "V.D.: " + company.TaxOffice + "  V.N.: " + company.TaxNumber;

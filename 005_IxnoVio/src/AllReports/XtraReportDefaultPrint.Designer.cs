@@ -133,7 +133,7 @@ namespace IxnoVio.AllReports
 
             lblKDVMatrah.Text = CommercePrint.KDVMatrah;
 
-            int paraBirimi = 7;
+            int paraBirimi = (int)Model.EnumEntity.DV_TL;
 
             if (cu != null)
             {

@@ -47,7 +47,7 @@ namespace IxnoVio.AllReports
         {
             Model.ECustomer cu = CommercePrint.Customer;
             Model.EAddress ad = cu?.ListAddress?.FirstOrDefault();
-            int paraBirimi = cu != null ? cu.CurrencyID : 7;
+            int paraBirimi = cu != null ? cu.CurrencyID : (int)Model.EnumEntity.DV_TL;
 
             lblCompanyInformations.Text = BusinessLayer.CompanyInformation.CompanyInfo.CompanyInfoName;
             lblBillDate.Text = "Tarih: " + (CommercePrint.Commerce.TransactionDate ?? DateTime.Now).ToString("dd.MM.yyyy") + " " + DateTime.Now.ToString("HH:mm");

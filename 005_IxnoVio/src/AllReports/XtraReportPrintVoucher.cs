@@ -45,7 +45,7 @@ namespace IxnoVio.AllReports
         private void XtraReportPrintVoucher_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             Model.ECustomer cu = CommercePrint.Customer;
-            int paraBirimi = cu != null ? cu.CurrencyID : 7;
+            int paraBirimi = cu != null ? cu.CurrencyID : (int)Model.EnumEntity.DV_TL;
 
             lblCompanyInformations.Text = BusinessLayer.CompanyInformation.CompanyInfo.CompanyInfoName;
             lblBillDate.Text = "Tarih: " + (CommercePrint.Commerce.TransactionDate ?? DateTime.Now).ToString("dd.MM.yyyy") + " " + DateTime.Now.ToString("HH:mm");
