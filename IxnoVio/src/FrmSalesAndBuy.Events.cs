@@ -199,7 +199,6 @@ namespace IxnoVio
             var tempFrm = new FrmSettings() { StartPosition = FormStartPosition.CenterScreen };
             var previousSalePriceType = _defaltSettings != null ? _defaltSettings.SalePriceType : "";
             tempFrm.ShowDialog();
-            _defaltSettings = EDefaultSettings.GetDefaultSettings(UserInfo.BranchID, UserInfo.UserID);
 
 
             if (
