@@ -51,26 +51,24 @@ namespace IxnoVio
         /// </summary>
         private int GetAutoIDOn(LanveRo.SQLiteDataManager db, string tableName, string columnName)
         {
+            // With no column given, it defaults to the table name plus "ID", as in "Commerce"
+            // becoming "CommerceID". Pass the column explicitly where the key is named
+            // differently, as with DocumentID.
+            if (columnName == null) columnName = tableName + "ID";
+            // Names cannot be bound as parameters, so they are wrapped in double quotes with
+            // embedded quotes doubled. A null table name becomes the empty quoted name.
+            string table = "\"" + (tableName ?? "").Replace("\"", "\"\"") + "\"";
+            string column = "\"" + columnName.Replace("\"", "\"\"") + "\"";
+            int count = db.GetExecuteScalar("Select Count(*) From " + table + " Where " + column + " < 0").ToInt32();
+            // A count of zero means no negative IDs exist yet. Min would return NULL in that
+            // case, so the starting value is returned directly instead.
+            if (count == 0)
             {
-                // With no column given, it defaults to the table name plus "ID", as in "Commerce"
-                // becoming "CommerceID". Pass the column explicitly where the key is named
-                // differently, as with DocumentID.
-                if (columnName == null) columnName = tableName + "ID";
-                // Names cannot be bound as parameters, so they are wrapped in double quotes with
-                // embedded quotes doubled. A null table name becomes the empty quoted name.
-                string table = "\"" + (tableName ?? "").Replace("\"", "\"\"") + "\"";
-                string column = "\"" + columnName.Replace("\"", "\"\"") + "\"";
-                int count = db.GetExecuteScalar("Select Count(*) From " + table + " Where " + column + " < 0").ToInt32();
-                // A count of zero means no negative IDs exist yet. Min would return NULL in that
-                // case, so the starting value is returned directly instead.
-                if (count == 0)
-                {
-                    return -2;
-                }
-                else
-                {
-                    return db.GetExecuteScalar("SELECT Min(" + column + ")-1 From " + table + " Where " + column + " < 0").ToInt32();
-                }
+                return -2;
+            }
+            else
+            {
+                return db.GetExecuteScalar("SELECT Min(" + column + ")-1 From " + table + " Where " + column + " < 0").ToInt32();
             }
         }
 
