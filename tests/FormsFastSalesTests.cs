@@ -155,11 +155,12 @@ namespace Tests
         }
 
         [Fact]
-        public void CashSale_ThroughThePaycellRegister_IsPaidThereAndSaved()
+        public void CashSale_ThroughThePaycellRegister_IsPaidThereAndSaved_ButACardSaleWhoseRestIsRefusedIsNot()
         {
             string merchant = "M" + Guid.NewGuid().ToString("N").Substring(0, 8), url = Environment.GetEnvironmentVariable("ERP_SERVICES_URL") ?? "http://127.0.0.1:14380";
+            // The card's limit covers the two cash sales (2 × 48) and 30 more.
             using (var client = new WebClient())
-                client.UploadValues(url + "/admin/paycell", new NameValueCollection { ["api_key"] = "key" + merchant, ["secret_key"] = "secret", ["merchant_id"] = merchant });
+                client.UploadValues(url + "/admin/paycell", new NameValueCollection { ["api_key"] = "key" + merchant, ["secret_key"] = "secret", ["merchant_id"] = merchant, ["limit"] = "131" });
             ServiceSettings.PaycellUrl = url + "/paycell/v1/";
             CashRegisterHelper.CaseRegisterType = UserInfo.CashRegisterType = EntityCashRegisterType.Paycell;
             CashRegisterHelper.IsChangeCashRegsiterType = true;
@@ -178,6 +179,18 @@ namespace Tests
                         Assert.True(LoadingHelper.ChangeLoadingStateTask.Join(5000));
                         Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), u => u is Loading);
                     }
+                // 30 of the 48 drawn on the card is paid; the rest (18) is refused, so the sale is not paid: an error, the basket kept, the order cancelled.
+                using (var posDialog = PosDialog("30"))
+                using (var form = Till("2*Çay"))
+                {
+                    posDialog.Start();
+                    Field<BarButtonItem>(form, "barButtonPos").PerformClick();
+                    Assert.True(LoadingHelper.ChangeLoadingStateTask.Join(5000));
+                    Assert.NotNull(shown);
+                    Assert.Equal(1, Field<GridView>(form, "gridViewFastSales").RowCount);
+                }
+                using (var client = new WebClient())
+                    Assert.Contains("\"Cancelled\":true", client.DownloadString(url + "/admin/paycell").Split(new[] { "{\"Code\"" }, StringSplitOptions.None).Last(o => o.Contains(merchant)));
             }
             finally { UserInfo.CashRegister = false; }
             Assert.Equal(-4, Repository.GetLiveStock(new ELiveStockRequest { CompanyID = f.CompanyID, InventoryID = tea.InventoryID }).Single().StockState);
@@ -198,6 +211,28 @@ namespace Tests
             };
         }
 
+        /// <summary>Gives the company a POS account, loaded as after login, and a timer that answers the POS dialog, drawing the card amount given (else the whole total).</summary>
+        Timer PosDialog(string cardAmount = null)
+        {
+            Repository.LoadDefaultSettings(f.Own(new EDefaultSettings()));
+            Repository.LoadBank();
+            int account = DataAccess.SetBusinnessManager.DBankAccount.SetBankAccount(f.Own(new EBankAccount { BankID = EBank.GetBank()[0].BankID, AccountTypeEntityID = 7, BankAccountName = "Pos Hesap" }));
+            int pos = DataAccess.SetBusinnessManager.DBankPos.SetBankPos(f.Own(new EBankPos { BankPosName = "Pos" }));
+            DataAccess.SetBusinnessManager.DBankPosAccount.SetBankPosAccount(f.Own(new EBankPosAccount { BankAccountID = account, PosID = pos, Detail = "" }));
+            Repository.LoadBankAccount(f.Own(new EBankAccount()));
+            Repository.LoadBankPos(f.Own(new EBankPos()));
+            Repository.LoadBankPosAccount(f.Own(new EBankPosAccount()));
+            var posDialog = new Timer { Interval = 100 };
+            posDialog.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<FrmPosCollection>().FirstOrDefault(u => u.Visible);
+                if (dialog == null) return;
+                if (cardAmount != null) dialog.Controls.Find("txtCekilecekTutar", true)[0].Text = cardAmount;
+                dialog.Controls.Find("btnSave", true).Cast<SimpleButton>().Single().PerformClick();
+            };
+            return posDialog;
+        }
+
         [Fact]
         public void CardSale_AfterTheRegisterIsSwitchedFromPaycellToHuginOnTheSettings_IsRungOnHuginAsACardPayment()
         {
@@ -211,17 +246,7 @@ namespace Tests
             Assert.IsType<BusinessLayer.CashRegister.Services.Paycell.PaycellService>(CashRegisterManager.Instance);
             CashRegisterHelper.IsChangeCashRegsiterType = false;
             f.Inventory("Ekmek", 5, 10);
-            // The settings and the company's POS account, loaded as after login.
-            Repository.LoadDefaultSettings(f.Own(new EDefaultSettings()));
-            Repository.LoadBank();
-            int account = DataAccess.SetBusinnessManager.DBankAccount.SetBankAccount(f.Own(new EBankAccount { BankID = EBank.GetBank()[0].BankID, AccountTypeEntityID = 7, BankAccountName = "Pos Hesap" }));
-            int pos = DataAccess.SetBusinnessManager.DBankPos.SetBankPos(f.Own(new EBankPos { BankPosName = "Pos" }));
-            DataAccess.SetBusinnessManager.DBankPosAccount.SetBankPosAccount(f.Own(new EBankPosAccount { BankAccountID = account, PosID = pos, Detail = "" }));
-            Repository.LoadBankAccount(f.Own(new EBankAccount()));
-            Repository.LoadBankPos(f.Own(new EBankPos()));
-            Repository.LoadBankPosAccount(f.Own(new EBankPosAccount()));
-            var posDialog = new Timer { Interval = 100 };
-            posDialog.Tick += (s, e) => Application.OpenForms.OfType<FrmPosCollection>().FirstOrDefault(u => u.Visible)?.Controls.Find("btnSave", true).Cast<SimpleButton>().Single().PerformClick();
+            var posDialog = PosDialog();
             try
             {
                 using (var settings = new FrmSettings())
@@ -240,6 +265,17 @@ namespace Tests
                 string receipt = Hugin.POS.CompactPrinter.FP300.CompactPrinter.Journal.Last();
                 Assert.Contains("Ekmek", receipt);
                 Assert.Contains("KREDİ KARTI  12.00", receipt);
+                // 5 of the 12 drawn on the card: the receipt can't be closed; after a minute the payment counts as failed, instead of the till waiting for ever.
+                posDialog.Dispose();
+                posDialog = PosDialog("5");
+                posDialog.Start();
+                using (var form = Till("Ekmek"))
+                {
+                    Field<BarButtonItem>(form, "barButtonPos").PerformClick();
+                    Assert.NotNull(shown);
+                    Assert.Equal(1, Field<GridView>(form, "gridViewFastSales").RowCount);
+                }
+                Assert.Contains("İPTAL", Hugin.POS.CompactPrinter.FP300.CompactPrinter.Journal.Last());
             }
             finally
             {

@@ -47,25 +47,28 @@ namespace IxnoVio
                 // The transaction is recorded before polling starts.
                 CashRegisterHelper.WriteTransInfo(response.OrderCode, response.TotalAmount, result.TransactionId);
                 Thread.Sleep(200);
-                while (true)
+                DateTime pollEnd = DateTime.Now.AddSeconds(60);
+                while (DateTime.Now < pollEnd)
                 {
                     result = CashRegisterManager.Instance.PaymentResult(response.OrderCode);
 
-                    // Polling continues while the status is null or WaitForPayment; any other status ends
-                    // the loop, so the loop has no exit on time alone.
+                    // Polling continues while the status is null or WaitForPayment, for at most a minute;
+                    // a payment still open then counts as failed.
                     if (result.Status != null && result.Status != EntityPaymentResult.WaitForPayment.ToDescriptionString())
                     {
-                        // A leftover amount is charged by credit on the same request, with only
-                        // the payment type, method and amount changed.
-                        if (response.RemainderAmount > 0)
+                        // The leftover of a partial order is charged by credit on the same request, with
+                        // only the payment type, method and amount changed, once the first part is paid;
+                        // the payment then stands or falls with the leftover's result.
+                        if (response.IsPartial && response.RemainderAmount > 0 && result.Status == EntityPaymentResult.Success.ToDescriptionString())
                         {
                             Thread.Sleep(1000);
                             paymentRequest.PaymentType = EntityPaymentType.Loyalty.ToDescriptionString();
                             paymentRequest.PaymentMethod = EntityPaymentMethod.Credit.ToDescriptionString();
                             paymentRequest.TotalAmount = response.RemainderAmount;
-                            CashRegisterManager.Instance.PaymentStart(paymentRequest);
+                            result = CashRegisterManager.Instance.PaymentStart(paymentRequest);
                             Thread.Sleep(2000);
-                            CashRegisterManager.Instance.PaymentResult(response.OrderCode);
+                            if (result.Status != null)
+                                result = CashRegisterManager.Instance.PaymentResult(response.OrderCode);
                         }
 
                         break;
@@ -76,7 +79,7 @@ namespace IxnoVio
             }
 
             LoadingHelper.CallLoading(false);
-            return result.Status.Equals(EntityPaymentResult.Success.ToDescriptionString());
+            return EntityPaymentResult.Success.ToDescriptionString().Equals(result.Status);
         }
         
         protected override void Dispose(bool disposing)
