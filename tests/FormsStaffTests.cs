@@ -189,7 +189,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Score_SavingASheetShowsItsMessageAndTheFormStillAnswers()
+        public void Score_SavingASheetOnceShowsItsMessageAndTheFormStillAnswers()
         {
             var employee = Employee("Elif");
             var form = new FrmEmployeeScore();
@@ -203,7 +203,8 @@ namespace Tests
             string shown = DbFixture.Answer(() =>
             {
                 Get<SimpleButton>(form, "btnSave").PerformClick();
-                for (int i = 0; i < 400 && (bool)running.GetValue(form); i++)
+                Get<SimpleButton>(form, "btnSave").PerformClick(); // a second click while it saves
+                for (int i = 0; i < 400 && ((bool)running.GetValue(form) || !form.Enabled); i++)
                 {
                     Thread.Sleep(50);
                     otherThread |= Application.OpenForms.Cast<Form>().Any(u => u.Visible && u.InvokeRequired);
@@ -212,6 +213,8 @@ namespace Tests
             });
             Assert.False(otherThread); // the save's boxes come up on the form's thread, not on the saving thread
             Assert.EndsWith("\nOK\n", shown); // "İşlem Başarılı", a plain message box whose only control is its button
+            Assert.Single(Salaries(employee.EmployeeID));
+            Assert.True(form.Enabled);
             month.EditValue = 4;
             month.EditValue = 3;
             var view = (GridView)Get<GridControl>(form, "gridControlEmployeeScore").MainView;

@@ -250,8 +250,9 @@ namespace IxnoVio
         {
             MyMessageBox.MyMboxInformation("Lütfen işlem bitene kadar bekleyiniz");
             isRuning = true;
-            // Saving runs off the UI thread and reads the grid directly, so the grid should not be
-            // rebuilt while it runs.
+            // Saving runs off the UI thread and reads the grid directly, so the form is locked until
+            // it ends: no second save, and no edit or rebuild of the grid meanwhile.
+            Enabled = false;
             Thread th = new Thread(AddSalary);
             th.Start();
         }
@@ -339,7 +340,8 @@ namespace IxnoVio
                             break;
                         }
                     }
-                    Invoke((MethodInvoker)(() => MessageBox.Show("İşlem Başarılı")));
+                    if (isRuning)
+                        Invoke((MethodInvoker)(() => MessageBox.Show("İşlem Başarılı")));
                     isRuning = false;
                 }
             }
@@ -347,6 +349,10 @@ namespace IxnoVio
             {
                 Invoke((MethodInvoker)(() => MyMessageBox.MyMboxError("Hata Oluştu")));
                 isRuning = false;
+            }
+            finally
+            {
+                Invoke((MethodInvoker)(() => Enabled = true));
             }
         }
 
