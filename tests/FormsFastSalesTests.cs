@@ -234,7 +234,7 @@ namespace Tests
         }
 
         [Fact]
-        public void CardSale_AfterTheRegisterIsSwitchedFromPaycellToHuginOnTheSettings_IsRungOnHuginAsACardPayment()
+        public void CardSale_AfterTheRegisterIsSwitchedFromPaycellToHuginOnTheSettings_IsRungOnHuginAsACardPayment_WhichTheSettingsKeep()
         {
             var device = new TcpListener(IPAddress.Loopback, 0);
             device.Start();
@@ -276,6 +276,16 @@ namespace Tests
                     Assert.Equal(1, Field<GridView>(form, "gridViewFastSales").RowCount);
                 }
                 Assert.Contains("İPTAL", Hugin.POS.CompactPrinter.FP300.CompactPrinter.Journal.Last());
+                // For a branch and user with no settings record yet, the screen still shows the register kept in user.config and saves it unchanged.
+                EDefaultSettings.GetDefaultSettings().Clear();
+                using (var settings = new FrmSettings())
+                {
+                    settings.Show();
+                    Assert.Equal("FP300123", settings.Controls.Find("txtDeviceSeriNo", true)[0].Text);
+                    Assert.Contains("İşlem Başarılı", DbFixture.Answer(() => settings.Controls.Find("btnSave", true).Cast<SimpleButton>().Single().PerformClick()));
+                }
+                Assert.Equal((int)EntityCashRegisterType.Hugin, ConfigHelper.GetDefaultSetting("CashRegisterType").ToInt32());
+                Assert.Equal("FP300123", ConfigHelper.GetDefaultSetting("DeviceSerialNo"));
             }
             finally
             {

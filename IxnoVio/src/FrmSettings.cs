@@ -127,20 +127,24 @@ namespace IxnoVio
         private void GetDataInformations()
         {
             var defaultSettings = Model.EDefaultSettings.GetDefaultSettings(UserInfo.BranchID, UserInfo.UserID);
-            if (defaultSettings == null) return;
-            txtDocumentNo.Text = defaultSettings.DocumentNo;
-            // Indexes 0 to 2 follow the item order of radioGroup1. Saving writes back the item's
-            // EditValue rather than the index. An ID matching none of the three leaves nothing
-            // selected.
-            if (defaultSettings.InventoryControlEntityID == ((int)Model.EnumEntity.CanliStokKontroluYapilmasin)) radioGroup1.SelectedIndex = 0;
-            else if (defaultSettings.InventoryControlEntityID == ((int)Model.EnumEntity.CanliStokKontroluUyari)) radioGroup1.SelectedIndex = 1;
-            else if (defaultSettings.InventoryControlEntityID == ((int)Model.EnumEntity.CanliStokKontroluEngelle)) radioGroup1.SelectedIndex = 2;
-            checkAutoAdditionPrint.Checked = defaultSettings.IsAutoAdditionPrint.ToBoolean();
-            checkAutoPrint.Checked = defaultSettings.IsPrint.ToBoolean();
-            checkIsCoofficient.Checked = defaultSettings.IsCoofficient.ToBoolean();
-            cmbPageKind.Text = defaultSettings.PaperType;
-            cmbPrinters.Text = defaultSettings.PrinterName;
-            cmbScales.Text = defaultSettings.ScalesPort;
+            // With no settings record yet for this branch and user, its fields keep the screen's
+            // defaults; the settings kept in user.config load either way.
+            if (defaultSettings != null)
+            {
+                txtDocumentNo.Text = defaultSettings.DocumentNo;
+                // Indexes 0 to 2 follow the item order of radioGroup1. Saving writes back the item's
+                // EditValue rather than the index. An ID matching none of the three leaves nothing
+                // selected.
+                if (defaultSettings.InventoryControlEntityID == ((int)Model.EnumEntity.CanliStokKontroluYapilmasin)) radioGroup1.SelectedIndex = 0;
+                else if (defaultSettings.InventoryControlEntityID == ((int)Model.EnumEntity.CanliStokKontroluUyari)) radioGroup1.SelectedIndex = 1;
+                else if (defaultSettings.InventoryControlEntityID == ((int)Model.EnumEntity.CanliStokKontroluEngelle)) radioGroup1.SelectedIndex = 2;
+                checkAutoAdditionPrint.Checked = defaultSettings.IsAutoAdditionPrint.ToBoolean();
+                checkAutoPrint.Checked = defaultSettings.IsPrint.ToBoolean();
+                checkIsCoofficient.Checked = defaultSettings.IsCoofficient.ToBoolean();
+                cmbPageKind.Text = defaultSettings.PaperType;
+                cmbPrinters.Text = defaultSettings.PrinterName;
+                cmbScales.Text = defaultSettings.ScalesPort;
+            }
 
             chbShowFastSales.Checked = ConfigHelper.GetDefaultSetting("ShowFastSales").ToBoolean();
             chbShowMoney.Checked = ConfigHelper.GetDefaultSetting("ShowMoney").ToBoolean();
@@ -151,7 +155,8 @@ namespace IxnoVio
             txtImageY.Text = ConfigHelper.GetDefaultSetting("ImageY").ToString();
 
             // The spin editor limits input to 1–255, which always fits in a byte.
-            spinEditDocumentCount.EditValue = defaultSettings.PrintingDocumentNumber.ToByte();
+            if (defaultSettings != null)
+                spinEditDocumentCount.EditValue = defaultSettings.PrintingDocumentNumber.ToByte();
 
             chbTransferSafe.Checked = ConfigHelper.GetDefaultSetting("TransferSafe").ToBoolean();
             chbOtoBackup.Checked = ConfigHelper.GetDefaultSetting("OtoBackup").ToBoolean();
@@ -182,6 +187,7 @@ namespace IxnoVio
 
             // Only "Price1" and "Price2" map explicitly, and any other stored value selects the
             // third price.
+            if (defaultSettings == null) return;
             if (defaultSettings.SalePriceType.ToString().Equals("Price1")) lookUpPrice.SelectedIndex = 0;
             else if (defaultSettings.SalePriceType.ToString().Equals("Price2")) lookUpPrice.SelectedIndex = 1;
             else lookUpPrice.SelectedIndex = 2;
