@@ -91,7 +91,7 @@ namespace BusinessLayer
                         DocumentCurrencyCode = "TRY",
                         LineExtensionAmount = eCommerce.SubTotal.ToDecimal(),
                         AllowanceTotalAmount = eCommerce.GeneralDiscount.ToDecimal(),
-                        TaxInclusiveAmount = eCommerce.KDVTotal.ToDecimal(),
+                        TaxInclusiveAmount = eCommerce.Total.ToDecimal(),
                         PayableAmount = eCommerce.Total.ToDecimal(),
                         CalculationRate = 1,
                         Note = eCommerce.Description

@@ -85,6 +85,7 @@ static class Hizli
         string error = inv.SenderVkn != user.Vkn ? $"Gönderici VKN ({inv.SenderVkn}) hesabın VKN'si ({user.Vkn}) değil."
             : inv.EArchive != (inv.Profile == "EARSIVFATURA") ? $"AppType {x.Val("AppType")} ile senaryo ({inv.Profile}) uyuşmuyor."
             : m.El("customer").Val("IdentificationID") != inv.ReceiverVkn ? "DestinationIdentifier alıcının VKN/TCKN'si değil."
+            : Soap.Num(h.Val("TaxInclusiveAmount")) != inv.Payable ? $"Vergiler dahil tutar ({h.Val("TaxInclusiveAmount")}) ödenecek tutara ({inv.Payable}) eşit değil."
             : Store.Add(inv);
         return Result(error == null, error ?? $"{inv.Id} numaralı belge gönderildi.");
     }
