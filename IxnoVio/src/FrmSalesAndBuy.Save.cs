@@ -551,15 +551,25 @@ namespace IxnoVio
 
                     // The incoming record is saved only after the outgoing one returns a positive
                     // CommerceID and at least one detail ID. If the first save fails, the second
-                    // is never attempted.
+                    // is never attempted; if the second fails or throws, the outgoing record is
+                    // deleted again, so no stock leaves the sending branch without arriving.
                     ECommercePack commercePack = BusinessLayer.BussinessManager.SetCommerce(commerce);
 
                     if (commercePack.CommerceID > 0 && commercePack.ListCommerceDetailsID.Count > 0)
                     {
-                        commercePack = BusinessLayer.BussinessManager.SetCommerce(commerce1);
+                        int sentCommerceID = commercePack.CommerceID;
+                        try
+                        {
+                            commercePack = BusinessLayer.BussinessManager.SetCommerce(commerce1);
 
-                        if (commercePack != null && commercePack.CommerceID > 0)
-                            isUpdate = true;
+                            if (commercePack != null && commercePack.CommerceID > 0)
+                                isUpdate = true;
+                        }
+                        finally
+                        {
+                            if (!isUpdate)
+                                BusinessLayer.BussinessManager.DeleteCommerce(commerce.CompanyID, commerce.UserID, sentCommerceID, true);
+                        }
                     }
 
 
