@@ -46,8 +46,8 @@ namespace BusinessLayer
         /// <summary>
         /// Each pass waits three seconds and then sends every unsent record, module by module. The
         /// order matters: settings, stock, customers, sales, bank, cash, restaurant, cheques, then
-        /// staff. Any exception ends the current pass silently, and the next pass retries whatever
-        /// is still flagged as unsent.
+        /// staff. Any exception ends the current pass and is reported once, and the next pass
+        /// retries whatever is still flagged as unsent.
         /// </summary>
         static void EngineProcess()
         {
@@ -636,9 +636,11 @@ namespace BusinessLayer
                     }
                     #endregion
                 }
-                catch (Exception)
+                catch (Exception ex) when (!(ex is ThreadAbortException))
                 {
-
+                    // The error is reported once per message, as the sends above report theirs.
+                    if (FirstReport("Pass" + ex.Message))
+                        MyMessageBox.MyMboxError(ex.Message);
                 }
             }
         }
