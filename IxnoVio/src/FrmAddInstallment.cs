@@ -375,9 +375,9 @@ namespace IxnoVio
                             }
 
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-                            MyMessageBox.MyMboxWarning("İadesi yapılacak taksit bulunmadığı için işleminiz gerçekleştirilemiyor.");
+                            MyMessageBox.MyMboxError(ex.Message);
                             return;
                         }
 
