@@ -171,6 +171,15 @@ namespace Tests
             Assert.Equal("EARSIVFATURA", (string)sent["profile"]);
             Assert.Equal("ali@test", (string)sent["receiverAlias"]);
             Assert.Equal("SUCCEED", (string)sent["status"]);
+
+            // A sale of two KDV rates reports a tax subtotal for each rate.
+            var twoRates = NewCommerce(SavedCustomer(Vkn()), "", true);
+            twoRates.ListCommerceDetail.Add(new ECommerceDetail { InventoryName = "Ekmek", Amount = 1, Coefficient = 1, UnitPrice = 50, KDV = 10, KDVKind = true, UnitID = 1, SubTotal = 50, KDVTotal = 5, Total = 55,
+                CurrencyTypeEntityID = 7, CurrencyValue = 1, IsActive = true, UserID = userID, BranchID = branchID, CompanyID = companyID });
+            twoRates.SubTotal = 150;
+            twoRates.KDVTotal = 25;
+            twoRates.Total = 175;
+            Assert.Equal("20:100:20 10:50:5", (string)PortalInvoice(BussinessManager.SetCommerce(twoRates).DocumentNo, seller)["taxRates"]);
         }
 
         [Fact]

@@ -975,10 +975,8 @@ namespace BusinessLayer
                 Note = new NoteType { Value = CompanyInformation.CompanyInfo.Description }
             };
 
-            // The document-level tax total has a single subtotal whose rate comes from the first
-            // detail line. Invoices mixing KDV rates still report one percent here.
-            // ListCommerceDetail[0] throws when the list is empty, before the null/empty check on
-            // details further down.
+            // The document-level tax total has one subtotal per KDV rate of the detail lines, each
+            // summing the taxable amount and tax of its lines.
             invoiceType.TaxTotal = new TaxTotalType[]
             {
                 new TaxTotalType()
@@ -989,27 +987,26 @@ namespace BusinessLayer
                         currencyID="TRY",
                         Value = eCommerce.KDVTotal
                     },
-                    TaxSubtotal = new TaxSubtotalType[]
-                    {
+                    TaxSubtotal = eCommerce.ListCommerceDetail.GroupBy(d => d.KDV.ToDouble()).Select((rate, i) =>
                         new TaxSubtotalType
                         {
                             TaxableAmount = new TaxableAmountType
                             {
                                 currencyID="TRY",
-                                Value = eCommerce.SubTotal
+                                Value = rate.Sum(d => d.SubTotal.ToDouble())
                             },
                             TaxAmount = new TaxAmountType
                             {
                                 currencyID="TRY",
-                                Value = eCommerce.KDVTotal
+                                Value = rate.Sum(d => d.KDVTotal.ToDouble())
                             },
                             CalculationSequenceNumeric = new CalculationSequenceNumericType
                             {
-                                Value = 1
+                                Value = i + 1
                             },
                             Percent = new PercentType1
                             {
-                                Value = eCommerce.ListCommerceDetail[0].KDV.ToDouble()
+                                Value = rate.Key
                             },
                             TaxCategory = new TaxCategoryType
                             {
@@ -1025,8 +1022,7 @@ namespace BusinessLayer
                                     }
                                 }
                             }
-                        }
-                    }
+                        }).ToArray()
                     #endregion
                 }
             };

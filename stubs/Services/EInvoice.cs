@@ -16,7 +16,7 @@ class Line { public string Name, Unit; public decimal Quantity, Price, Amount, V
 
 class Invoice
 {
-    public string Id, Uuid, Profile, Type = "SATIS", SenderVkn, SenderName, ReceiverVkn, ReceiverAlias, ReceiverName, Status, Currency = "TRY", Note, Answer, Portal;
+    public string Id, Uuid, Profile, Type = "SATIS", SenderVkn, SenderName, ReceiverVkn, ReceiverAlias, ReceiverName, Status, Currency = "TRY", Note, Answer, Portal, TaxRates;
     public bool EArchive;
     public DateTime IssueDate, Created = DateTime.Now;
     public decimal LineTotal, Tax, Payable;
@@ -52,7 +52,7 @@ static class Store
         app.MapGet("/admin/invoices", () =>
         {
             lock (Gate)
-                return Results.Json(Invoices.Select(i => new { i.Portal, i.Id, i.Uuid, i.Profile, i.EArchive, i.SenderVkn, i.ReceiverVkn, i.ReceiverAlias, i.ReceiverName, i.Status, i.Answer, i.Payable, i.IssueDate, Lines = i.Lines.Count }).ToList());
+                return Results.Json(Invoices.Select(i => new { i.Portal, i.Id, i.Uuid, i.Profile, i.EArchive, i.SenderVkn, i.ReceiverVkn, i.ReceiverAlias, i.ReceiverName, i.Status, i.Answer, i.Payable, i.IssueDate, Lines = i.Lines.Count, i.TaxRates }).ToList());
         });
     }
 
@@ -137,7 +137,9 @@ static class Store
             SenderVkn = id(party("AccountingSupplierParty")), SenderName = name(party("AccountingSupplierParty")),
             ReceiverVkn = id(party("AccountingCustomerParty")), ReceiverName = name(party("AccountingCustomerParty")),
             LineTotal = Soap.Num(total.Val("LineExtensionAmount")), Payable = Soap.Num(total.Val("PayableAmount")),
-            Tax = root.All("TaxTotal").Sum(t => Soap.Num(t.El("TaxAmount")?.Value)), Xml = xml
+            Tax = root.All("TaxTotal").Sum(t => Soap.Num(t.El("TaxAmount")?.Value)), Xml = xml,
+            // The document's tax breakdown as "percent:taxable:tax" per subtotal, as the portal's view lists it.
+            TaxRates = string.Join(" ", root.All("TaxTotal").SelectMany(t => t.All("TaxSubtotal")).Select(t => $"{t.Val("Percent")}:{t.Val("TaxableAmount")}:{t.Val("TaxAmount")}"))
         };
         inv.EArchive = inv.Profile == "EARSIVFATURA";
         foreach (var l in root.All("InvoiceLine"))
