@@ -77,6 +77,7 @@ namespace Tests
             BussinessManager.SetCustomerAccount(f.Account(customer.CustomerID, 30, 0, Today.AddDays(-1)));
             var invoice = f.Commerce(EnumCommerceTransactions.Sales, EnumEntity.Open, customer.CustomerID, f.Inventory("Defter", 50, 100), 1, 100);
             invoice.CommerceCustomerAccount = f.Account(customer.CustomerID, 120, 0, Today, EnumEntity.Vade_satıs);
+            invoice.CommerceCustomerAccount.PromiseDate = Today.AddDays(30);
             invoice.CommerceDocument = f.Own(new ECommerceDocument { DocumentEntityID = 42, Seri = "A", DocumentNo = "A-501", DocumentDate = Today, DocumentTime = "10:00" });
             int invoiceID = Save(invoice);
             BussinessManager.SetCustomerAccount(f.Account(customer.CustomerID, 0, 50, Today));
@@ -87,6 +88,7 @@ namespace Tests
             Assert.Equal(new[] { 150d, 100 }, extract.Select(e => e.Balance));
             Assert.Equal(invoiceID, extract[0].CommerceID);
             Assert.Equal("A-501", extract[0].DocumentNo);
+            Assert.Equal(Today.AddDays(30), extract[0].PromiseDate); // the due date the statement prints
             Assert.Equal(120, Assert.Single(extract[0].ListCustomerExtraDetails).Total);
             Assert.Empty(extract[1].ListCustomerExtraDetails);
 

@@ -340,7 +340,7 @@ namespace IxnoVio
                     DateTime.Now.ToString("hh:mm"),
                     item.DocumentNo,
                     item.TransactionName,
-                    DateTime.Now,
+                    item.PromiseDate?.ToString("dd.MM.yyyy"),
                     item.Detail,
                     CommerceHelper.FormatC2(item.Receivable, eCustomer.CurrencyID, "2"),
                     CommerceHelper.FormatC2(item.Debt, eCustomer.CurrencyID, "2"),

@@ -16,6 +16,7 @@ namespace Model
         public double Debt { get; set; }
         public double Balance { get; set; }
         public DateTime TransactionDate { get; set; }
+        public DateTime? PromiseDate { get; set; }
         public string TransactionName { get; set; }
         public string Location { get; set; }
         public string Detail { get; set; }

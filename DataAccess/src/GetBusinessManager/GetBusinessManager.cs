@@ -71,6 +71,7 @@ namespace DataAccess.GetBusinessManager
                     eCustomerExtra.Debt = dr["Debt"].ToDouble();
                     eCustomerExtra.Balance = dr["Balance"].ToDouble();
                     eCustomerExtra.TransactionDate = dr["TransactionDate"].ToDateTime();
+                    eCustomerExtra.PromiseDate = dr["PromiseDate"] as DateTime?;
                     eCustomerExtra.TransactionName = dr["TransactionName"].ToString();
                     eCustomerExtra.Location = dr["Location"].ToString();
                     eCustomerExtra.Detail = dr["Detail"].ToString();
