@@ -103,7 +103,7 @@ namespace IxnoVio
         private void btnEInvoice_Click(object sender, EventArgs e)
         {
             AllReports.XtraReportEInvoice xtraReport = new AllReports.XtraReportEInvoice();
-            // Keyed by caption with true, like the first four layouts.
+            // Keyed "E-Dönüşüm" with true: the name PrintHelper.PrintEInovice prints the e-invoice with.
             xtraReport.LoadLayout(LanveRo.Helper.GetReportPath("E-Dönüşüm", true));
             xtraReport.ShowDesigner();
         }
