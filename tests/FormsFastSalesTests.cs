@@ -180,7 +180,8 @@ namespace Tests
                         Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), u => u is Loading);
                     }
                 // 30 of the 48 drawn on the card is paid; the rest (18) is refused, so the sale is not paid: an error, the basket kept, the order cancelled.
-                using (var posDialog = PosDialog("30"))
+                cardAmount = "30";
+                using (var posDialog = PosDialog())
                 using (var form = Till("2*Çay"))
                 {
                     posDialog.Start();
@@ -211,8 +212,11 @@ namespace Tests
             };
         }
 
-        /// <summary>Gives the company a POS account, loaded as after login, and a timer that answers the POS dialog, drawing the card amount given (else the whole total).</summary>
-        Timer PosDialog(string cardAmount = null)
+        /// <summary>The amount the POS dialog draws on the card; null leaves the whole total.</summary>
+        string cardAmount;
+
+        /// <summary>Gives the company a POS account, loaded as after login, and a timer that answers the POS dialog, drawing cardAmount.</summary>
+        Timer PosDialog()
         {
             Repository.LoadDefaultSettings(f.Own(new EDefaultSettings()));
             Repository.LoadBank();
@@ -266,9 +270,7 @@ namespace Tests
                 Assert.Contains("Ekmek", receipt);
                 Assert.Contains("KREDİ KARTI  12.00", receipt);
                 // 5 of the 12 drawn on the card: the receipt can't be closed; after a minute the payment counts as failed, instead of the till waiting for ever.
-                posDialog.Dispose();
-                posDialog = PosDialog("5");
-                posDialog.Start();
+                cardAmount = "5";
                 using (var form = Till("Ekmek"))
                 {
                     Field<BarButtonItem>(form, "barButtonPos").PerformClick();
